@@ -468,6 +468,12 @@ namespace FBReader.Core
             }
         }
 
+        /// <summary>Adds the post to the list of its kind unless a post with its ID is stored; gives the stored one.</summary>
+        public IPost Add(IPost post)
+        {
+            return AllPosts.FirstOrDefault(p => p.ID == post.ID) ?? ListFor(post.Type).Add(post);
+        }
+
         public bool Remove(IPost post)
         {
             return Lists.Any(l => l.Remove(post));
