@@ -8,7 +8,6 @@ using System.Threading;
 using BrightIdeasSoftware;
 using FBReader.Core;
 using FBReader.Core.Search;
-using FBReader.GUI.Shared;
 using FBReader.Util;
 
 namespace FBReader.GUI
