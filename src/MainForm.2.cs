@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FBReader.Core;
-using FBReader.Core.Utilities;
 using Aggregator.Core;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
@@ -25,31 +24,31 @@ namespace FBReader.GUI
         /// </summary>
         public event EventHandler<LogArgs> OnLogOperation
         {
-            add { ej += value; }
-            remove { ej -= value; }
+            add { log += value; }
+            remove { log -= value; }
         }
         /// <summary>
         /// Same add and remove pattern as OnLogOperation.
         /// </summary>
         public event EventHandler<PostArgs> OnPostChanged
         {
-            add { ek += value; }
-            remove { ek -= value; }
+            add { post += value; }
+            remove { post -= value; }
         }
         public event EventHandler<LogArgs> OnWebRefresh
         {
-            add { el += value; }
-            remove { el -= value; }
+            add { logInConsole += value; }
+            remove { logInConsole -= value; }
         }
         public event EventHandler<LogArgs> OnWebEndRefresh
         {
-            add { em += value; }
-            remove { em -= value; }
+            add { timeload += value; }
+            remove { timeload -= value; }
         }
         public event EventHandler<ErrorArgs> OnRefreshErrors
         {
-            add { en += value; }
-            remove { en -= value; }
+            add { error += value; }
+            remove { error -= value; }
         }
 
         #endregion
@@ -64,18 +63,17 @@ namespace FBReader.GUI
 
         private bool UserActive
         {
-            get { return eo; }
-            set { eo = value; }
+            get; set;
         }
         private DatabaseContainer FaceBookContainer
         {
-            get { return ep; }
-            set { ep = value; }
+            get { return database; }
+            set { database = value; }
         }
         private AppSettings Settings
         {
-            get { return eq; }
-            set { eq = value; }
+            get { return appSettings; }
+            set { appSettings = value; }
         }
         private DisplayedFacebookItem CurrentSelectedFacebookType
         {
@@ -93,23 +91,22 @@ namespace FBReader.GUI
         }
         private DisplayStakeholdersType CurrentStakeholderType
         {
-            get { return er; }
-            set { er = value; }
+            get { return displayStakeholdersType; }
+            set { displayStakeholdersType = value; }
         }
         private ICategory CurrentCategory
         {
-            get { return es; }
-            set { es = value; }
+            get { return lastSelectedCategory; }
+            set { lastSelectedCategory = value; }
         }
         private List<FacebookStakeholder> DisplayStakeHolders
         {
-            get { return et; }
-            set { et = value; }
+            get { return stakeholders; }
+            set { stakeholders = value; }
         }
         private string DisplayStakeHoldersName
         {
-            get { return eu; }
-            set { eu = value; }
+            get; set;
         }
         /// <summary>
         /// This flag is separate from the notification, inbox, RSS and subscription flags below.
@@ -118,28 +115,23 @@ namespace FBReader.GUI
         /// </summary>
         private bool BusyRefreshingFromWeb
         {
-            get { return ev; }
-            set { ev = value; }
+            get; set;
         }
         private bool BusyRefreshingFromWebNotifications
         {
-            get { return ew; }
-            set { ew = value; }
+            get; set;
         }
         private bool BusyRefreshingFromWebInbox
         {
-            get { return ey; }
-            set { ey = value; }
+            get; set;
         }
         private bool BusyRefreshingFromWebRSS
         {
-            get { return ez; }
-            set { ez = value; }
+            get; set;
         }
         private bool BusyRefreshingFromWebSubscriptions
         {
-            get { return fa; }
-            set { fa = value; }
+            get; set;
         }
         /// <summary>
         /// This is a plain accessor over _selectedInboxPost. Unlike the two selection properties
@@ -152,23 +144,22 @@ namespace FBReader.GUI
         }
         private bool SuspendUpdates
         {
-            get { return fc; }
-            set { fc = value; }
+            get; set;
         }
         private List<FacebookFilterTreeViewNode> FacebookFiltersNodes
         {
-            get { return fd; }
-            set { fd = value; }
+            get { return facebookFilterNodes; }
+            set { facebookFilterNodes = value; }
         }
         private List<NotificationFilterTreeViewNode> NotificationsFiltersNodes
         {
-            get { return fe; }
-            set { fe = value; }
+            get { return notificationFilterNodes; }
+            set { notificationFilterNodes = value; }
         }
         private List<NotificationFilterTreeViewNode> IgnoreFilters
         {
-            get { return ff; }
-            set { ff = value; }
+            get { return notificationFilterNodesSecondary; }
+            set { notificationFilterNodesSecondary = value; }
         }
 
         #endregion    

@@ -14,7 +14,6 @@ using BrightIdeasSoftware;
 
 using FBReader.Core;
 using FBReader.GUI.Properties;
-using FBReader.GUI.Shared;
 using FBReader.Util;
 
 using Guifreaks.NavigationBar;
@@ -383,7 +382,7 @@ namespace FBReader.GUI
             else if (keyData == (Keys.D6 | Keys.Alt) && tabcount > 5)
             {
                 tcStakeHolders.SelectedIndex = 5;
-                olvRSSFeeds.Focus();
+                rtxbMsg.Focus();
                 return true;
             }
             else if (keyData == (Keys.R | Keys.Alt))

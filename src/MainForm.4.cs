@@ -10,10 +10,8 @@ namespace FBReader.GUI
     using FBReader.Util;
     using System.IO;
     using FBReader.GUI.Properties;
-    using FBReader.Core.Properties;
     using BrightIdeasSoftware;
     using System.Drawing;
-    using Aggregator.Data;
 
     public partial class MainForm : Form
     {
@@ -482,7 +480,7 @@ namespace FBReader.GUI
                             // shows up as changed.
                             if (popuatedPost != null) popuatedPost.Read = false;
 
-                            tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.readcomments;
+                            tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
                         };
                     refresher.GetPostCommentsAsyc(selectedPost);
                 }
@@ -527,8 +525,8 @@ namespace FBReader.GUI
             if (selectedPost != null)
             {
                 selectedPost.Read = true;
-                // ek is invoked with the post after it has been marked read.
-                ek.Invoke(this, new PostArgs(selectedPost));
+                // post is invoked with the post after it has been marked read.
+                this.post.Invoke(this, new PostArgs(selectedPost));
                 // webbPostViewer.Tag holds the list that the shown item came from. When it is
                 // null, neither removal nor refresh is possible.
                 var currentOLV = webbPostViewer.Tag as ObjectListView;

@@ -284,9 +284,13 @@ namespace FBReader.GUI
 				CurrentCategory = null;
 				switch (e.Node.Name)
 				{
+					case "NodeAllStakeHolders":
+						CurrentStakeholderType = DisplayStakeholdersType.All;
+						break;
 					case "NodeActiveStakeHolders":
 						CurrentStakeholderType = DisplayStakeholdersType.Active;
 						break;
+					case "NodeNonActiveStakeHolders":
 					case "NodeDisabledStakeHolders":
 						CurrentStakeholderType = DisplayStakeholdersType.Disabled;
 						break;

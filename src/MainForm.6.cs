@@ -1,14 +1,10 @@
 namespace FBReader.GUI
 {
     using Aggregator.Core;
-    using Aggregator.DAL;
-    using Aggregator.Gui;
     using Aggregator.Util;
     using BrightIdeasSoftware;
     using Facebook;
     using FBReader.Core;
-    using FBReader.Core.Export;
-    using FBReader.DAL;
     using FBReader.GUI.Properties;
     using FBReader.Util;
     using NotificationWindow;
@@ -27,49 +23,6 @@ namespace FBReader.GUI
 
     public partial class MainForm : Form
     {
-        private Size panel2Size;
-
-        #region Refresh Countdowns
-        private int timeToRefreshSecondsCountdown;
-        private int timeToNotificationsRefreshSecondsCountdown;
-        private int timeToInboxRefreshSecondsCountdown;
-        private int timeToRSSRefreshSecondsCountdown;
-        private int timeToAutoSaveDBSecondsCountdown;
-        private int timeToSubscriptionsRefreshSecondsCountdown;
-        #endregion
-
-
-        private bool dontsaveDB;
-        private AppSettings Settings { get; set; }
-
-        private PopupNotifier popupNotifier1;
-        private SplitContainer spltcMain;
-        private SplitContainer spltcRight;
-        private CheckBox chkbWhenToMarkAsRead1;
-        private NotifyIcon notifyIconStatus;
-        private Timer tmrFacebookRefresh;
-        private ObjectListView olvPostsNewsFeed;
-        private ObjectListView olvRSSNotifications;
-        private Timer tmrNotificationRefresh;
-        private ObjectListView olvMailPosts;
-        private Timer tmrInboxRefresh;
-        private Timer tmrRSSRefresh;
-        private ObjectListView olvRSSFeeds;
-        private ContextMenuStrip cntmNotifications;
-        private ToolStripMenuItem tsmiDontSaveDB;
-        private ObjectListView olvSubscriptions;
-        private OLVColumn Read;
-        private Timer tmrSubscriptionsRefresh;
-        private ToolStripButton tsbtnLoadInBrowser;
-        private SplitContainer spltWebBrowsers;
-        private Button btnHideAds;
-        private ToolStripButton tsbtnGoToLink;
-        private ToolStripMenuItem tsmidontSavePostsToDB;
-        private CheckBox chkbRemoveReadRSS;
-        private CheckBox chkbRemoveReadSubscription;
-        private CheckBox chkbRemoveReadInbox;
-        private CheckBox chkbRemoveReadNotifications;
-        private CheckBox chkbRemoveReadNewsFeed;
 
         private void LoadSettings()
         {

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using Aggregator.Data;
 using Aggregator.Core;
 using Aggregator.Util;
 using FBReader.Core;
@@ -84,12 +83,12 @@ namespace FBReader.GUI
             GetColumnParameters(olvRSSNotifications, "Added Date", NewsNotifyAddProperty, Settings.AppGUISettings.NotificationsColumnsVisibleStatus);
             GetColumnParameters(olvRSSNotifications, "Later Read?", NewsNotifyLaterReadProperty, Settings.AppGUISettings.NotificationsColumnsVisibleStatus);
             // RSS Feeds
-            SetColumnParameters(olvRSSFeeds, "Title", NewsNotifyTitleProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
-            SetColumnParameters(olvRSSFeeds, "Feed Name", NewsNotifyFeedProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
-            SetColumnParameters(olvRSSFeeds, "Published Date", NewsNotifyDateProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
-            SetColumnParameters(olvRSSFeeds, "Read", NewsNotifyReadProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
-            SetColumnParameters(olvRSSFeeds, "Added Date", NewsNotifyAddProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
-            SetColumnParameters(olvRSSFeeds, "Later Read?", NewsNotifyLaterReadProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
+            GetColumnParameters(olvRSSFeeds, "Title", NewsNotifyTitleProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
+            GetColumnParameters(olvRSSFeeds, "Feed Name", NewsNotifyFeedProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
+            GetColumnParameters(olvRSSFeeds, "Published Date", NewsNotifyDateProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
+            GetColumnParameters(olvRSSFeeds, "Read", NewsNotifyReadProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
+            GetColumnParameters(olvRSSFeeds, "Added Date", NewsNotifyAddProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
+            GetColumnParameters(olvRSSFeeds, "Later Read?", NewsNotifyLaterReadProperty, Settings.AppGUISettings.RSSColumnsVisibleStatus);
             // set splitters' positions
             Settings.AppGUISettings.MainFormLeftPanelWidth = spltcMain.SplitterDistance;
             Settings.AppGUISettings.MainFormRightPanelWidth = spltcRight.SplitterDistance;
@@ -156,9 +155,10 @@ namespace FBReader.GUI
                         spltcMain.Panel2.Enabled = true;
                         // update store
                         FaceBookContainer.PopulatePostDeleteStore();
-                        UpdateStakeHolderGroupCountInMainForm();
+                        UpdateStakeHoldersGroupCountsAfterChange();
                         // update filter
-                        UpdateStakeholderAndGroupCountAndContentFilter();
+                        UpdateStakeHoldersCountsAfterChange();
+                        SetFacebookPostCountAndFilters();
                         tsbLoad.Enabled = true;
                         CurrentStakeholderType = DisplayStakeholdersType.UserGroupPage;
                         scActions.GetPostsPerPeriodStats(SvChart, currentHolder, this, cntmNotifications);
@@ -323,7 +323,7 @@ namespace FBReader.GUI
                 FacebookLogin();
                 chkbUnreadpostsMonitored.Text = Properties.Resources.RefreshingNewsFeed;
                 // log
-                ej(this, new LogArgs(String.Format("Start refresh of  monitored posts at {0}.\n", DateTime.Now)));
+                this.log(this, new LogArgs(String.Format("Start refresh of  monitored posts at {0}.\n", DateTime.Now)));
                 Task.Factory.StartNew(() =>
                 {
                     FaceBookContainer.UpdateMonitoredPosts(FaceBookContainer.FromWebToPostsRawUpdates);
@@ -361,7 +361,7 @@ namespace FBReader.GUI
             if (totalUnreadComments > 0)
                 tpPostsSubscriptions.Text += String.Format(" ({0})", totalUnreadComments);
         }
-        private void DisplayMonitoredPosts(bool unreadonly, bool showNotificationPopup)
+        private void DisplayMonitoredPosts(bool unreadonly, bool showNotificationPopup = false)
         {
             if (IsDisposed)
                 return;
@@ -413,7 +413,7 @@ namespace FBReader.GUI
             bool isNetAvailable = Utils.IsNetworkAvailable();
             if (!isNetAvailable)
             {
-                ej(this, new LogArgs("Internet Connection is down"));
+                this.log(this, new LogArgs("Internet Connection is down"));
                 return true;
             }
             return false;

@@ -246,6 +246,7 @@ namespace FBReader.GUI
                         break;
 
                     case DisplayStakeholdersType.Single:
+                    case DisplayStakeholdersType.UserGroupPage:
                         break;
 
                     default:
@@ -316,7 +317,7 @@ namespace FBReader.GUI
 
         /// <summary>
         /// Shows either the given RSS posts or all posts of enabled feeds, newest first. Null
-        /// entries in a given list are skipped. unreadonly is not applied on this path.
+        /// entries in a given list are skipped; unreadonly leaves out the read ones.
         /// </summary>
         private void DisplayFeeds(bool unreadonly, List<IRSSPost> result = null, int selectedindex = -1)
         {
@@ -338,7 +339,7 @@ namespace FBReader.GUI
                 {
                     //if result is null, then get filter/display all of it.
                     if (FaceBookContainer.FeedsContainer != null)
-                        posts.AddRange(FaceBookContainer.FeedsContainer.GetFeeds().Where(feed => feed.Disabled == false).SelectMany(feed => feed.Posts));
+                        posts.AddRange(FaceBookContainer.FeedsContainer.GetFeeds().Where(feed => feed.Disabled == false).SelectMany(feed => feed.Posts).Where(p => !unreadonly || !p.Read));
                 }
                 // Posts with the same date are ordered by feed name, so their order is stable
                 // between refreshes.
@@ -362,7 +363,7 @@ namespace FBReader.GUI
         /// A supplied result replaces both notification sources. Otherwise user and page
         /// notifications are merged, each filtered by unreadonly.
         /// </summary>
-        private void DisplayNotifications(bool unreadonly, bool showNotificationPopup, List<IRSSPost> result = null)
+        private void DisplayNotifications(bool unreadonly, bool showNotificationPopup = false, List<IRSSPost> result = null)
         {
             if (IsDisposed)
                 return;
@@ -408,7 +409,7 @@ namespace FBReader.GUI
             }
         }
 
-        private void DisplayInbox(bool unreadonly, bool showNotificationPopup, List<IMailPost> result = null)
+        private void DisplayInbox(bool unreadonly, bool showNotificationPopup = false, List<IMailPost> result = null)
         {
             if (IsDisposed)
                 return;
@@ -440,7 +441,7 @@ namespace FBReader.GUI
             }
         }
 
-        private void DisplayStakeHoldersPosts(bool unreadonly, bool showNotificationPopup)
+        private void DisplayStakeHoldersPosts(bool unreadonly, bool showNotificationPopup = false)
         {
             if (IsDisposed)
                 return;

@@ -334,7 +334,7 @@ namespace FBReader.GUI
                 var uix = new PostItemViewer(FaceBookContainer, Settings, post);
                 uix.OnPostChanged += (s1, e1) =>
                 {
-                    OnPostChanged(this, e1);
+                    this.post?.Invoke(this, e1);
                     BeginInvoke((MethodInvoker)delegate
                    {
                        // CurrentPosition from the viewer indexes the list as it is now; if the
@@ -378,7 +378,7 @@ namespace FBReader.GUI
                 var uix = new PostItemViewer(FaceBookContainer, Settings, post);
                 uix.OnPostChanged += (s1, e1) =>
                 {
-                    OnPostChanged(this, e1);
+                    this.post?.Invoke(this, e1);
                     BeginInvoke((MethodInvoker)delegate
                     {
                         var list = olvRSSNotifications.Objects as object[];
@@ -487,7 +487,7 @@ namespace FBReader.GUI
             var post = lv.SelectedObject as IPost;
 
             if (post != null)
-                OnPostChanged(lv, new PostArgs(post));
+                this.post?.Invoke(lv, new PostArgs(post));
         }
 
         private void olvPosts_SelectedIndexChanged(object sender, EventArgs e)
@@ -557,7 +557,7 @@ namespace FBReader.GUI
                 // The toggle is done by hand; the checkbox is meant to mark the post read, which
                 // the Read checks below depend on.
                 listView.SelectedItem.Checked = !listView.SelectedItem.Checked;
-                listView.RefreshObject(listView.SelectedItem);
+                listView.RefreshObject(listView.SelectedItem.RowObject);
 
                 // On the monitored tab, comment posts update that tab's title, and the checked row
                 // is removed if set to remove read posts.
@@ -572,7 +572,7 @@ namespace FBReader.GUI
 
                         if (Settings.AppGUISettings.RemovePostFromListAfterRead && listView.SelectedItem.Checked)
                         {
-                            listView.RemoveObject(listView.SelectedItem);
+                            listView.RemoveObject(listView.SelectedItem.RowObject);
                         }
 
 
@@ -619,7 +619,7 @@ namespace FBReader.GUI
                 //remove checked
                 if (Settings.AppGUISettings.RemovePostFromListAfterRead && listView.SelectedItem != null && listView.SelectedItem.Checked )
                 {
-                    listView.RemoveObject(listView.SelectedItem);
+                    listView.RemoveObject(listView.SelectedItem.RowObject);
                 }
             }
 

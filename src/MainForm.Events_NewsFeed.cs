@@ -73,7 +73,7 @@ namespace FBReader.GUI
                     }
 
                     // Raised whether or not the flag changed, so listeners can redraw the post.
-                    OnPostChanged(this, new PostArgs(post));
+                    this.post?.Invoke(this, new PostArgs(post));
                 }
                 else
                 {
@@ -100,7 +100,7 @@ namespace FBReader.GUI
                     }
                 }
             }
-            else MessageShow.ShowMessage(this, "No post was selected.", "Can't mark empty post for later read\follow up");
+            else MessageShow.ShowMessage(this, "No post was selected.", "Can't mark empty post for later read/follow up");
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace FBReader.GUI
                 {
                     if (this.IsDisposed) return;
                         
-                    WebRefreshCompleted(s, new LogArgs(e1.Message));
+                    WebRefreshEnded(s, new LogArgs(e1.Message));
                     DisplayStakeHoldersPosts(chkbUnreadpostsNewsFeed.Checked, true);
                     UpdateStakeHoldersCountsAfterChange();
                 };
@@ -216,16 +216,16 @@ namespace FBReader.GUI
             {
                 if (showError)
                 {
-                    statusStrip1.Tag = "E";
-                    tsslblNewsFeed.Image = FBReader.GUI.Properties.Resources.world_error;
+                    statusStrip.Tag = "E";
+                    tsslerrors.Image = FBReader.GUI.Properties.Resources.world_error;
                     if (e1 != null)
-                        lstFacebookLogger.Items.Add(new ListViewItem(new[] { "Error : Refresh failed" }) { Tag = e1 });
+                        Aggregator.Util.Logger.LogManager.Logger.LogException(e1.ErrorException);
 
                 }
                 else
                 {
-                    statusStrip1.Tag = "F";
-                    tsslblNewsFeed.Image = FBReader.GUI.Properties.Resources.world_link;
+                    statusStrip.Tag = "F";
+                    tsslerrors.Image = FBReader.GUI.Properties.Resources.world_link;
                     NewBlogPosts = 0;
                 }
             };

@@ -9,7 +9,6 @@ using System.Threading;
 using Microsoft.Win32;
 using NotificationWindow;
 using Aggregator.Core;
-using Aggregator.Data;
 using System.Windows.Forms.DataVisualization.Charting;
 using Aggregator.Util;
 using Guifreaks.NavigationBar;
@@ -42,7 +41,7 @@ namespace FBReader.GUI
         /// contains the cancellation token initializer used in async programing
         /// </summary>
         
-        private CancellationTokenSource cts;
+        private CancellationTokenSource cts = new CancellationTokenSource();
 
         /// <summary>
         /// Holds a string value for the form; this declaration does not show what it holds or how

@@ -12,17 +12,12 @@ using FBReader.Core;
 using FBReader.Core.Search;
 using FBReader.Util;
 using System.Security.Authentication;
-using FBReader.GUI.Rendering;
 using System.Dynamic;
-using Opml.Schema;
 using BrightIdeasSoftware;
 
 
 using Aggregator.Core;
-using Aggregator.Util.Url;
 using NotificationWindow;
-using NotificationWindow.Controls;
-using FBReader.Core.Notification;
 using Guifreaks.NavigationBar;
 using Aggregator.Util.Logger;
 using System.Web;
@@ -69,9 +64,7 @@ namespace FBReader.GUI
         private void SearchInbox(string text)
         {
             var res = InboxSearch.Search(FaceBookContainer, text);
-            // The Inbox search takes its unread setting from the notifications checkbox, not from
-            // the Inbox checkbox.
-            this.DisplayInbox(chkbUnreadpostsNotifications.Checked, false, res.ToList());
+            this.DisplayInbox(chkbUnreadpostsInbox.Checked, false, res.ToList());
         }
 
         private void SetFacebookTreeViewCustomFilters()

@@ -14,17 +14,12 @@ using FBReader.Core;
 using FBReader.Core.Search;
 using FBReader.Util;
 using System.Security.Authentication;
-using FBReader.GUI.Rendering;
 using System.Reflection;
-using Opml.Schema;
 using BrightIdeasSoftware;
 
 
 using Aggregator.Core;
-using Aggregator.Util.Url;
 using NotificationWindow;
-using NotificationWindow.Controls;
-using FBReader.Core.Notification;
 using System.Collections;
 using Guifreaks.NavigationBar;
 using Aggregator.Util.Logger;
@@ -177,7 +172,7 @@ namespace FBReader.GUI
                 {
                     this.BeginInvoke(new MethodInvoker(() =>
                     {
-                        SetPostsCount();
+                        GetAndSetRSSFeedsPostCount();
 
                         this.pbrefreshRSS.Visible = false;
                         this.BusyRefreshingFromWebRSS = false;
@@ -192,7 +187,7 @@ namespace FBReader.GUI
                 }
                 else
                 {
-                    SetPostsCount();
+                    GetAndSetRSSFeedsPostCount();
 
                     this.pbrefreshRSS.Visible = false;
                     this.BusyRefreshingFromWebRSS = false;
@@ -433,14 +428,14 @@ namespace FBReader.GUI
             {
                 if (this.IsDisposed)
                     return;
-                OnLogEvent(s, new LogArgs(e.Message));
+                WebRefreshEnded(s, new LogArgs(e.Message));
                 BuildStakeholderGroups();
                 SetCurrentStakeholdersAndPosts(true);
                 DisplayStakeHoldersPosts(this.chkbUnreadpostsNewsFeed.Checked, true);
                 UpdateStakeHoldersCountsAfterChange();
                 SetFacebookPostCountAndFilters();
 
-                DisplayMonitoredPosts(this.chkbUnreadpostsNewsFeed.Checked, true);
+                DisplayMonitoredPosts(this.chkbUnreadpostsMonitored.Checked, true);
             };
             feedToRefresh.OnRefreshFailure += (s, e) =>
             {
@@ -502,14 +497,14 @@ namespace FBReader.GUI
             {
                 if (this.IsDisposed)
                     return;
-                OnLogEvent(s, new LogArgs(e.Message));
+                WebRefreshEnded(s, new LogArgs(e.Message));
                 BuildStakeholderGroups();
                 SetCurrentStakeholdersAndPosts(true);
 
                 DisplayStakeHoldersPosts(this.chkbUnreadpostsNewsFeed.Checked, true);
                 UpdateStakeHoldersCountsAfterChange();
                
-                DisplayMonitoredPosts(this.chkbUnreadpostsNewsFeed.Checked, true);
+                DisplayMonitoredPosts(this.chkbUnreadpostsMonitored.Checked, true);
             };
             feedToRefresh.OnRefreshFailure += (s, e) =>
             {

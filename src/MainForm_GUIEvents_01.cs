@@ -5,20 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Aggregator.Core;
 using FBReader.Core;
-using FBReader.Core.ComplexColumnClasses;
 using FBReader.Util;
-using Aggregator.Data;
 using BrightIdeasSoftware;
 using FBReader.GUI.Properties;
 using Facebook;
-using FBReader.Core.Common;
-using FBReader.Core.DAL;
-using FBReader.Core.FacebookClasses;
 using FBReader.Core.Search;
-using FBReader.Core.Xml;
 using FBReader.GUI;
-using FBReader.GUI.Model;
-using FBReader.Util.Html;
 using System.ComponentModel;
 
 namespace FBReader.GUI
@@ -96,7 +88,7 @@ namespace FBReader.GUI
                 {
                     post.MarkAllCommentsAsRead();
                     post.Read = true;
-                    ek.Invoke(olvposts, new PostArgs(post));
+                    this.post.Invoke(olvposts, new PostArgs(post));
                     SetMonitorPostsTitle();
                 }
                 }
@@ -548,22 +540,10 @@ namespace FBReader.GUI
         private void btnNewsFeedRefresh_Click(object sender, EventArgs e)
         {
 
-            // When a refresh is running, the same button acts as Stop. The callback is registered
-            // on the token before cancelling so the abort clean-up runs once cancellation fires.
-            // It is posted to the UI thread because the token may fire on another thread.
+            // When a refresh is running, the same button acts as Stop. The refresh registered its
+            // abort clean-up on the token when it started, so cancelling runs it once.
             if (BusyRefreshingFromWeb)
             {
-                Token.Register(() => this.BeginInvoke((MethodInvoker) delegate()
-                                                                         {
-                                                                             WebRefreshEnded(this,
-                                                                                             new LogArgs(
-                                                                                                 "Aborting News Feed Refresh"));
-
-                                                                             DisplayStakeHoldersPosts(
-                                                                                 chkbUnreadpostsNewsFeed.Checked);
-
-                                                                             UpdateStakeHoldersCountsAfterChange();
-                                                                         }));
                 cts.Cancel();
             }
             else
@@ -885,7 +865,7 @@ namespace FBReader.GUI
 
                 // The change is announced and the monitored list redrawn whether or not the user
                 // changed anything.
-                ek.Invoke(this, new PostArgs(currentpost));
+                this.post.Invoke(this, new PostArgs(currentpost));
                 DisplayMonitoredPosts(chkbUnreadpostsMonitored.Checked);
             }
 

@@ -9,8 +9,16 @@ using System.Windows.Forms;
 
 namespace Guifreaks.NavigationBar
 {
-    public class NaviBar : Control
+    public class NaviBar : Control, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
         private NaviBand activeBand;
 
@@ -50,8 +58,16 @@ namespace Guifreaks.NavigationBar
         }
     }
 
-    public class NaviBand : Control
+    public class NaviBand : Control, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private readonly Panel clientArea = new Panel { Dock = DockStyle.Fill };
 
         public NaviBand(IContainer container)
@@ -69,8 +85,16 @@ namespace Guifreaks.NavigationBar
         public Image SmallImage { get; set; }
     }
 
-    public class NaviGroup : Control
+    public class NaviGroup : Control, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private readonly Label header = new Label { Dock = DockStyle.Top, Height = 22, BackColor = SystemColors.ControlDark, TextAlign = ContentAlignment.MiddleLeft };
         private bool expanded = true;
         private int expandedHeight;

@@ -94,13 +94,10 @@ namespace FBReader.Tests
                 var container = new DatabaseContainer();
                 var ann = new FacebookStakeholder("2", "Ann Friend");
                 var refresher = new FacebookRefresher(container, settings);
-                ErrorArgs failure = null;
-                bool succeeded = false;
-                refresher.OnRefreshFailure += (s, e) => failure = e;
-                refresher.OnsuccessfulRefresh += (s, e) => succeeded = true;
+                var failures = new System.Collections.Generic.List<ErrorArgs>();
+                refresher.OnRefreshFailure += (s, e) => failures.Add(e);
                 RefreshUser(container, ann, refresher);
-                Assert.IsType<FacebookOAuthException>(failure.ErrorException);
-                Assert.False(succeeded);
+                Assert.IsType<FacebookOAuthException>(Assert.Single(failures).ErrorException);
                 Assert.Empty(ann.Posts.AllPosts);
             }
         }

@@ -113,6 +113,7 @@ namespace FBReader.Core.Search
         {
             PostsFilters = new List<PostFilter>
                 {
+                    new PostFilter("Dana Sample", null) { FromName = "Dana" },
                     new PostFilter("Pages posts", null) { PagesOnly = true },
                     new PostFilter("\"Likes News Feed\"", "likes"),
                     new PostFilter("\"Also commented\"", "also commented")

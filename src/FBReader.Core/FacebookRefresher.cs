@@ -169,7 +169,7 @@ namespace FBReader.Core
                 catch (FacebookOAuthException ex)
                 {
                     Raise(OnRefreshFailure, this, new ErrorArgs(ex));
-                    return;
+                    break;
                 }
                 catch (Exception ex)
                 {
