@@ -127,7 +127,6 @@ namespace FBReader.GUI
             this.splitContainer1.SuspendLayout();
             this.tcEntity.SuspendLayout();
             this.tpEntity.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.chart2)).BeginInit();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLoading)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pboxEntity)).BeginInit();
@@ -219,16 +218,23 @@ namespace FBReader.GUI
             this.chart2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             chartArea2.Name = "ChartArea1";
-            this.chart2.ChartAreas.Add(chartArea2);
             legend2.Name = "Legend1";
-            this.chart2.Legends.Add(legend2);
             this.chart2.Location = new System.Drawing.Point(633, 4);
             this.chart2.Margin = new System.Windows.Forms.Padding(4);
             this.chart2.Name = "chart2";
             series3.ChartArea = "ChartArea1";
             series3.Legend = "Legend1";
             series3.Name = "Series1";
-            this.chart2.Series.Add(series3);
+            try
+            {
+                this.chart2.ChartAreas.Add(chartArea2);
+                this.chart2.Legends.Add(legend2);
+                this.chart2.Series.Add(series3);
+            }
+            catch (System.NotImplementedException)
+            {
+                // Mono's charting control implements none of these; the chart then stays empty.
+            }
             this.chart2.Size = new System.Drawing.Size(362, 183);
             this.chart2.TabIndex = 2;
             this.chart2.Text = "chart2";
@@ -1236,7 +1242,6 @@ namespace FBReader.GUI
             this.splitContainer1.ResumeLayout(false);
             this.tcEntity.ResumeLayout(false);
             this.tpEntity.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.chart2)).EndInit();
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picLoading)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pboxEntity)).EndInit();

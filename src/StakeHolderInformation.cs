@@ -376,10 +376,11 @@ namespace FBReader.GUI
         }
         private void LoadChart()
         {
-            if (Holder != null)
+            // Under Mono the chart holds no series (see the designer), and draws nothing.
+            if (Holder != null && chart2.Series.Count > 0)
             {
                 this.chart2.Titles.Clear();
-                this.chart2.Titles.Add(Holder.Name);
+                this.chart2.Titles.Add(new System.Windows.Forms.DataVisualization.Charting.Title(Holder.Name));
                 // The order of values must match postTypesString below, one slice per label.
                 double[] y = { Holder.Posts.NewsFeeds.TotalPostsCount, Holder.Posts.WallFeeds.TotalPostsCount,
                                  Holder.Posts.Statuses.TotalPostsCount,Holder.Posts.Photos.TotalPostsCount };

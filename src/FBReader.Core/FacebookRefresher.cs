@@ -288,7 +288,10 @@ namespace FBReader.Core
                 return holder;
             holder = new FacebookStakeholder(id, Text(who, "name"));
             if (add && container != null)
+            {
+                ReadProfile(holder);
                 container.AddHolder(holder);
+            }
             return holder;
         }
 
