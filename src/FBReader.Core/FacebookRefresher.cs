@@ -289,8 +289,8 @@ namespace FBReader.Core
             holder = new FacebookStakeholder(id, Text(who, "name"));
             if (add && container != null)
             {
-                ReadProfile(holder);
-                container.AddHolder(holder);
+                container.AddHolder(GetHolderByID(id) ?? holder);
+                return container.GetHolder(id);
             }
             return holder;
         }
