@@ -139,6 +139,10 @@ namespace Facebook
                 string newId = id + "_" + DateTime.UtcNow.Ticks;
                 var item = new JObject { { "id", newId }, { "from", me }, { "message", message }, { "created_time", DateTime.UtcNow.ToString("s") + "+0000" } };
                 object answer = new Dictionary<string, object> { { "id", newId } };
+                if (store["objects"][id] == null && Posts(store, id).Count == 0)
+                    throw new FacebookApiException("(#803) Unknown object: " + id);
+                if (connection != "likes" && string.IsNullOrWhiteSpace(message))
+                    throw new FacebookApiException("(#100) Missing message");
                 if (connection == "feed")
                 {
                     item["type"] = "status";
@@ -151,11 +155,7 @@ namespace Facebook
                 }
                 else if (connection == "comments" || connection == "likes")
                 {
-                    List<JObject> posts = ((JObject)store["connections"]).Properties().SelectMany(p => p.Value.Children<JObject>())
-                                                                         .Where(p => (string)p["id"] == id).ToList();
-                    if (posts.Count == 0)
-                        throw new FacebookApiException("Unknown object: " + id);
-                    foreach (JObject post in posts)
+                    foreach (JObject post in Posts(store, id))
                     {
                         if (post[connection] == null)
                             post[connection] = new JObject { { "data", new JArray() } };
@@ -184,6 +184,13 @@ namespace Facebook
         private static string Resolve(JObject store, string path)
         {
             return path == "me" || path.StartsWith("me/") ? (string)store["me"] + path.Substring(2) : path;
+        }
+
+        /// <summary>Every copy of the post with this ID in the store's connections.</summary>
+        private static List<JObject> Posts(JObject store, string id)
+        {
+            return ((JObject)store["connections"]).Properties().SelectMany(p => p.Value.Children<JObject>())
+                                                 .Where(p => (string)p["id"] == id).ToList();
         }
 
         private static JArray Connection(JObject store, string path)

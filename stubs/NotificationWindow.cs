@@ -70,7 +70,7 @@ namespace NotificationWindow
         public void Popup()
         {
             Hide();
-            window = new Form
+            window = new PopupWindow
                 {
                     FormBorderStyle = FormBorderStyle.None,
                     TopMost = true,
@@ -128,6 +128,15 @@ namespace NotificationWindow
                 window.Close();
                 window.Dispose();
                 window = null;
+            }
+        }
+
+        /// <summary>The pop-up's window; it does not take the focus from the window the user works in.</summary>
+        private class PopupWindow : Form
+        {
+            protected override bool ShowWithoutActivation
+            {
+                get { return true; }
             }
         }
 
