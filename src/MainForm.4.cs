@@ -44,8 +44,8 @@ namespace FBReader.GUI
                 TitleFont = new System.Drawing.Font("Times New Roman", 16.2F),
                 Size = new Size(500, 150)
             };
-            // Only BottomRight maps to position 0. Every other PopupPositions value falls to 1.
-            var rand = (NotificationWindow.Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? 0 : 1);
+            // BottomRight maps to the pop-up's bottom-right position, 1. Every other PopupPositions value falls to 0.
+            var rand = (NotificationWindow.Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? 1 : 0);
             popupNotifier1.SetPosition(rand);
 
             popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
@@ -114,8 +114,8 @@ namespace FBReader.GUI
                         Size = new Size(500, 150)
                     };
                     // This uses the same position mapping as ShowWelcomePopUp: BottomRight gives
-                    // 0, and any other value gives 1.
-                    var rand = (NotificationWindow.Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? 0 : 1);
+                    // 1, and any other value gives 0.
+                    var rand = (NotificationWindow.Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? 1 : 0);
                     popupNotifier1.SetPosition(rand);
 
                     popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);

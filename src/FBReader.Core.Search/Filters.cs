@@ -46,6 +46,7 @@ namespace FBReader.Core.Search
 
         public string FromName { get; set; }
         public bool PagesOnly { get; set; }
+        [field: NonSerialized] internal DatabaseContainer Container { get; set; }
 
         public bool Matches(IPost post)
         {
@@ -63,9 +64,8 @@ namespace FBReader.Core.Search
 
         public override void UpdateDisplayText()
         {
-            DisplayText = lastHolders == null
-                              ? Name
-                              : string.Format("{0} ({1})", Name, GetPostsFromStakeholders(lastHolders, true).Count());
+            List<FacebookStakeholder> holders = lastHolders ?? (Container != null ? Container.GetAllHolders() : null);
+            DisplayText = holders == null ? Name : string.Format("{0} ({1})", Name, GetPostsFromStakeholders(holders, true).Count());
         }
     }
 
@@ -83,7 +83,7 @@ namespace FBReader.Core.Search
         public string Name { get; set; }
         public string Text { get; set; }
         public string DisplayText { get; private set; }
-        internal DatabaseContainer Container { get; set; }
+        [field: NonSerialized] internal DatabaseContainer Container { get; set; }
 
         public IEnumerable<IRSSPost> GetPosts(bool unreadOnly)
         {
@@ -107,7 +107,7 @@ namespace FBReader.Core.Search
     [Serializable]
     public class Filters
     {
-        private DatabaseContainer container;
+        [NonSerialized] private DatabaseContainer container;
 
         public Filters()
         {
@@ -131,6 +131,8 @@ namespace FBReader.Core.Search
             {
                 container = value;
                 foreach (NotificationsFilter filter in NotificationsFilters)
+                    filter.Container = value;
+                foreach (PostFilter filter in PostsFilters)
                     filter.Container = value;
             }
         }

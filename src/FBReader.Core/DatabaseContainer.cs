@@ -75,7 +75,12 @@ namespace FBReader.Core
 
         public Filters UserFilters
         {
-            get { return userFilters; }
+            get
+            {
+                if (userFilters != null && userFilters.Container != this)
+                    userFilters.Container = this;
+                return userFilters;
+            }
             set
             {
                 userFilters = value;
