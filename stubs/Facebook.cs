@@ -92,8 +92,9 @@ namespace Facebook
         }
 
         /// <summary>
-        /// An object by ID ("me" is the account), or a connection such as "me/home" or "{id}/feed"
-        /// as {"data": [...]}, newest first, cut by the "limit" and "until" (unix time) parameters.
+        /// An object by ID ("me" is the account), or a connection such as "me/home", "{id}/feed" or a
+        /// post's "{id}/comments" as {"data": [...]}, newest first, cut by the "limit" and "until"
+        /// (unix time) parameters.
         /// </summary>
         public object Get(string path, IDictionary<string, object> parameters)
         {
@@ -105,6 +106,13 @@ namespace Facebook
                 if (found != null)
                     return ToPlain(found);
                 var connection = store["connections"][path] as JArray;
+                string[] parts = path.Split('/');
+                if (connection == null && parts.Length == 2 && (parts[1] == "comments" || parts[1] == "likes"))
+                {
+                    JObject post = Posts(store, parts[0]).FirstOrDefault();
+                    if (post != null)
+                        connection = post[parts[1]] != null ? (JArray)post[parts[1]]["data"] : new JArray();
+                }
                 if (connection == null)
                     throw new FacebookApiException("Unknown path: " + path);
                 IEnumerable<JToken> items = connection.OrderByDescending(i => (string)i["created_time"]);

@@ -163,7 +163,14 @@ namespace BrightIdeasSoftware
                 {
                     value.Selected = true;
                     value.Focused = true;
-                    value.EnsureVisible();
+                    try
+                    {
+                        value.EnsureVisible();
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        // Mono's ListView can't scroll before its layout is done; the row stays selected.
+                    }
                 }
             }
         }

@@ -113,6 +113,21 @@ namespace FBReader.Tests
         }
 
         [Fact]
+        public void PostTranslationsTranslatesFreeTextThroughTheTranslator()
+        {
+            using (var form = new PostTranslations(container, settings, null))
+            {
+                form.Show();
+                Field<RichTextBox>(form, "rtxtbSource").Text = "good morning";
+                Call(form, "btnTranslate_Click", null, EventArgs.Empty);
+                var result = Field<RichTextBox>(form, "rtxtbMessage");
+                PumpUntil(() => result.Text.Length > 0, 5000);
+                Assert.Contains("good morning", result.Text);
+                Assert.Contains("-> ar]", result.Text);
+            }
+        }
+
+        [Fact]
         public void SearchFormFindsAPostByAWord()
         {
             using (var form = new SearchForm(container, settings))

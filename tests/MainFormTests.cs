@@ -77,6 +77,23 @@ namespace FBReader.Tests
         }
 
         [Fact]
+        public void ReadingTheShownPostsCommentsAndSavingThemKeepsThemWithThePost()
+        {
+            ObjectListView list;
+            using (MainForm form = OpenRefreshed(out list))
+            {
+                list.SelectObject(list.Objects.Cast<IPost>().First(p => p.ID == "2_1"));
+                var post = (IPost)list.SelectedObject;
+                MultiPurposeSingleton<Facebook.FacebookClient>.UniqueInstance.Post("2_1/comments", new Dictionary<string, object> { { "message", "Nice to hear" } });
+                FormsTests.Call(form, "tsbtnReadComments_Click", null, EventArgs.Empty);
+                FormsTests.PumpUntil(() => post.TransientCommentsCount > 0, 5000);
+                FormsTests.Call(form, "tsbtnSaveComments_Click", null, EventArgs.Empty);
+                Assert.Equal("Nice to hear", post.Comments.Single().Message);
+                Assert.Equal(1, post.UnreadCommentsCount);
+            }
+        }
+
+        [Fact]
         public void AfterSavingARestartShowsTheSavedReadState()
         {
             ObjectListView list;
