@@ -102,6 +102,7 @@ namespace BrightIdeasSoftware
         private IEnumerable objects = new ArrayList();
         private string checkedAspectName;
         private bool building;
+        private Label emptyLabel;
 
         public ObjectListView()
         {
@@ -230,7 +231,7 @@ namespace BrightIdeasSoftware
             if (item != null)
                 Items.Remove(item);
             objects = objects.Cast<object>().Where(o => !Equals(o, model)).ToList();
-            Invalidate();
+            ShowEmptyListMsg();
         }
 
         public OLVListItem GetNextItem(OLVListItem item)
@@ -280,6 +281,7 @@ namespace BrightIdeasSoftware
             }
             EndUpdate();
             building = false;
+            ShowEmptyListMsg();
             Invalidate();
         }
 
@@ -314,14 +316,25 @@ namespace BrightIdeasSoftware
             base.OnItemChecked(e);
         }
 
-        protected override void WndProc(ref Message m)
+        protected override void OnResize(EventArgs e)
         {
-            base.WndProc(ref m);
-            // WM_PAINT: the empty-list message is drawn over the empty list.
-            if (m.Msg == 0x000F && Items.Count == 0 && !string.IsNullOrEmpty(EmptyListMsg))
-                using (Graphics g = CreateGraphics())
-                    TextRenderer.DrawText(g, EmptyListMsg, Font, ClientRectangle, SystemColors.GrayText,
-                                          TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            base.OnResize(e);
+            if (emptyLabel != null)
+                ShowEmptyListMsg();
+        }
+
+        /// <summary>Shows EmptyListMsg over the list while it has no rows.</summary>
+        private void ShowEmptyListMsg()
+        {
+            if (emptyLabel == null)
+            {
+                emptyLabel = new Label { AutoSize = true, ForeColor = SystemColors.GrayText, BackColor = Color.Transparent };
+                Controls.Add(emptyLabel);
+            }
+            emptyLabel.Text = EmptyListMsg;
+            emptyLabel.Location = new Point(Math.Max(0, (ClientSize.Width - emptyLabel.PreferredWidth) / 2), ClientSize.Height / 2);
+            emptyLabel.Visible = Items.Count == 0 && !string.IsNullOrEmpty(EmptyListMsg);
+            emptyLabel.BringToFront();
         }
     }
 }
