@@ -365,11 +365,17 @@ namespace FBReader.GUI
                 });
         }
 
+        /// <summary>The unread items of the feeds that are not disabled.</summary>
+        private int UnreadRSSItemsCount
+        {
+            get { return FaceBookContainer.FeedsContainer.GetFeeds().Where(f => !f.Disabled).Sum(f => f.Posts.Count(p => !p.Read)); }
+        }
+
         private void GetAndSetRSSFeedsPostCount()
         {
             RunOnUI(() =>
                 {
-                    int unread = FaceBookContainer.FeedsContainer.GetFeeds().Where(f => !f.Disabled).Sum(f => f.Posts.Count(p => !p.Read));
+                    int unread = UnreadRSSItemsCount;
                     tpRSSFeeds.Text = WithCount("RSS Feeds", unread);
                     cbRSSFeeds.Refresh();
                 });
@@ -485,7 +491,7 @@ namespace FBReader.GUI
                     int posts = holders.SelectMany(h => h.Posts.AllPosts).Count(p => !p.Read && !p.IsHidden);
                     int notifications = FaceBookContainer.GetNotificationCountForSystemNotification(true);
                     int inbox = FaceBookContainer.GetInboxCountForSystemNotification(true);
-                    int rss = FaceBookContainer.FeedsContainer.GetFeeds().Where(f => !f.Disabled).Sum(f => f.Posts.Count(p => !p.Read));
+                    int rss = UnreadRSSItemsCount;
                     if (posts + notifications + inbox + rss == 0)
                         return;
                     string text = string.Format("Unread posts: {0}\nNotifications: {1}\nInbox: {2}\nRSS items: {3}", posts, notifications, inbox, rss);
