@@ -288,10 +288,11 @@ namespace FBReader.GUI
         private void LoadStakeholdersForRefreshSelection()
         {
             // DataSource is set to null first so that the new list is always rebound and
-            // DataBindingComplete runs again to lay out the columns.
+            // DataBindingComplete runs again to lay out the columns. A BindingList keeps the
+            // cells editable.
             dgvStkholdersRefresh.DataSource = null;
-            dgvStkholdersRefresh.DataSource =
-                FaceBookContainer.ActiveStakeholders.OrderBy(itm => itm.Name).ToList();
+            dgvStkholdersRefresh.DataSource = new BindingList<FacebookStakeholder>(
+                FaceBookContainer.ActiveStakeholders.OrderBy(itm => itm.Name).ToList());
         }
 
         private void LoadPostsOfHolder(PostType type)
@@ -461,9 +462,8 @@ namespace FBReader.GUI
                     // as null.
                     var item = post.RowObject as IPost;
                     Holder.DeletePost(item);
-
-                    LoadPostsOfHolder(CurrentSelectedPostsType);
                 }
+                LoadPostsOfHolder(CurrentSelectedPostsType);
             }
         }
 

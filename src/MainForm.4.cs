@@ -481,6 +481,13 @@ namespace FBReader.GUI
                             if (popuatedPost != null) popuatedPost.Read = false;
 
                             tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
+                            // The fetched comments are shown with the post, and can then be saved with it.
+                            this.BeginInvoke((MethodInvoker)(() =>
+                                {
+                                    if (tsbtnCheckAsRead.Tag != selectedPost) return;
+                                    tsbtnSaveComments.Visible = selectedPost.TransientCommentsCount > 0;
+                                    populateWebBrowser(selectedPost.GetCommentsContentHTML(true));
+                                }));
                         };
                     refresher.GetPostCommentsAsyc(selectedPost);
                 }

@@ -381,7 +381,7 @@ namespace FBReader.GUI
             // actually listed.
             if (unreadonly)
                 postsToDisplay = postsToDisplay.Where(itm => itm.UnreadCommentsCount > 0).ToList();
-            chkbUnreadpostsMonitored.Text = Properties.Resources.UnReadPostsAlreadyTotalItems + postsToDisplay.Count;
+            chkbUnreadpostsMonitored.Text = string.Format(Properties.Resources.UnReadPostsAlreadyTotalItems, postsToDisplay.Count);
             // Newest first, with AddedDate breaking ties between posts that share a date.
             postsToDisplay = (from p in postsToDisplay orderby p.CreatedOrUpdatedDate descending, p.AddedDate descending select p).ToList();
                 PopulateObjectListView(olvSubscriptions, postsToDisplay);

@@ -33,7 +33,7 @@ namespace FBReader.GUI
                 // filter. The last pass shows the full union, and with no filters the list is left
                 // unchanged.
                 this.PopulateObjectListView(objectListView, posts);
-                chkbUnreadpostsNewsFeed.Text = Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+                chkbUnreadpostsNewsFeed.Text = string.Format(Resources.UnReadPostsAlreadyTotalItems, posts.Count);
             }
         }
 
@@ -346,7 +346,7 @@ namespace FBReader.GUI
                 this.PopulateObjectListView(olvRSSFeeds, posts.OrderByDescending(p => p.Date).ThenBy(p => p.FeedName).ToList());
 
                 GetAndSetRSSFeedsPostCount();
-                chkbUnreadpostsRSS.Text = Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+                chkbUnreadpostsRSS.Text = string.Format(Resources.UnReadPostsAlreadyTotalItems, posts.Count);
             });
 
             if (InvokeRequired)
@@ -396,7 +396,7 @@ namespace FBReader.GUI
                 SetNotificationsCountAndFilters();
                 SetInboxCountTexts();
 
-                chkbUnreadpostsNotifications.Text = Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+                chkbUnreadpostsNotifications.Text = string.Format(Resources.UnReadPostsAlreadyTotalItems, posts.Count);
             });
 
             if (InvokeRequired)
@@ -427,7 +427,7 @@ namespace FBReader.GUI
                 if (showNotificationPopup)
                     DisplayNotificationToast(single);
 
-                chkbUnreadpostsInbox.Text = Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+                chkbUnreadpostsInbox.Text = string.Format(Resources.UnReadPostsAlreadyTotalItems, posts.Count);
                 this.PopulateObjectListView(olvMailPosts, posts);
             });
 

@@ -200,9 +200,13 @@ namespace FBReader.GUI
 
         #region viewer
 
+        /// <summary>The post with its comments, or its link when the go-to-link setting is on and the post has one.</summary>
         private void LoadItemInViewer(ObjectListView list, IPost post)
         {
             LoadCommentsInViewer(list, post);
+            var facebookPost = post as FacebookPost;
+            if (Settings.AppFaceBookSettings.GoToLinkDirectly && facebookPost != null && Utils.IsValidUrl(facebookPost.Link))
+                populateWebBrowser(facebookPost.Link);
         }
 
         private void LoadItemInViewer(ObjectListView list, IRSSPost item)
@@ -288,7 +292,7 @@ namespace FBReader.GUI
                 .Where(p => !p.IsHidden && (!unreadOnly || !p.Read))
                 .OrderByDescending(p => p.CreatedOrUpdatedDate).ThenByDescending(p => p.AddedDate).ToList();
             PopulateObjectListView(olvPostsNewsFeed, posts);
-            chkbUnreadpostsNewsFeed.Text = Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+            chkbUnreadpostsNewsFeed.Text = string.Format(Resources.UnReadPostsAlreadyTotalItems, posts.Count);
         }
 
         private static int Unread(IEnumerable<FacebookStakeholder> holders, PostType type)
@@ -381,7 +385,7 @@ namespace FBReader.GUI
                 });
         }
 
-        /// <summary>Each user node shows the user's unread news and wall posts, in bold when there are any.</summary>
+        /// <summary>Each user node shows the user's unread news and wall posts, in bold when there are any; the group tree and the filters follow.</summary>
         private void UpdateStakeHoldersCountsAfterChange()
         {
             RunOnUI(() =>
@@ -395,6 +399,8 @@ namespace FBReader.GUI
                     }
                     tvStakeHolders.EndUpdate();
                     SetUsersInCustomFilterTreeView();
+                    UpdateStakeHoldersGroupCountsAfterChange();
+                    SetFacebookPostCountAndFilters();
                 });
         }
 

@@ -82,7 +82,7 @@ namespace FBReader.GUI
         /// A flag consulted on exit; while set, closing the form can be cancelled rather than
         /// ending the application.
         /// </summary>
-        private bool cancelExit;
+        private bool cancelExit = true;
         /// <summary>
         /// Keeps a panel size so it can be restored later, for example when leaving full-screen
         /// mode.
@@ -125,7 +125,7 @@ namespace FBReader.GUI
         /// One-time flags for the first display of the form and the first load in the browser; once
         /// cleared they are expected to stay cleared for the life of the form.
         /// </summary>
-        private bool FirstShown;
+        private bool FirstShown = true;
         private bool firstloadinbrowser;
         /// <summary>
         /// Context menus for the post filters and the notification filters; these are separate

@@ -40,9 +40,8 @@ namespace FBReader.GUI
             // limits the results to unread posts.
             List<IPost> posts = filter.GetPostsFromStakeholders(DisplayStakeHolders,this.chkbUnreadpostsNewsFeed.Checked).ToList();
             this.PopulateObjectListView<IPost>(olv, posts);
-            // The caption shows the number of matched posts, for example the resource text
-            // followed by 12.
-            this.chkbUnreadpostsNewsFeed.Text = Properties.Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+            // The caption shows the number of matched posts in the resource text.
+            this.chkbUnreadpostsNewsFeed.Text = string.Format(Properties.Resources.UnReadPostsAlreadyTotalItems, posts.Count);
         }
 
         private void LoadNotificationFilterPosts(NotificationsFilter filter)
@@ -50,7 +49,7 @@ namespace FBReader.GUI
             filter.UpdateDisplayText();
             List<IRSSPost> posts = filter.GetPosts(this.chkbUnreadpostsNotifications.Checked).ToList();
             this.PopulateObjectListView<IRSSPost>(this.olvRSSNotifications, posts);
-            this.chkbUnreadpostsNotifications.Text = Properties.Resources.UnReadPostsAlreadyTotalItems + posts.Count;
+            this.chkbUnreadpostsNotifications.Text = string.Format(Properties.Resources.UnReadPostsAlreadyTotalItems, posts.Count);
         }
 
         private void SearchInNotifcations(DisplayedNotificationsItem type, string text)

@@ -61,7 +61,7 @@ namespace FBReader.GUI
 
                 tsbtnLikeThis.Visible = true;
 
-                tsbtnSaveComments.Visible = false;
+                tsbtnSaveComments.Visible = post.TransientCommentsCount > 0;
                 tsbtnReadComments.Image = Resources.fbcomments;
                 tsbtnFullConvo.Visible = false;
                 tsbtnReadComments.Visible = true;

@@ -285,18 +285,20 @@ namespace FBReader.GUI
                         try
                         {
                             strTranslatedText = client.Translate("YOUR_BING_APP_ID", textoToTraslate, sourcelang, destinationlang, "", "");
-                            btnTranslate.Image = null;
                         }
                         catch (Exception exc)
                         {
-                            btnTranslate.Image = null;
                             strTranslatedText = "Error Occured: " + exc.Message;
                         }
                         finally
                         {
                             BusyTraslating = false;
                             if (!this.IsDisposed)
-                                this.BeginInvoke((MethodInvoker)(() => rtxtbMessage.Text = strTranslatedText));
+                                this.BeginInvoke((MethodInvoker)(() =>
+                                    {
+                                        btnTranslate.Image = null;
+                                        rtxtbMessage.Text = strTranslatedText;
+                                    }));
 
                         }
                         return strTranslatedText;

@@ -113,8 +113,9 @@ namespace FBReader.GUI
             olvPosts.RebuildColumns();
 
             // Runs after RebuildColumns so the rows fill the final column set. rbtnAll starts
-            // checked, so the first load shows every holder's posts.
+            // checked, so the first load shows every holder's posts. Picking either button loads again.
             LoadPosts();
+            rbtnSpecificHolders.CheckedChanged += (s, args) => LoadPosts();
         }
 
         #endregion

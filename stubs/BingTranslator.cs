@@ -6,10 +6,7 @@ namespace FBReader.GUI.BingTranslatorService
     {
         public LanguageServiceClient(string endpointConfigurationName)
         {
-            EndpointConfigurationName = endpointConfigurationName;
         }
-
-        public string EndpointConfigurationName { get; private set; }
 
         public string Translate(string appId, string text, string from, string to, string contentType, string category)
         {

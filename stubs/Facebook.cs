@@ -167,7 +167,10 @@ namespace Facebook
                     {
                         if (post[connection] == null)
                             post[connection] = new JObject { { "data", new JArray() } };
-                        ((JArray)post[connection]["data"]).Add(connection == "likes" ? (JToken)me.DeepClone() : item.DeepClone());
+                        var data = (JArray)post[connection]["data"];
+                        // The server keeps one like per user.
+                        if (connection == "comments" || data.All(l => (string)l["id"] != (string)me["id"]))
+                            data.Add(connection == "likes" ? (JToken)me.DeepClone() : item.DeepClone());
                     }
                     if (connection == "likes")
                         answer = true;
@@ -222,7 +225,7 @@ namespace Facebook
         }
 
         /// <summary>Reads a Graph time such as 2026-12-01T10:00:00+0000.</summary>
-        public static DateTime ParseTime(string time)
+        private static DateTime ParseTime(string time)
         {
             if (time.Length > 5 && (time[time.Length - 5] == '+' || time[time.Length - 5] == '-'))
                 time = time.Insert(time.Length - 2, ":");

@@ -117,7 +117,13 @@ namespace NotificationWindow
                     if (window == shown)
                         Hide();
                 };
+            // Mono gives every window it shows the focus, so the control that had it gets it back.
+            Control focused = Form.ActiveForm;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+                focused = ((ContainerControl)focused).ActiveControl;
             window.Show();
+            if (focused != null && !focused.IsDisposed)
+                focused.Focus();
             timer.Start();
         }
 

@@ -95,7 +95,7 @@ namespace BrightIdeasSoftware
 
     public class ObjectListView : ListView, ISupportInitialize
     {
-        public enum ColumnSelectBehaviour { None, InlineMenu, Submenu, ModelDialog }
+        public enum ColumnSelectBehaviour { Submenu }
 
         private readonly List<OLVColumn> allColumns = new List<OLVColumn>();
         private readonly TextOverlay overlayText = new TextOverlay();
@@ -139,6 +139,17 @@ namespace BrightIdeasSoftware
             {
                 checkedAspectName = value;
                 CheckBoxes = !string.IsNullOrEmpty(value);
+            }
+        }
+
+        /// <summary>The bool property of the row's check box: CheckedAspectName, else that of a shown column with check boxes.</summary>
+        private string CheckAspect
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(checkedAspectName))
+                    return checkedAspectName;
+                return Columns.OfType<OLVColumn>().Where(c => c.CheckBoxes).Select(c => c.AspectName).FirstOrDefault();
             }
         }
 
@@ -272,6 +283,8 @@ namespace BrightIdeasSoftware
         {
             building = true;
             BeginUpdate();
+            if (!string.IsNullOrEmpty(CheckAspect))
+                CheckBoxes = true;
             Items.Clear();
             foreach (object row in objects)
             {
@@ -294,8 +307,8 @@ namespace BrightIdeasSoftware
             item.Text = columns.Count > 0 ? columns[0].GetStringValue(item.RowObject) : item.RowObject.ToString();
             foreach (OLVColumn column in columns.Skip(1))
                 item.SubItems.Add(column.GetStringValue(item.RowObject));
-            if (CheckBoxes && !string.IsNullOrEmpty(checkedAspectName))
-                item.Checked = true.Equals(OLVColumn.GetValue(item.RowObject, checkedAspectName));
+            if (CheckBoxes && !string.IsNullOrEmpty(CheckAspect))
+                item.Checked = true.Equals(OLVColumn.GetValue(item.RowObject, CheckAspect));
             if (UseCellFormatEvents && FormatCell != null)
                 FormatCell(this, new FormatCellEventArgs(item));
             building = wasBuilding;
@@ -306,14 +319,22 @@ namespace BrightIdeasSoftware
             if (building)
                 return;
             var item = e.Item as OLVListItem;
-            if (item != null && !string.IsNullOrEmpty(checkedAspectName))
+            if (item != null && !string.IsNullOrEmpty(CheckAspect))
             {
-                var property = item.RowObject.GetType().GetProperty(checkedAspectName);
+                var property = item.RowObject.GetType().GetProperty(CheckAspect);
                 if (property != null && property.CanWrite && !Equals(property.GetValue(item.RowObject, null), item.Checked))
                     property.SetValue(item.RowObject, item.Checked, null);
                 FillItem(item);
             }
             base.OnItemChecked(e);
+        }
+
+        /// <summary>Space is left to the callers' key handlers, which tick the row themselves.</summary>
+        public override bool PreProcessMessage(ref Message msg)
+        {
+            if (msg.Msg == 0x100 && (Keys)msg.WParam.ToInt32() == Keys.Space)
+                return false;
+            return base.PreProcessMessage(ref msg);
         }
 
         protected override void OnResize(EventArgs e)

@@ -38,8 +38,6 @@ namespace FBReader.Core.Search
     [Serializable]
     public class PostFilter : AbstractFilter<IPost>
     {
-        [NonSerialized] private List<FacebookStakeholder> lastHolders;
-
         public PostFilter(string name, string text) : base(name, text)
         {
         }
@@ -58,13 +56,12 @@ namespace FBReader.Core.Search
 
         public override IEnumerable<IPost> GetPostsFromStakeholders(List<FacebookStakeholder> holders, bool unreadOnly)
         {
-            lastHolders = holders;
             return holders.SelectMany(h => h.Posts.AllPosts).Where(p => (!unreadOnly || !p.Read) && Matches(p)).ToList();
         }
 
         public override void UpdateDisplayText()
         {
-            List<FacebookStakeholder> holders = lastHolders ?? (Container != null ? Container.GetAllHolders() : null);
+            List<FacebookStakeholder> holders = Container != null ? Container.GetAllHolders() : null;
             DisplayText = holders == null ? Name : string.Format("{0} ({1})", Name, GetPostsFromStakeholders(holders, true).Count());
         }
     }

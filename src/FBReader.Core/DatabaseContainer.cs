@@ -65,6 +65,7 @@ namespace FBReader.Core
         private RSSFeed pagesNotifications;
         private Filters userFilters;
         [NonSerialized] private FeedsContainer feedsContainer = new FeedsContainer();
+        [NonSerialized] private List<FacebookStakeholder> friends;
 
         public FacebookAutentication FBAutenticationData { get; set; }
 
@@ -119,9 +120,11 @@ namespace FBReader.Core
             get { return GetAllHolders().Where(h => !h.IsFriend).ToList(); }
         }
 
-        public IEnumerable<FacebookStakeholder> Friends
+        /// <summary>The friends last read from Facebook; null until a friend list has been read.</summary>
+        public List<FacebookStakeholder> Friends
         {
-            get { return GetAllHolders().Where(h => h.IsFriend); }
+            get { return friends; }
+            set { friends = value; }
         }
 
         public FacebookStakeholder GetHolder(string fbid)
@@ -465,6 +468,17 @@ namespace FBReader.Core
                 foreach (var pair in apart)
                     pair.Key.RestorePosts(pair.Value);
             }
+        }
+
+        /// <summary>Writes the database file's own posts again with this container's read marks; posts it does not hold are not added.</summary>
+        internal void SaveReadMarksOnly(string fbFile, string rssFile)
+        {
+            DatabaseContainer saved = DeSerializeBinaryFile(fbFile, rssFile, null);
+            Dictionary<string, bool> read = AllPosts.Where(p => p.ID != null).GroupBy(p => p.ID).ToDictionary(g => g.Key, g => g.First().Read);
+            foreach (IPost post in saved.AllPosts.Where(p => p.ID != null && read.ContainsKey(p.ID)))
+                post.Read = read[post.ID];
+            saved.feedsContainer = feedsContainer;
+            saved.SerializeToBinaryFile(fbFile, rssFile);
         }
 
         private static void WriteFile(string file, object graph)

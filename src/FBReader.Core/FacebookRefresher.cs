@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -261,7 +262,15 @@ namespace FBReader.Core
         private static DateTime Time(IDictionary<string, object> item, string key)
         {
             string time = Text(item, key);
-            return time == null ? DateTime.UtcNow : FacebookClient.ParseTime(time);
+            return time == null ? DateTime.UtcNow : ParseTime(time);
+        }
+
+        /// <summary>Reads a Graph time such as 2026-12-01T10:00:00+0000 as UTC.</summary>
+        private static DateTime ParseTime(string time)
+        {
+            if (time.Length > 5 && (time[time.Length - 5] == '+' || time[time.Length - 5] == '-'))
+                time = time.Insert(time.Length - 2, ":");
+            return DateTimeOffset.Parse(time, CultureInfo.InvariantCulture).UtcDateTime;
         }
 
         private static PostType Classify(string story, PostType type)
@@ -315,6 +324,10 @@ namespace FBReader.Core
             post.SetTransientComments(Comments(item));
             post.Comments = post.TransientComments;
 
+            // With the database setting on, a post older than the last backup is not added.
+            if (settings.DbSettings.dontAddPostsBeforeBackupTime && post.CreatedTime < settings.DbSettings.LastBackup.ToUniversalTime() &&
+                belongs.Posts.AllPosts.All(p => p.ID != id))
+                return null;
             IPost stored = belongs.Posts.Add(post);
             if (ReferenceEquals(stored, post))
             {
@@ -440,10 +453,10 @@ namespace FBReader.Core
                 });
         }
 
-        /// <summary>Gives the account's friends as users, the stored ones where the database has them.</summary>
+        /// <summary>Gives the account's friends as users, the stored ones where the database has them, and keeps them as the database's Friends.</summary>
         public void GetFriendList()
         {
-            Run(true, () => ReadFriends(() => Friends("me")));
+            Run(true, () => ReadFriends(() => container.Friends = Friends("me")));
         }
 
         public void GetMutualFriends(FacebookStakeholder first, FacebookStakeholder second)

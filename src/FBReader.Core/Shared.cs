@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -12,10 +13,15 @@ namespace FBReader.Core
             return DatabaseContainer.DeSerializeBinaryFile(settings.AppFaceBookSettings.FileName, settings.AppRSSSetings.FileName, null);
         }
 
+        /// <summary>Writes the database; with DontSavePostOnExit on, a saved file keeps its own posts and takes only the read marks.</summary>
         public static void SaveDB(DatabaseContainer container, AppSettings settings)
         {
+            string fbFile = settings.AppFaceBookSettings.FileName;
             lock (container)
-                container.SerializeToBinaryFile(settings.AppFaceBookSettings.FileName, settings.AppRSSSetings.FileName);
+                if (settings.AppFaceBookSettings.DontSavePostOnExit && File.Exists(fbFile))
+                    container.SaveReadMarksOnly(fbFile, settings.AppRSSSetings.FileName);
+                else
+                    container.SerializeToBinaryFile(fbFile, settings.AppRSSSetings.FileName);
         }
     }
 

@@ -15,6 +15,9 @@ namespace FBReader.GUI
         {
             InitializeComponent();
             tabControl.SelectedIndex = tab;
+            // The handle is made here, on the thread that owns the form, so AddOperation can
+            // tell from any thread that it must invoke.
+            CreateHandle();
             VisibleChanged += (s, e) =>
                 {
                     if (Visible)

@@ -47,7 +47,7 @@ namespace FBReader.GUI
             var links = NewPage(tabs, "Notifications and feeds");
             this.txtbNotificationsLink = Row(links, "Notifications link", new TextBox { Name = "txtbNotificationsLink" });
             this.txtbPagesNotificationsLink = Row(links, "Pages notifications link", new TextBox());
-            this.txtbFeeds = Row(links, "RSS feeds (one address a line)", new TextBox { Multiline = true, Height = 200, ScrollBars = ScrollBars.Both, WordWrap = false });
+            this.txtbFeeds = Row(links, "RSS feeds (one address a line)", new TextBox { Multiline = true, AcceptsReturn = true, Height = 200, ScrollBars = ScrollBars.Both, WordWrap = false });
             var gui = NewPage(tabs, "Display");
             this.chkbBold = Row(gui, "Unread posts in bold", new CheckBox());
             this.chkbBackColor = Row(gui, "Unread posts with background colour", new CheckBox());
