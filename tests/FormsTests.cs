@@ -36,6 +36,44 @@ namespace FBReader.Tests
             return form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, args);
         }
 
+        internal static T Prop<T>(object form, string name)
+        {
+            return (T)form.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form, null);
+        }
+
+        /// <summary>Clicks a button, menu item or tool-strip item of the window, as the user would.</summary>
+        internal static void Click(object form, string name)
+        {
+            object item = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            item.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(item, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Acts on the first window of this type, or whose type name holds the text, once it is shown; for windows shown modally.</summary>
+        internal static void OnOpen<T>(Action<T> act, string typeName = null) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+                {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name.Contains(typeName)));
+                    if (form == null)
+                        return;
+                    timer.Dispose();
+                    act(form);
+                };
+            timer.Start();
+        }
+
+        /// <summary>Presses the button of a message box that bears this text.</summary>
+        internal static void Answer(Form box, string text)
+        {
+            Descendants(box).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        internal static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
         /// <summary>Closes the message boxes the program shows from its worker threads; true when one was closed.</summary>
         internal static bool CloseMessageBoxes()
         {

@@ -90,13 +90,22 @@ namespace FBReader.Core
                 new BinaryFormatter().Serialize(stream, graph);
         }
 
-        /// <summary>Reads the comments of the posts again and stores them with the posts.</summary>
+        /// <summary>Reads the comments of the posts again and stores them with the posts; returns when all are read.</summary>
         public static void UpdateComments(DatabaseContainer container, List<IPost> posts)
         {
             var refresher = new FacebookRefresher(container, CoreShared.ApplicationSettings);
-            refresher.PostChanged += (s, e) => e.Post.Comments = e.Post.TransientComments;
-            foreach (IPost post in posts)
-                refresher.GetPostCommentsAsyc(post);
+            using (var done = new System.Threading.CountdownEvent(posts.Count))
+            {
+                refresher.PostChanged += (s, e) =>
+                    {
+                        e.Post.Comments = e.Post.TransientComments;
+                        done.Signal();
+                    };
+                refresher.OnRefreshFailure += (s, e) => done.Signal();
+                foreach (IPost post in posts)
+                    refresher.GetPostCommentsAsyc(post);
+                done.Wait();
+            }
         }
     }
 }

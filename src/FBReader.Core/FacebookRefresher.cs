@@ -128,7 +128,7 @@ namespace FBReader.Core
 
         /// <summary>
         /// Reads each user's lists. force ignores the users' refresh-time limits; readAll reads
-        /// every kind of post, whatever the users' refresh items say, and past the oldest stored post.
+        /// every kind of post, whatever the users' refresh items say, up to max.
         /// </summary>
         public void RefreshSpecificStakeholdersAsyc(CancellationToken token, bool asAsync, List<FacebookStakeholder> holders, bool force, int max, bool readAll)
         {
@@ -162,7 +162,7 @@ namespace FBReader.Core
                     Raise(OnSingleRefreshStart, this, new LogArgs(string.Format("Reading {0}.\n", holder.Name)));
                     int before = added.Count;
                     int limit = holder.ForceMaximum || readAll ? max : Math.Min(max, settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh);
-                    ReadHolder(token, holder, readAll, true, limit, readAll, read, added);
+                    ReadHolder(token, holder, readAll, true, limit, false, read, added);
                     holder.LastRefresh = DateTime.Now;
                     Raise(OnSinglesuccessfulRefresh, this, new PostRefreshArgs(
                         string.Format("Read {0}: {1} new posts.\n", holder.Name, added.Count - before), read, added.Skip(before).ToList()));
