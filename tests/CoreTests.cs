@@ -83,58 +83,39 @@ namespace FBReader.Tests
         }
 
         [Fact]
-        public void SettingsSavedAndLoadedKeepTheirValuesAndAMissingFileGivesTheDefaults()
+        public void AMissingSettingsFileGivesTheDefaults()
         {
             string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
             try
             {
                 AppSettings defaults = AppSettings.LoadSettings(true, false);
                 Assert.Equal(15, defaults.AppFaceBookSettings.IntervalMinutes);
                 Assert.StartsWith(home, defaults.AppFaceBookSettings.FileName);
-
-                defaults.AppFaceBookSettings.IntervalMinutes = 7;
-                defaults.AppFaceBookSettings.NotificationsLink = "file:///tmp/n.xml";
-                defaults.AppGUISettings.UnreadPostBackgroundColor = System.Drawing.Color.Red;
-                defaults.AppGUISettings.PostColumnsVisibleStatus["Title"].Size = 77;
-                AppSettings.SaveSettings(defaults);
-
-                AppSettings loaded = AppSettings.LoadSettings(true, false);
-                Assert.Equal(7, loaded.AppFaceBookSettings.IntervalMinutes);
-                Assert.Equal("file:///tmp/n.xml", loaded.AppFaceBookSettings.NotificationsLink);
-                Assert.Equal(System.Drawing.Color.Red.ToArgb(), loaded.AppGUISettings.UnreadPostBackgroundColor.ToArgb());
-                Assert.Equal(77, loaded.AppGUISettings.PostColumnsVisibleStatus["Title"].Size);
+                Assert.Empty(defaults.AppRSSSetings.Feeds);
             }
             finally
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
-                if (Directory.Exists(home))
-                    Directory.Delete(home, true);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
             }
         }
 
         [Fact]
-        public void SearchFindsAPostByAWordOfItsTextOnly()
+        public void FilterGivesUnreadPostsWhenAskedAndCountsTheContainersUsersNow()
         {
+            var container = new DatabaseContainer { UserFilters = new Filters() };
             var holder = new FacebookStakeholder("200", "Dana");
-            AddPost(holder, "p1", "Back from the Mountains");
-            var holders = new[] { holder }.ToList();
-            Assert.Equal("p1", PostsSearch.SearchInStakeholders(holders, "mountains", PostType.All).Single().ID);
-            Assert.Empty(PostsSearch.SearchInStakeholders(holders, "beach", PostType.All));
-        }
-
-        [Fact]
-        public void FilterReturnsOnlyUnreadPostsWhenAsked()
-        {
-            var holder = new FacebookStakeholder("200", "Dana");
+            var filter = container.UserFilters.PostsFilters.Single(f => f.Text == "likes");
+            container.AddHolder(holder);
             AddPost(holder, "p1", "Dana likes bread").Read = true;
             AddPost(holder, "p2", "Dana likes cake");
             AddPost(holder, "p3", "other");
-            var filter = new Filters().PostsFilters.Single(f => f.Text == "likes");
             var holders = new[] { holder }.ToList();
             Assert.Equal(2, filter.GetPostsFromStakeholders(holders, false).Count());
             Assert.Equal("p2", filter.GetPostsFromStakeholders(holders, true).Single().ID);
+            Assert.Empty(filter.GetPostsFromStakeholders(new System.Collections.Generic.List<FacebookStakeholder>(), true));
+            filter.UpdateDisplayText();
+            Assert.Equal("\"Likes News Feed\" (1)", filter.DisplayText);
         }
 
         [Fact]

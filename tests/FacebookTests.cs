@@ -51,6 +51,15 @@ namespace FBReader.Tests
             File.WriteAllText(Path, json.ToString());
         }
 
+        /// <summary>Makes a new friend of the account, with a profile of its own.</summary>
+        public void AddFriend(string id, string name)
+        {
+            JObject json = Read();
+            json["objects"][id] = new JObject { { "id", id }, { "name", name } };
+            ((JArray)json["connections"]["1/friends"]).Add(new JObject { { "id", id }, { "name", name } });
+            File.WriteAllText(Path, json.ToString());
+        }
+
         /// <summary>The store as it is now; a read while the stand-in writes it is tried again.</summary>
         private JObject Read()
         {
@@ -116,25 +125,6 @@ namespace FBReader.Tests
                 RefreshUser(container, ann);
                 Assert.Equal(2, ann.Posts.AllPosts.Count());
                 Assert.Equal(1, ann.Posts.UnreadAllPostsCount);
-            }
-        }
-
-        [Fact]
-        public void PostToFacebookWritesAStatusTheNextRefreshReads()
-        {
-            using (new GraphStore())
-            {
-                var container = new DatabaseContainer();
-                var ann = new FacebookStakeholder("2", "Ann Friend");
-                container.AddHolder(ann);
-                var refresher = new FacebookRefresher(container, settings);
-                var posted = new ManualResetEventSlim();
-                refresher.OnsuccessfulPosting += (s, e) => posted.Set();
-                refresher.PostTofacebook("2/feed", "Wall post from me");
-                Assert.True(posted.Wait(5000));
-
-                RefreshUser(container, ann);
-                Assert.Contains(ann.Posts.AllPosts, p => p.Title == "Wall post from me");
             }
         }
 

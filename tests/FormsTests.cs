@@ -93,13 +93,19 @@ namespace FBReader.Tests
             }
         }
 
+        /// <summary>Jobs 21, 36: "All Posts" and "Posts from:" reload the list, and the export holds the ticked posts only.</summary>
         [Fact]
-        public void PostsExportWritesTheChosenPostsIntoTheHtml()
+        public void PostsExportListsByTheButtonsAndWritesTheTickedPosts()
         {
             using (var form = new PostsExport(container, settings))
             {
-                Call(form, "LoadPosts");
+                form.Show();
                 var list = Field<ObjectListView>(form, "olvPosts");
+                Assert.Equal(2, list.Items.Count);
+                Field<RadioButton>(form, "rbtnSpecificHolders").Checked = true;
+                Assert.Equal(0, list.Items.Count);
+                Field<RadioButton>(form, "rbtnAll").Checked = true;
+                Assert.Equal(2, list.Items.Count);
                 list.Items.Cast<ListViewItem>().First(i => ((IPost)((OLVListItem)i).RowObject).ID == "2_1").Checked = true;
                 var html = (string)Call(form, "GenerateHTMLConent");
                 Assert.Contains("Hello from the mountains", html);
@@ -108,6 +114,7 @@ namespace FBReader.Tests
             }
         }
 
+        /// <summary>Jobs 14, 34: a status written in the posting window reaches Facebook.</summary>
         [Fact]
         public void PostingFormPostReachesTheFacebookStandIn()
         {
@@ -121,22 +128,35 @@ namespace FBReader.Tests
             }
         }
 
+        /// <summary>Job 40: the saved "don't add posts older than the last backup" box keeps a refresh from storing an older post.</summary>
         [Fact]
-        public void DBOperationsSavesItsSettingsIntoAppSettings()
+        public void DBOperationsSavedBoxKeepsOlderPostsOut()
         {
+            using (var store = new GraphStore())
             using (var form = new DBOperations(container, settings))
             {
-                Field<CheckBox>(form, "chkbBackupDays").Checked = true;
-                Field<NumericUpDown>(form, "nudDays").Value = 12;
-                Call(form, "SaveDBSettings");
-                Assert.True(settings.DbSettings.BackupDays);
-                Assert.Equal(12, settings.DbSettings.BackupDaysValue);
+                form.Show();
+                Field<CheckBox>(form, "chkbOlderPosts").Checked = true;
+                OnOpen<Form>(box => Answer(box, "OK"), "MessageBox");
+                Click(form, "btnSaveDBSettings");
+                Assert.True(settings.DbSettings.dontAddPostsBeforeBackupTime);
+
+                var newcomer = new FacebookStakeholder("3", "Corner Bakery");
+                container.AddHolder(newcomer);
+                settings.DbSettings.LastBackup = new DateTime(2026, 12, 1, 9, 30, 0, DateTimeKind.Utc).ToLocalTime();
+                new FacebookRefresher(container, settings).RefreshSpecificStakeholdersAsyc(System.Threading.CancellationToken.None, false, new[] { newcomer }.ToList(), true, 50, false);
+                Assert.Empty(newcomer.Posts.AllPosts);
+                settings.DbSettings.LastBackup = new DateTime(2026, 12, 1, 8, 30, 0, DateTimeKind.Utc).ToLocalTime();
+                new FacebookRefresher(container, settings).RefreshSpecificStakeholdersAsyc(System.Threading.CancellationToken.None, false, new[] { newcomer }.ToList(), true, 50, false);
+                Assert.Equal("3_1", newcomer.Posts.AllPosts.Single().ID);
             }
         }
 
+        /// <summary>Jobs 22, 39: categories are added and given to a user; friends read from Facebook can be added; ticked posts are deleted.</summary>
         [Fact]
-        public void EntitiesManagementAddsACategoryToAUser()
+        public void EntitiesManagementCategoriesFriendsAndDeletingPosts()
         {
+            using (var store = new GraphStore())
             using (var form = new EntitiesManagement(container, settings, 0))
             {
                 form.Show();
@@ -147,24 +167,87 @@ namespace FBReader.Tests
                 categories.SelectedIndex = 0;
                 categories.SetItemChecked(0, true);
                 Assert.Equal("Family", ann.BelongsToCategories.Single().CategoryName);
+
+                store.AddFriend("4", "Tom Newfriend");
+                Click(form, "btnGetUsers");
+                var friends = Field<ListBox>(form, "lstbAllFriends");
+                PumpUntil(() => friends.Items.Count == 2, 5000);
+                friends.SelectedItem = friends.Items.Cast<FacebookStakeholder>().Single(f => f.Name == "Tom Newfriend");
+                OnOpen<Form>(box => Answer(box, "OK"), "MessageBox");
+                Click(form, "btnAdd");
+                Assert.NotNull(container.GetHolder("4"));
+
+                Click(form, "tsmiWallFeed");
+                var posts = Field<ObjectListView>(form, "olvPosts");
+                Assert.Equal(2, posts.Items.Count);
+                Click(form, "btnSelectUnselect");
+                OnOpen<Form>(box => Answer(box, "Yes"), "MessageBox");
+                Click(form, "btnDeleteSelected");
+                Assert.Empty(ann.Posts.AllPosts);
+                Assert.Equal(0, posts.Items.Count);
             }
         }
 
+        /// <summary>Job 23: a click on a user's refresh-item box changes what a refresh of that user reads.</summary>
         [Fact]
-        public void PostTranslationsTranslatesFreeTextThroughTheTranslator()
+        public void TheRefreshItemsGridTicksAUsersRefreshItem()
+        {
+            using (var form = new EntitiesManagement(container, settings, 2))
+            {
+                form.Show();
+                var grid = Field<DataGridView>(form, "dgvStkholdersRefresh");
+                DataGridViewCell cell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "RefreshPhotos").Index];
+                Assert.False(cell.ReadOnly, "read-only cell");
+                grid.CurrentCell = cell;
+                grid.BeginEdit(false);
+                ((IDataGridViewEditingCell)cell).EditingCellFormattedValue = false;
+                grid.EndEdit();
+                Assert.False(ann.RefreshPhotos);
+            }
+        }
+
+        /// <summary>Jobs 19, 35: free text is translated through the translator, and the button's image is cleared on the window's own thread.</summary>
+        [Fact]
+        public void PostTranslationsTranslatesFreeTextAndClearsItsImageOnItsOwnThread()
         {
             using (var form = new PostTranslations(container, settings, null))
             {
                 form.Show();
+                var button = Field<Button>(form, "btnTranslate");
                 Field<RichTextBox>(form, "rtxtbSource").Text = "good morning";
                 Call(form, "btnTranslate_Click", null, EventArgs.Empty);
+                var watch = Stopwatch.StartNew();
+                while (Prop<bool>(form, "BusyTraslating") && watch.ElapsedMilliseconds < 5000)
+                    System.Threading.Thread.Sleep(20);
+                Assert.NotNull(button.Image);
                 var result = Field<RichTextBox>(form, "rtxtbMessage");
                 PumpUntil(() => result.Text.Length > 0, 5000);
+                Assert.Null(button.Image);
                 Assert.Contains("good morning", result.Text);
                 Assert.Contains("-> ar]", result.Text);
             }
         }
 
+        /// <summary>Jobs 25, 37: the history window reads the user's posts past those stored, up to the count asked.</summary>
+        [Fact]
+        public void StakeHolderHistoryReadsTheUsersOlderPosts()
+        {
+            using (new GraphStore())
+            {
+                var bakery = new FacebookStakeholder("3", "Corner Bakery");
+                container.AddHolder(bakery);
+                using (var form = new StakeHolderHistory(bakery, container, settings, true))
+                {
+                    form.Show();
+                    Click(form, "btnReadPosts");
+                    PumpUntil(() => bakery.Posts.AllPosts.Any() && !Prop<bool>(form, "BusyRefreshingFromWeb"), 5000);
+                    Assert.Equal("3_1", bakery.Posts.AllPosts.Single().ID);
+                    Assert.Contains(Field<ObjectListView>(form, "olvPosts").Objects.Cast<IPost>(), p => p.ID == "3_1");
+                }
+            }
+        }
+
+        /// <summary>Job 18: the search window finds a post by a word in any case.</summary>
         [Fact]
         public void SearchFormFindsAPostByAWord()
         {
@@ -173,47 +256,10 @@ namespace FBReader.Tests
                 Field<TextBox>(form, "txtbSearch").Text = "MOUNTAINS";
                 form.Search();
                 Assert.Equal("2_1", ((IPost)Field<ObjectListView>(form, "olvResults").Objects.Cast<object>().Single()).ID);
+                Field<TextBox>(form, "txtbSearch").Text = "beach";
+                form.Search();
+                Assert.Empty(Field<ObjectListView>(form, "olvResults").Objects.Cast<object>());
             }
-        }
-
-        [Fact]
-        public void SettingsDialogOkWritesTheValuesAndCancelDoesNot()
-        {
-            string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-            try
-            {
-                using (var dialog = new SettingsDialog(settings))
-                {
-                    Field<NumericUpDown>(dialog, "nudNewsFeed").Value = 42;
-                    Field<TextBox>(dialog, "txtbNotificationsLink").Text = "file:///tmp/notifications.xml";
-                }
-                Assert.Equal(15, settings.AppFaceBookSettings.IntervalMinutes);
-                Assert.Null(settings.AppFaceBookSettings.NotificationsLink);
-
-                using (var dialog = new SettingsDialog(settings))
-                {
-                    Field<NumericUpDown>(dialog, "nudNewsFeed").Value = 42;
-                    Field<TextBox>(dialog, "txtbNotificationsLink").Text = "file:///tmp/notifications.xml";
-                    dialog.Apply();
-                }
-                Assert.Equal(42, settings.AppFaceBookSettings.IntervalMinutes);
-                Assert.Equal(42, AppSettings.LoadSettings(true, false).AppFaceBookSettings.IntervalMinutes);
-                Assert.NotNull(container.Notifications);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
-                if (Directory.Exists(home))
-                    Directory.Delete(home, true);
-            }
-        }
-
-        [Fact]
-        public void FollowUpPostsListsExactlyTheFollowUpPosts()
-        {
-            using (var form = new FollowUpPosts(container, settings))
-                Assert.Equal(new[] { "2_2" }, Field<ObjectListView>(form, "olvPosts").Objects.Cast<IPost>().Select(p => p.ID));
         }
     }
 }

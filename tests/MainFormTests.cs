@@ -544,6 +544,32 @@ namespace FBReader.Tests
             }
         }
 
+        /// <summary>Job 31: the settings dialog's OK writes the values, with the feed addresses a line each, and Cancel leaves them.</summary>
+        [Fact]
+        public void SettingsOkWritesTheValuesAndCancelLeavesThem()
+        {
+            using (MainForm form = Open())
+            {
+                bool enterIsTyped = false;
+                foreach (string button in new[] { "btnCancel", "btnOk" })
+                {
+                    OnOpen<SettingsDialog>(dialog =>
+                        {
+                            var feeds = Field<TextBox>(dialog, "txtbFeeds");
+                            enterIsTyped = (bool)Call(feeds, "IsInputKey", Keys.Enter);
+                            feeds.Text = "file:///tmp/a.xml\r\nfile:///tmp/b.xml\r\nfile:///tmp/c.xml";
+                            Field<NumericUpDown>(dialog, "nudNewsFeed").Value = 42;
+                            Click(dialog, button);
+                        });
+                    Click(form, "tsbtnSettings");
+                    AppSettings saved = AppSettings.LoadSettings(true, false);
+                    Assert.Equal(button == "btnOk" ? 42 : 15, saved.AppFaceBookSettings.IntervalMinutes);
+                    Assert.Equal(button == "btnOk" ? 3 : 1, saved.AppRSSSetings.Feeds.Count);
+                }
+                Assert.True(enterIsTyped);
+            }
+        }
+
         /// <summary>Job 32: log lines from other threads reach the log window on its own thread; the error indicator opens its errors tab, and Clear empties the log tab.</summary>
         [Fact]
         public void TheLogWindowTakesLinesFromAnyThreadAndTheLogTabClears()

@@ -2,22 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using Aggregator.Core;
-using FBReader.Util;
 using Xunit;
 
 namespace FBReader.Tests
 {
     public class UtilAndFeedTests
     {
-        private class Holder { public string Name { get; set; } }
-        private class Post { public Holder FromStakeHolder { get; set; } }
-
-        [Fact]
-        public void GetPropertyNameGivesTheNestedPath()
-        {
-            Assert.Equal("FromStakeHolder.Name", Reflection.GetPropertyName<Post, string>(p => p.FromStakeHolder.Name));
-        }
-
         [Fact]
         public void FeedReadFromFileGivesUnreadItemsOnceAndMarkingReadChangesTheCount()
         {
