@@ -58,10 +58,22 @@ namespace FBReader.Tests
 
         private static MainForm Open()
         {
-            var form = new MainForm();
-            form.Show();
-            PumpUntil(() => form.Visible && form.Enabled, 5000);
-            return form;
+            for (int attempt = 0; ; attempt++)
+            {
+                var form = new MainForm();
+                try
+                {
+                    form.Show();
+                }
+                catch (ObjectDisposedException) when (attempt < 3)
+                {
+                    // Mono's WebBrowser, with no engine, at times has no navigation yet when the
+                    // window's load disables it, and the failed load disposes the window.
+                    continue;
+                }
+                PumpUntil(() => form.Visible && form.Enabled, 5000);
+                return form;
+            }
         }
 
         private static bool Busy(MainForm form, string name = "BusyRefreshingFromWeb")
@@ -282,6 +294,9 @@ namespace FBReader.Tests
                 MultiPurposeSingleton<Facebook.FacebookClient>.UniqueInstance.Post("2_1/comments", new Dictionary<string, object> { { "message", "Nice to hear" } });
                 Click(form, "tsbtnReadComments");
                 PumpUntil(() => save.Available, 5000);
+                list.SelectObject(Posts(list).First(p => p.ID == "3_1"));
+                Assert.False(save.Available);
+                list.SelectObject(post);
                 Assert.True(save.Available);
                 Click(form, "tsbtnSaveComments");
                 Assert.False(save.Available);
