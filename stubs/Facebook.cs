@@ -43,7 +43,7 @@ namespace Facebook
         public string AccessToken { get; set; }
 
         /// <summary>The store's path: FBREADER_GRAPH_STORE, else graph-store.json or sample-graph.json beside the program.</summary>
-        public static string StorePath
+        private static string StorePath
         {
             get
             {

@@ -36,7 +36,7 @@ namespace BrightIdeasSoftware
         }
 
         /// <summary>The text of this column for a row object.</summary>
-        public string GetStringValue(object row)
+        internal string GetStringValue(object row)
         {
             object value = GetValue(row, AspectName);
             if (value == null)
