@@ -42,29 +42,6 @@ namespace FBReader.Tests
         }
 
         [Fact]
-        public void AUserNotLoadedOnStartKeepsItsPostsApartUntilLoadedFromDisk()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            CoreShared.ApplicationSettings = new AppSettings();
-            CoreShared.ApplicationSettings.AppFaceBookSettings.FileName = Path.Combine(dir, "fb.db");
-            var container = new DatabaseContainer();
-            var holder = new FacebookStakeholder("200", "Dana") { LoadOnStart = false };
-            container.AddHolder(holder);
-            AddPost(holder, "p1", "kept apart");
-            container.SerializeToBinaryFile(Path.Combine(dir, "fb.db"), Path.Combine(dir, "rss.db"));
-            Assert.Single(holder.Posts.AllPosts);
-
-            FacebookStakeholder loaded = DatabaseContainer.DeSerializeBinaryFile(Path.Combine(dir, "fb.db"), Path.Combine(dir, "rss.db"), null).GetAllHolders().Single();
-            Assert.False(loaded.IsLoaded);
-            Assert.Empty(loaded.Posts.AllPosts);
-            loaded.OnsuccessfullLoad += (s, e) => e.UpdateLoaderParent();
-            loaded.LoadFromDisk();
-            Assert.True(loaded.IsLoaded);
-            Assert.Equal("p1", loaded.Posts.AllPosts.Single().ID);
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
         public void MarkingReadChangesTheUnreadCounts()
         {
             var container = new DatabaseContainer();

@@ -209,9 +209,9 @@ namespace FBReader.Tests
             }
         }
 
-        /// <summary>Job 7: a chosen post fills the viewer, Next and Back move through the list, the link setting shows the post's link, and a double-click opens its own window.</summary>
+        /// <summary>Jobs 7, 20: a chosen post fills the viewer with its HTML (the page that saving as HTML writes), Next and Back move through the list, and a double-click opens its own window.</summary>
         [Fact]
-        public void ReadingPostsInTheViewerWithNextBackAndTheLinkAndInTheirOwnWindow()
+        public void ReadingPostsInTheViewerWithNextAndBackAndInTheirOwnWindow()
         {
             ObjectListView list;
             using (MainForm form = OpenRefreshed(out list))
@@ -225,6 +225,7 @@ namespace FBReader.Tests
                 Assert.Same(list.Objects.Cast<object>().First(), shown.Tag);
 
                 list.SelectObject(Posts(list).First(p => p.ID == "3_1"));
+                Assert.Contains("http://localhost/bread", ((IPost)shown.Tag).GetCommentsContentHTML(true));
                 Call(form, "olvPosts_DoubleClick", list, EventArgs.Empty);
                 var viewer = Application.OpenForms.OfType<PostItemViewer>().Single();
                 Assert.Equal("Fresh bread", viewer.Text);
