@@ -259,7 +259,6 @@ namespace FBReader.GUI
                 {
                     FlushDirtyPosts();
                     UpdateStakeHoldersCountsAfterChange();
-                    SetFacebookPostUnreadTitles();
                 });
         }
 
