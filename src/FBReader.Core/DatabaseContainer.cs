@@ -473,7 +473,8 @@ namespace FBReader.Core
         /// <summary>Writes the database file's own posts again with this container's read marks; posts it does not hold are not added.</summary>
         internal void SaveReadMarksOnly(string fbFile, string rssFile)
         {
-            DatabaseContainer saved = DeSerializeBinaryFile(fbFile, rssFile, null);
+            // The saved RSS file is not read: this container's feeds are written in its place.
+            DatabaseContainer saved = DeSerializeBinaryFile(fbFile, null, null);
             Dictionary<string, bool> read = AllPosts.Where(p => p.ID != null).GroupBy(p => p.ID).ToDictionary(g => g.Key, g => g.First().Read);
             foreach (IPost post in saved.AllPosts.Where(p => p.ID != null && read.ContainsKey(p.ID)))
                 post.Read = read[post.ID];
