@@ -1109,6 +1109,7 @@ namespace FBReader.GUI
             this.olvPosts.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.olvPosts.CheckBoxes = true;
             this.olvPosts.CheckedAspectName = "";
             this.olvPosts.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.olvColumn7,

@@ -151,6 +151,27 @@ namespace FBReader.GUI
 
         #endregion
 
+        /// <summary>The window is maximised only after MainForm_Load, so the saved splitter positions are put back once more when it has been shown.</summary>
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            RestoreSplitterPositions();
+            // Under Mono the window manager maximises the window only after Shown: when its first size change makes it taller, they are put back again.
+            int shownHeight = Height;
+            EventHandler maximised = null;
+            maximised = (sender2, args) =>
+                {
+                    SizeChanged -= maximised;
+                    if (Height > shownHeight) RestoreSplitterPositions();
+                };
+            SizeChanged += maximised;
+        }
+
+        private void RestoreSplitterPositions()
+        {
+            if (Settings.AppGUISettings.MainFormLeftPanelWidth > 0) spltcMain.SplitterDistance = Settings.AppGUISettings.MainFormLeftPanelWidth;
+            if (Settings.AppGUISettings.MainFormRightPanelWidth > 0) spltcRight.SplitterDistance = Settings.AppGUISettings.MainFormRightPanelWidth;
+        }
+
         #region login, settings, browsers
 
         private void FacebookLogin(bool force = false)

@@ -68,6 +68,7 @@ namespace FBReader.GUI
 
             btnUnselectAll.Click += (sender, e) => SelectDeselectItems(false);
             btnSelectAll.Click += (sender, e) => SelectDeselectItems(true);
+            rbtnSpecificHolders.CheckedChanged += (sender, e) => LoadPosts();
 
 
         }
@@ -113,9 +114,8 @@ namespace FBReader.GUI
             olvPosts.RebuildColumns();
 
             // Runs after RebuildColumns so the rows fill the final column set. rbtnAll starts
-            // checked, so the first load shows every holder's posts. Picking either button loads again.
+            // checked, so the first load shows every holder's posts.
             LoadPosts();
-            rbtnSpecificHolders.CheckedChanged += (s, args) => LoadPosts();
         }
 
         #endregion

@@ -138,18 +138,8 @@ namespace BrightIdeasSoftware
             set
             {
                 checkedAspectName = value;
-                CheckBoxes = !string.IsNullOrEmpty(value);
-            }
-        }
-
-        /// <summary>The bool property of the row's check box: CheckedAspectName, else that of a shown column with check boxes.</summary>
-        private string CheckAspect
-        {
-            get
-            {
-                if (!string.IsNullOrEmpty(checkedAspectName))
-                    return checkedAspectName;
-                return Columns.OfType<OLVColumn>().Where(c => c.CheckBoxes).Select(c => c.AspectName).FirstOrDefault();
+                if (!string.IsNullOrEmpty(value))
+                    CheckBoxes = true;
             }
         }
 
@@ -283,8 +273,6 @@ namespace BrightIdeasSoftware
         {
             building = true;
             BeginUpdate();
-            if (!string.IsNullOrEmpty(CheckAspect))
-                CheckBoxes = true;
             Items.Clear();
             foreach (object row in objects)
             {
@@ -307,8 +295,8 @@ namespace BrightIdeasSoftware
             item.Text = columns.Count > 0 ? columns[0].GetStringValue(item.RowObject) : item.RowObject.ToString();
             foreach (OLVColumn column in columns.Skip(1))
                 item.SubItems.Add(column.GetStringValue(item.RowObject));
-            if (CheckBoxes && !string.IsNullOrEmpty(CheckAspect))
-                item.Checked = true.Equals(OLVColumn.GetValue(item.RowObject, CheckAspect));
+            if (CheckBoxes && !string.IsNullOrEmpty(checkedAspectName))
+                item.Checked = true.Equals(OLVColumn.GetValue(item.RowObject, checkedAspectName));
             if (UseCellFormatEvents && FormatCell != null)
                 FormatCell(this, new FormatCellEventArgs(item));
             building = wasBuilding;
@@ -319,9 +307,9 @@ namespace BrightIdeasSoftware
             if (building)
                 return;
             var item = e.Item as OLVListItem;
-            if (item != null && !string.IsNullOrEmpty(CheckAspect))
+            if (item != null && !string.IsNullOrEmpty(checkedAspectName))
             {
-                var property = item.RowObject.GetType().GetProperty(CheckAspect);
+                var property = item.RowObject.GetType().GetProperty(checkedAspectName);
                 if (property != null && property.CanWrite && !Equals(property.GetValue(item.RowObject, null), item.Checked))
                     property.SetValue(item.RowObject, item.Checked, null);
                 FillItem(item);

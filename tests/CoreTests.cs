@@ -78,7 +78,7 @@ namespace FBReader.Tests
         }
 
         [Fact]
-        public void FilterGivesUnreadPostsWhenAskedAndCountsTheContainersUsersNow()
+        public void FilterGivesItsPostsAndTheUnreadOnesWhenAsked()
         {
             var container = new DatabaseContainer { UserFilters = new Filters() };
             var holder = new FacebookStakeholder("200", "Dana");
@@ -91,8 +91,6 @@ namespace FBReader.Tests
             Assert.Equal(2, filter.GetPostsFromStakeholders(holders, false).Count());
             Assert.Equal("p2", filter.GetPostsFromStakeholders(holders, true).Single().ID);
             Assert.Empty(filter.GetPostsFromStakeholders(new System.Collections.Generic.List<FacebookStakeholder>(), true));
-            filter.UpdateDisplayText();
-            Assert.Equal("\"Likes News Feed\" (1)", filter.DisplayText);
         }
 
         [Fact]

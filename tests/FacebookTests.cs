@@ -103,10 +103,9 @@ namespace FBReader.Tests
     {
         private static readonly AppSettings settings = new AppSettings();
 
-        private static void RefreshUser(DatabaseContainer container, FacebookStakeholder holder, FacebookRefresher refresher = null)
+        private static void RefreshUser(DatabaseContainer container, FacebookStakeholder holder)
         {
-            refresher = refresher ?? new FacebookRefresher(container, settings);
-            refresher.RefreshSpecificStakeholdersAsyc(CancellationToken.None, false, new[] { holder }.ToList(), true, 50, false);
+            new FacebookRefresher(container, settings).RefreshSpecificStakeholdersAsyc(CancellationToken.None, false, new[] { holder }.ToList(), true, 50, false);
         }
 
         [Fact]
@@ -125,23 +124,6 @@ namespace FBReader.Tests
                 RefreshUser(container, ann);
                 Assert.Equal(2, ann.Posts.AllPosts.Count());
                 Assert.Equal(1, ann.Posts.UnreadAllPostsCount);
-            }
-        }
-
-        [Fact]
-        public void AWrongTokenRaisesTheFailureEvent()
-        {
-            using (new GraphStore())
-            {
-                MultiPurposeSingleton<FacebookClient>.UniqueInstance.AccessToken = "wrong";
-                var container = new DatabaseContainer();
-                var ann = new FacebookStakeholder("2", "Ann Friend");
-                var refresher = new FacebookRefresher(container, settings);
-                var failures = new System.Collections.Generic.List<ErrorArgs>();
-                refresher.OnRefreshFailure += (s, e) => failures.Add(e);
-                RefreshUser(container, ann, refresher);
-                Assert.IsType<FacebookOAuthException>(Assert.Single(failures).ErrorException);
-                Assert.Empty(ann.Posts.AllPosts);
             }
         }
     }

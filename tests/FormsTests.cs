@@ -152,7 +152,7 @@ namespace FBReader.Tests
             }
         }
 
-        /// <summary>Jobs 22, 39: categories are added and given to a user; friends read from Facebook can be added; ticked posts are deleted.</summary>
+        /// <summary>Jobs 22, 39: categories are added and given to a user; friends read from Facebook can be added; Select All leaves read marks, and the ticked posts are deleted.</summary>
         [Fact]
         public void EntitiesManagementCategoriesFriendsAndDeletingPosts()
         {
@@ -177,14 +177,19 @@ namespace FBReader.Tests
                 Click(form, "btnAdd");
                 Assert.NotNull(container.GetHolder("4"));
 
+                IPost read = ann.Posts.AllPosts.First(p => p.ID == "2_1"), unread = ann.Posts.AllPosts.First(p => p.ID == "2_2");
+                read.Read = true;
                 Click(form, "tsmiWallFeed");
                 var posts = Field<ObjectListView>(form, "olvPosts");
                 Assert.Equal(2, posts.Items.Count);
                 Click(form, "btnSelectUnselect");
+                Click(form, "btnSelectUnselect");
+                Assert.True(read.Read && !unread.Read, "Select All changed a read mark");
+                posts.Items.Cast<OLVListItem>().Single(i => i.RowObject == unread).Checked = true;
                 OnOpen<Form>(box => Answer(box, "Yes"), "MessageBox");
                 Click(form, "btnDeleteSelected");
-                Assert.Empty(ann.Posts.AllPosts);
-                Assert.Equal(0, posts.Items.Count);
+                Assert.Same(read, ann.Posts.AllPosts.Single());
+                Assert.Equal(1, posts.Items.Count);
             }
         }
 

@@ -470,16 +470,32 @@ namespace FBReader.Core
             }
         }
 
-        /// <summary>Writes the database file's own posts again with this container's read marks; posts it does not hold are not added.</summary>
-        internal void SaveReadMarksOnly(string fbFile, string rssFile)
+        /// <summary>Writes this database as SerializeToBinaryFile does, without the posts that the saved files do not hold (those read in this run).</summary>
+        internal void SaveWithoutNewPosts(string fbFile, string rssFile)
         {
-            // The saved RSS file is not read: this container's feeds are written in its place.
-            DatabaseContainer saved = DeSerializeBinaryFile(fbFile, null, null);
-            Dictionary<string, bool> read = AllPosts.Where(p => p.ID != null).GroupBy(p => p.ID).ToDictionary(g => g.Key, g => g.First().Read);
-            foreach (IPost post in saved.AllPosts.Where(p => p.ID != null && read.ContainsKey(p.ID)))
-                post.Read = read[post.ID];
-            saved.feedsContainer = feedsContainer;
-            saved.SerializeToBinaryFile(fbFile, rssFile);
+            var held = new HashSet<string>(DeSerializeBinaryFile(fbFile, null, null).AllPosts.Select(p => p.ID));
+            var all = new Dictionary<FacebookStakeholder, StakeholderPosts>();
+            foreach (FacebookStakeholder holder in GetAllHolders().Where(h => h.IsLoaded))
+            {
+                string own = holder.PostsFileName(fbFile);
+                if (!holder.LoadOnStart && File.Exists(own))
+                    using (FileStream stream = File.OpenRead(own))
+                        held.UnionWith(((StakeholderPosts)new BinaryFormatter().Deserialize(stream)).AllPosts.Select(p => p.ID));
+                var kept = new StakeholderPosts();
+                foreach (IPost post in holder.Posts.AllPosts.Where(p => held.Contains(p.ID)))
+                    kept.ListFor(post.Type).Add(post);
+                all[holder] = holder.UnloadPosts();
+                holder.RestorePosts(kept);
+            }
+            try
+            {
+                SerializeToBinaryFile(fbFile, rssFile);
+            }
+            finally
+            {
+                foreach (var pair in all)
+                    pair.Key.RestorePosts(pair.Value);
+            }
         }
 
         private static void WriteFile(string file, object graph)

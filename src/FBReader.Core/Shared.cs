@@ -1,7 +1,7 @@
 using System;
-using System.IO;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 
 namespace FBReader.Core
 {
@@ -13,15 +13,17 @@ namespace FBReader.Core
             return DatabaseContainer.DeSerializeBinaryFile(settings.AppFaceBookSettings.FileName, settings.AppRSSSetings.FileName, null);
         }
 
-        /// <summary>Writes the database; with DontSavePostOnExit on, a saved file keeps its own posts and takes only the read marks.</summary>
+        /// <summary>Writes the database; with DontSavePostOnExit on, the posts that a saved file does not hold are left out.</summary>
         public static void SaveDB(DatabaseContainer container, AppSettings settings)
         {
             string fbFile = settings.AppFaceBookSettings.FileName;
             lock (container)
+            {
                 if (settings.AppFaceBookSettings.DontSavePostOnExit && File.Exists(fbFile))
-                    container.SaveReadMarksOnly(fbFile, settings.AppRSSSetings.FileName);
+                    container.SaveWithoutNewPosts(fbFile, settings.AppRSSSetings.FileName);
                 else
                     container.SerializeToBinaryFile(fbFile, settings.AppRSSSetings.FileName);
+            }
         }
     }
 

@@ -18,7 +18,8 @@ namespace FBReader.GUI
 
         public ChartsForm(DatabaseContainer container, AppSettings settings)
         {
-            bars = container.GetAllHolders().Select(h => new KeyValuePair<string, int>(h.Name, h.Posts.AllPosts.Count()))
+            bars = container.GetAllHolders()
+                            .Select(h => new KeyValuePair<string, int>(h.Name, h.Posts.AllPosts.Count()))
                             .OrderByDescending(b => b.Value).ToList();
             Text = "Posts per friend";
             ClientSize = new Size(700, Math.Max(200, 40 + 24 * bars.Count));
