@@ -477,10 +477,9 @@ namespace FBReader.Core
             var all = new Dictionary<FacebookStakeholder, StakeholderPosts>();
             foreach (FacebookStakeholder holder in GetAllHolders().Where(h => h.IsLoaded))
             {
-                string own = holder.PostsFileName(fbFile);
-                if (!holder.LoadOnStart && File.Exists(own))
-                    using (FileStream stream = File.OpenRead(own))
-                        held.UnionWith(((StakeholderPosts)new BinaryFormatter().Deserialize(stream)).AllPosts.Select(p => p.ID));
+                StakeholderPosts own = holder.LoadOnStart ? null : holder.ReadPostsFile(fbFile);
+                if (own != null)
+                    held.UnionWith(own.AllPosts.Select(p => p.ID));
                 var kept = new StakeholderPosts();
                 foreach (IPost post in holder.Posts.AllPosts.Where(p => held.Contains(p.ID)))
                     kept.ListFor(post.Type).Add(post);

@@ -179,6 +179,16 @@ namespace FBReader.Core
             return Path.Combine(dir, "holder_" + string.Concat(FBID.Split(Path.GetInvalidFileNameChars())) + ".dat");
         }
 
+        /// <summary>The posts in this user's own file beside the database file; null when there is no file.</summary>
+        internal StakeholderPosts ReadPostsFile(string databaseFile)
+        {
+            string file = PostsFileName(databaseFile);
+            if (!File.Exists(file))
+                return null;
+            using (FileStream stream = File.OpenRead(file))
+                return (StakeholderPosts)new BinaryFormatter().Deserialize(stream);
+        }
+
         internal void SetLoadedPosts(StakeholderPosts loaded)
         {
             posts = loaded ?? new StakeholderPosts();
@@ -214,11 +224,8 @@ namespace FBReader.Core
         {
             try
             {
-                string file = PostsFileName(CoreShared.ApplicationSettings.AppFaceBookSettings.FileName);
                 var loaded = new FacebookStakeholder(FBID, FBName);
-                if (File.Exists(file))
-                    using (FileStream stream = File.OpenRead(file))
-                        loaded.posts = (StakeholderPosts)new BinaryFormatter().Deserialize(stream);
+                loaded.posts = ReadPostsFile(CoreShared.ApplicationSettings.AppFaceBookSettings.FileName) ?? loaded.posts;
                 if (OnsuccessfullLoad != null)
                     OnsuccessfullLoad(this, new LoaderArgs(this, loaded));
             }
