@@ -497,7 +497,7 @@ namespace FBReader.Core
             }
         }
 
-        private static void WriteFile(string file, object graph)
+        internal static void WriteFile(string file, object graph)
         {
             string dir = Path.GetDirectoryName(Path.GetFullPath(file));
             Directory.CreateDirectory(dir);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
 namespace FBReader.Core
@@ -64,7 +63,7 @@ namespace FBReader.Core
 
         public static void Export(string file, List<FacebookStakeholder> users, bool removePosts)
         {
-            Write(file, users);
+            DatabaseContainer.WriteFile(file, users);
             if (removePosts)
                 users.ForEach(u => u.ResetLists());
         }
@@ -76,18 +75,11 @@ namespace FBReader.Core
             List<IPost> posts = users.SelectMany(u => u.Posts.AllPosts).Where(p => old(p)).ToList();
             progress(string.Format("Archiving {0} posts", posts.Count));
             string folder = Path.GetDirectoryName(Path.GetFullPath(CoreShared.ApplicationSettings.AppFaceBookSettings.FileName));
-            Write(Path.Combine(folder, "archive_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".db"), posts);
+            DatabaseContainer.WriteFile(Path.Combine(folder, "archive_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".db"), posts);
             if (remove)
                 users.ForEach(u => u.Posts.RemoveAll(old));
             progress(string.Format("{0} posts archived", posts.Count));
             finished();
-        }
-
-        private static void Write(string file, object graph)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
-            using (FileStream stream = File.Create(file))
-                new BinaryFormatter().Serialize(stream, graph);
         }
 
         /// <summary>Reads the comments of the posts again and stores them with the posts; returns when all are read.</summary>
