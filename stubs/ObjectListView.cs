@@ -101,6 +101,7 @@ namespace BrightIdeasSoftware
         private readonly TextOverlay overlayText = new TextOverlay();
         private IEnumerable objects = new ArrayList();
         private string checkedAspectName;
+        private bool doubleClicking;
         private bool building;
         private Label emptyLabel;
 
@@ -302,10 +303,30 @@ namespace BrightIdeasSoftware
             building = wasBuilding;
         }
 
+        /// <summary>Mono's ListView flips a row's box on a double-click's second click; that flip is undone below.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            doubleClicking = e.Clicks > 1;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            doubleClicking = false;
+        }
+
         protected override void OnItemChecked(ItemCheckedEventArgs e)
         {
             if (building)
                 return;
+            if (doubleClicking)
+            {
+                building = true;
+                e.Item.Checked = !e.Item.Checked;
+                building = false;
+                return;
+            }
             var item = e.Item as OLVListItem;
             if (item != null && !string.IsNullOrEmpty(checkedAspectName))
             {
