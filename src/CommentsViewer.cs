@@ -109,7 +109,9 @@ namespace FBReader.GUI
         {
             tsbtnLoading.Visible = false;
             // Navigating is attached only once a document has finished, so link handling starts
-            // after the first load.
+            // after the first load; unhooked first, so a page that completes more than once
+            // hooks it once.
+            wbPostView.Navigating -= wbPostView_Navigating;
             wbPostView.Navigating += wbPostView_Navigating;
         }
 
@@ -388,7 +390,7 @@ namespace FBReader.GUI
             this.toolStrip1.Size = new System.Drawing.Size(847, 39);
             this.toolStrip1.TabIndex = 23;
             this.toolStrip1.Text = "Current Posts";
-            this.toolStrip1.Visible = false;
+            this.toolStrip1.Visible = true;
             // 
             // tsbtnLoading
             // 

@@ -94,12 +94,12 @@ namespace FBReader.GUI
 
                     chkbLangSelection.Checked = true;
                 }
+            }
 
-                var lst2 = cbdestinationLang.DataSource as List<LanguagesCodes.DisplayItem<string>>;
-                if (lst2 != null)
-                {
-                    cbdestinationLang.SelectedItem = lst2.SingleOrDefault(itm => itm.Name == settings.AppGUISettings.LastDestinationLang);
-                }
+            var lst2 = cbdestinationLang.DataSource as List<LanguagesCodes.DisplayItem<string>>;
+            if (lst2 != null && !String.IsNullOrEmpty(settings.AppGUISettings.LastDestinationLang))
+            {
+                cbdestinationLang.SelectedItem = lst2.SingleOrDefault(itm => itm.Name == settings.AppGUISettings.LastDestinationLang);
             }
             BusyTraslating = false;
         }
@@ -224,8 +224,11 @@ namespace FBReader.GUI
                 
                 db.OnsuccessfulPosting += (s, e2) =>
                 {
-                    if (this.InvokeRequired && !this.IsDisposed)
-                        this.BeginInvoke((MethodInvoker)(() => tsbtnLikeThis.Visible = false));
+                    if (this.InvokeRequired)
+                    {
+                        if (!this.IsDisposed)
+                            this.BeginInvoke((MethodInvoker)(() => tsbtnLikeThis.Visible = false));
+                    }
                     else
                         tsbtnLikeThis.Visible = false;
 
@@ -233,8 +236,11 @@ namespace FBReader.GUI
                 };
                 db.OnPostingFailure += (s, e2) =>
                 {
-                    if (this.InvokeRequired && !this.IsDisposed)
-                        this.BeginInvoke((MethodInvoker)(() => tsbtnLikeThis.Image = Properties.Resources.fblikes));
+                    if (this.InvokeRequired)
+                    {
+                        if (!this.IsDisposed)
+                            this.BeginInvoke((MethodInvoker)(() => tsbtnLikeThis.Image = Properties.Resources.fblikes));
+                    }
                     else
                         tsbtnLikeThis.Image = Properties.Resources.fblikes;
 
@@ -315,6 +321,7 @@ namespace FBReader.GUI
 
         private void wbPostView_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
+            wbPostView.Navigating -= wbPostView_Navigating;
             wbPostView.Navigating += wbPostView_Navigating;
         }
 

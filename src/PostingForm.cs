@@ -196,6 +196,7 @@ namespace FBReader.GUI
                                     MessageShow.ShowException(this, ex, false);
                                 }
                             }
+                        dialog.Dispose();
                     }
         }
 
@@ -293,7 +294,9 @@ namespace FBReader.GUI
 
             btnpost.Image = Properties.Resources.loading;
             var refresher = new FacebookRefresher(FBContainer, Settings);
-            refresher.OnsuccessfulPosting += (s, e2) =>
+            // The posting callbacks arrive on the refresher's worker thread, so the controls are
+            // changed on the form's own thread.
+            refresher.OnsuccessfulPosting += (s, e2) => BeginInvoke((MethodInvoker) delegate
             {
                 btnpost.Image = null;
                 // Reloads comments so the new reply shows in the viewer. It does nothing when Post
@@ -301,12 +304,12 @@ namespace FBReader.GUI
                 tsbtnComments_Click(this, null);
                 MessageShow.ShowMessage(this, "Posted to facebook Successfully ",
                     "Posting Completed", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            };
-            refresher.OnPostingFailure += (s, e2) =>
+            });
+            refresher.OnPostingFailure += (s, e2) => BeginInvoke((MethodInvoker) delegate
             {
                 btnpost.Image = null;
                 MessageShow.ShowException(this, e2.ErrorException,false);
-            };
+            });
             refresher.PostTofacebook(endpoint, rtxtbMessage.Text);
         }
 
@@ -354,7 +357,9 @@ namespace FBReader.GUI
         private void wbPostView_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             // Re-arm link interception only after the post has loaded; from here on, navigation
-            // comes from the user clicking inside the post.
+            // comes from the user clicking inside the post. Unhooked first, so a page that
+            // completes more than once (frames, a later navigation) still hooks it once.
+            wbPostView.Navigating -= wbPostView_Navigating;
             wbPostView.Navigating += wbPostView_Navigating;
         }
 

@@ -273,9 +273,8 @@ namespace FBReader.GUI
                         sb.Append(String.Format(" <tr>  <td>{0}</td> </tr>", post.HTMLContent));
                     }
 
+                    sb.Append("</table>");
                 }
-
-                sb.Append("</table>");
             }
 
             return sb.ToString();

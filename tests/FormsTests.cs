@@ -114,16 +114,25 @@ namespace FBReader.Tests
             }
         }
 
-        /// <summary>Jobs 14, 34: a status written in the posting window reaches Facebook.</summary>
+        /// <summary>Jobs 14, 34: a status written in the posting window reaches Facebook, and the button's image is cleared on the window's own thread.</summary>
         [Fact]
         public void PostingFormPostReachesTheFacebookStandIn()
         {
             using (var store = new GraphStore())
             using (var form = new PostingForm(container, settings, PostingForm.PostTypeForm.StatusOnWall))
             {
+                form.Show();
+                var button = Field<Button>(form, "btnpost");
                 Field<RichTextBox>(form, "rtxtbMessage").Text = "Status from the test";
                 Call(form, "btnpost_Click", null, EventArgs.Empty);
-                PumpUntil(() => File.ReadAllText(store.Path).Contains("Status from the test") && CloseMessageBoxes(), 5000);
+                var watch = Stopwatch.StartNew();
+                while (!File.ReadAllText(store.Path).Contains("Status from the test") && watch.ElapsedMilliseconds < 5000)
+                    System.Threading.Thread.Sleep(20);
+                System.Threading.Thread.Sleep(200);
+                Assert.NotNull(button.Image);
+                OnOpen<Form>(box => Answer(box, "OK"), "MessageBox");
+                PumpUntil(() => button.Image == null, 5000);
+                Assert.Null(button.Image);
                 Assert.Contains("Status from the test", File.ReadAllText(store.Path));
             }
         }
