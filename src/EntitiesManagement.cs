@@ -530,8 +530,8 @@ namespace FBReader.GUI
             {
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
                     e.Item.Font = post.Read ?
-                        new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular)
-                        : new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Bold);
+                        Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Regular)
+                        : Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Bold);
 
                 // UseItemStyleForSubItems makes the font and background cover the whole row, not
                 // only the first cell.
@@ -1126,8 +1126,8 @@ namespace FBReader.GUI
             {
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
                     e.Item.Font = post.Read ?
-                        new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular)
-                        : new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Bold);
+                        Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Regular)
+                        : Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Bold);
 
                 e.Item.UseItemStyleForSubItems = true;
                 if (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor && !post.Read )

@@ -379,7 +379,7 @@ namespace FBReader.GUI
             if (item != null && (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor || Settings.AppGUISettings.MarkUnreadPostsWithBold))
             {
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
-                    e.Item.Font = item.Read ? new Font(e.Item.Font, FontStyle.Regular) : new Font(e.Item.Font, FontStyle.Bold);
+                    e.Item.Font = item.Read ? Utils.StyledFont(e.Item.Font, FontStyle.Regular) : Utils.StyledFont(e.Item.Font, FontStyle.Bold);
 
                 // Lets the row-level font and back colour apply to every cell, not just the first.
                 e.Item.UseItemStyleForSubItems = true;

@@ -115,8 +115,7 @@ namespace FBReader.GUI
 				// UserActive is set before the toast is shown, so a toast handler that reads it
 				// sees the user as active.
 				UserActive = span.TotalMinutes <= timeToWait;
-				bool whenDisabled = CurrentStakeholderType == DisplayStakeholdersType.Disabled;
-				DisplayNotificationToast(whenDisabled);
+				DisplayNotificationToast(IsSingleSelected);
 			}
 			UserActive = (span.TotalMinutes <= timeToWait);
 			

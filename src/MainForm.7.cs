@@ -100,18 +100,25 @@ namespace FBReader.GUI
         private void SavePostsToDisk(bool SilenceSave = false)
         {
             // SuspendUpdates stays true for the whole write, so DoSubscriptionsRefresh and
-            // AbortUpdate back off and the container is not changed while it is being serialized.
+            // AbortUpdate back off and the container is not changed while it is being serialized;
+            // a failed write clears it too.
             SuspendUpdates = true;
-            // save the facebook posts
-            if (!SilenceSave)
-                DBLoaderSaver.SaveDB(FaceBookContainer, Settings);
-            else
+            try
             {
-                // A silent save writes both the Facebook and RSS files straight to disk and skips
-                // the DBLoaderSaver path.
-                FaceBookContainer.SerializeToBinaryFile(Settings.AppFaceBookSettings.FileName, Settings.AppRSSSetings.FileName);
+                // save the facebook posts
+                if (!SilenceSave)
+                    DBLoaderSaver.SaveDB(FaceBookContainer, Settings);
+                else
+                {
+                    // A silent save writes both the Facebook and RSS files straight to disk and skips
+                    // the DBLoaderSaver path.
+                    FaceBookContainer.SerializeToBinaryFile(Settings.AppFaceBookSettings.FileName, Settings.AppRSSSetings.FileName);
+                }
             }
-            SuspendUpdates = false;
+            finally
+            {
+                SuspendUpdates = false;
+            }
             // Settings are saved after the posts, so column and splitter state is stored on every
             // post save.
             SaveSettings();
@@ -171,9 +178,11 @@ namespace FBReader.GUI
                 currentHolder.OnLoadError += (dloader, loaderArgs) =>
                 {
                     // A failed load leads to a login call with true and clears SuspendUpdates, so
-                    // background refreshes can run again.
+                    // background refreshes can run again; the load button comes back, after the
+                    // queued disable above, so the load can be tried again.
                     FacebookLogin(true);
                     SuspendUpdates = false;
+                    BeginInvoke((MethodInvoker)(() => tsbLoad.Enabled = true));
                 };
                 // go ahead
                 currentHolder.LoadFromDisk();
@@ -326,13 +335,19 @@ namespace FBReader.GUI
                 this.log(this, new LogArgs(String.Format("Start refresh of  monitored posts at {0}.\n", DateTime.Now)));
                 Task.Factory.StartNew(() =>
                 {
-                    FaceBookContainer.UpdateMonitoredPosts(FaceBookContainer.FromWebToPostsRawUpdates);
-                    // Comments are fetched only with an active login. Otherwise just the raw post
-                    // updates are applied.
-                    if (Authenticator.IsLoggedIn) DatabaseOperations.UpdateComments(FaceBookContainer, postsToUpdate);
-                    // This call runs on the worker task, which is why DoneMonitoringUpdate
-                    // marshals its UI work.
-                    DoneMonitoringUpdate();
+                    try
+                    {
+                        FaceBookContainer.UpdateMonitoredPosts(FaceBookContainer.FromWebToPostsRawUpdates);
+                        // Comments are fetched only with an active login. Otherwise just the raw post
+                        // updates are applied.
+                        if (Authenticator.IsLoggedIn) DatabaseOperations.UpdateComments(FaceBookContainer, postsToUpdate);
+                    }
+                    finally
+                    {
+                        // This call runs on the worker task, which is why DoneMonitoringUpdate
+                        // marshals its UI work; a failed update ends here too.
+                        DoneMonitoringUpdate();
+                    }
                 });
         }
 

@@ -125,7 +125,7 @@ namespace FBReader.GUI
                         // A holder with 4 unread news or wall posts shows as "Name (4)" in bold.
                         // Holders with none keep the plain name and the tree's font.
                         txt += string.Format(" ({0})", p.Posts.UnreadNewsAndWallFeedsPostsCount);
-                        node.NodeFont = new Font(tvStakeHolders.Font, FontStyle.Bold);
+                        node.NodeFont = Utils.StyledFont(tvStakeHolders.Font, FontStyle.Bold);
                     }
 
                     node.Text = txt;
@@ -144,7 +144,11 @@ namespace FBReader.GUI
                 // order. All changes are wrapped in BeginUpdate and EndUpdate so the tree repaints
                 // once.
                 tvStakeHolders.TreeViewNodeSorter = null;
+                // The list it replaces is disposed; the holders' pictures were copied into it.
+                ImageList replaced = tvStakeHolders.ImageList;
                 tvStakeHolders.ImageList = imgList;
+                if (replaced != null)
+                    replaced.Dispose();
 
                 tvStakeHolders.Nodes.AddRange(nodes.ToArray());
                 tvStakeHolders.EndUpdate();
@@ -201,7 +205,7 @@ namespace FBReader.GUI
 
                     case DisplayStakeholdersType.NotInCategory:
                         // A holder counts as uncategorised when its category list is null or
-                        // empty. The InSomeCategory branch calls Contains without a null check.
+                        // empty.
                         returnList = FaceBookContainer.GetAllHolders().Where(holder => (holder.Disabled == false) && (holder.BelongsToCategories == null || holder.BelongsToCategories.Count == 0)).ToList();
                         DisplayStakeHoldersName = "Any not in any Category";
                         buttonText = "Search in Others";
@@ -232,14 +236,13 @@ namespace FBReader.GUI
                         break;
 
                     case DisplayStakeholdersType.InSomeCategory:
-                        // If no category is selected, returnList stays null, and so does
-                        // DisplayStakeHolders unless a single holder is selected. LoadBottomList
-                        // then falls back to DisplayStakeHolders, which throws if it is null.
-                        // Single also leaves returnList null. buttonText is set in every branch
-                        // but never read.
+                        // If no category is selected, the list is empty. Single leaves returnList
+                        // null, and LoadBottomList then falls back to DisplayStakeHolders.
+                        // buttonText is set in every branch but never read.
+                        returnList = new List<FacebookStakeholder>();
                         if (CurrentCategory != null)
                         {
-                            returnList = FaceBookContainer.GetAllHolders().Where(holder => (holder.Disabled == false) && holder.BelongsToCategories.Contains(CurrentCategory)).ToList();
+                            returnList = FaceBookContainer.GetAllHolders().Where(holder => (holder.Disabled == false) && holder.BelongsToCategories != null && holder.BelongsToCategories.Contains(CurrentCategory)).ToList();
                             DisplayStakeHoldersName = "All in Category: " + CurrentCategory.CategoryName;
                             buttonText = "Search in category: " + CurrentCategory.CategoryName;
                         }
@@ -324,8 +327,9 @@ namespace FBReader.GUI
             if (IsDisposed)
                 return;
 
+            // The combo box is rebuilt on the UI thread, like the list below.
             if (selectedindex >= 0)
-                LoadFeeds(selectedindex);
+                RunOnUI(() => LoadFeeds(selectedindex));
 
             var acionFeeds = new MethodInvoker(() =>
             {
@@ -449,9 +453,9 @@ namespace FBReader.GUI
             var actionDisplayStakeHolders = new MethodInvoker(() =>
             {
                 string buttonText = string.Empty;
-                // single is true only for the Disabled type and is passed to the display and toast
-                // calls.
-                var single = CurrentStakeholderType == DisplayStakeholdersType.Disabled;
+                // single is true while one holder is chosen, as in DisplayInbox and
+                // DisplayNotifications, and is passed to the display and toast calls.
+                var single = IsSingleSelected;
                 // The All check stands apart from the else-if chain that follows.
                 // DisplayedFacebookItem values with no branch display nothing.
                 if (CurrentSelectedFacebookType == DisplayedFacebookItem.All)

@@ -277,7 +277,7 @@ namespace FBReader.GUI
 
          void tsmiOpenPages_Click(object sender, EventArgs e)
         {
-            OpenUsersManagementForm(2);
+            OpenUsersManagementForm(3);
         }
 
          void tsmiSearchPosts_Click(object sender, EventArgs e)

@@ -161,6 +161,8 @@ namespace FBReader.GUI
             this.olvRead = new BrightIdeasSoftware.OLVColumn();
             this.columnAddedDate = new BrightIdeasSoftware.OLVColumn();
             this.columnHeader16 = new BrightIdeasSoftware.OLVColumn();
+            this.columnAddedDateRSS = new BrightIdeasSoftware.OLVColumn();
+            this.columnHeader16RSS = new BrightIdeasSoftware.OLVColumn();
             this.tsNotificationPostsFilter = new System.Windows.Forms.ToolStrip();
             this.tsbtnNotificationsAll = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
@@ -1833,6 +1835,26 @@ namespace FBReader.GUI
             this.columnHeader16.Text = "Later Read?";
             this.columnHeader16.Width = 100;
             // 
+            // columnAddedDateRSS
+            // 
+            this.columnAddedDateRSS.AspectName = "AddedDate";
+            this.columnAddedDateRSS.AspectToStringFormat = "";
+            this.columnAddedDateRSS.DisplayIndex = 4;
+            this.columnAddedDateRSS.IsVisible = false;
+            this.columnAddedDateRSS.Text = "Added Date";
+            this.columnAddedDateRSS.Width = 121;
+            // 
+            // columnHeader16RSS
+            // 
+            this.columnHeader16RSS.AspectName = "FollowUp";
+            this.columnHeader16RSS.AspectToStringFormat = "";
+            this.columnHeader16RSS.CheckBoxes = true;
+            this.columnHeader16RSS.DisplayIndex = 5;
+            this.columnHeader16RSS.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.columnHeader16RSS.IsVisible = false;
+            this.columnHeader16RSS.Text = "Later Read?";
+            this.columnHeader16RSS.Width = 100;
+            // 
             // tsNotificationPostsFilter
             // 
             this.tsNotificationPostsFilter.Font = new System.Drawing.Font("Times New Roman", 12F);
@@ -2267,8 +2289,8 @@ namespace FBReader.GUI
             this.olvRSSFeeds.AllColumns.Add(this.olvColumn3);
             this.olvRSSFeeds.AllColumns.Add(this.olvColumn4);
             this.olvRSSFeeds.AllColumns.Add(this.olvColumn6);
-            this.olvRSSFeeds.AllColumns.Add(this.columnAddedDate);
-            this.olvRSSFeeds.AllColumns.Add(this.columnHeader16);
+            this.olvRSSFeeds.AllColumns.Add(this.columnAddedDateRSS);
+            this.olvRSSFeeds.AllColumns.Add(this.columnHeader16RSS);
             this.olvRSSFeeds.AllowColumnReorder = true;
             this.olvRSSFeeds.AllowDrop = true;
             this.olvRSSFeeds.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 

@@ -31,9 +31,8 @@ namespace FBReader.GUI
                 olvMailPosts.ClearObjects();
             else
             {
-                // If Objects is not an IEnumerable<IMailPost>, the cast gives null and ToList
-                // throws.
-                var mailPosts = olvMailPosts.Objects as IEnumerable<IMailPost>;
+                // Objects may be a plain list after an add, remove or clear, so each row is cast.
+                var mailPosts = olvMailPosts.Objects.Cast<IMailPost>();
 
                 olvMailPosts.RefreshObjects(mailPosts.ToList());
             }
@@ -420,9 +419,9 @@ namespace FBReader.GUI
             if ((post != null) && (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor || Settings.AppGUISettings.MarkUnreadPostsWithBold))
             {
 
-                // A new Font is made for each cell, based on the item's current font.
+                // The bold or regular form of the item's current font, shared, not made for each cell.
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
-                    e.Item.Font = post.Read ? new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular) : new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Bold);
+                    e.Item.Font = post.Read ? Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Regular) : Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Bold);
 
                 // Makes the font and background apply to the whole row, not just the first column.
                 e.Item.UseItemStyleForSubItems = true;
@@ -476,15 +475,14 @@ namespace FBReader.GUI
 
 
         /// <summary>
-        /// Uses the selected post, not the one in e.Item, so the post raised is the row selected
-        /// when the check changed.
+        /// Uses the checked row's post, which need not be the selected row.
         /// </summary>
         private void olvPosts_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             var lv = sender as ObjectListView;
             if (lv == null) return;
 
-            var post = lv.SelectedObject as IPost;
+            var post = ((OLVListItem)e.Item).RowObject as IPost;
 
             if (post != null)
                 this.post?.Invoke(lv, new PostArgs(post));
@@ -510,7 +508,7 @@ namespace FBReader.GUI
             if ((post != null) && (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor || Settings.AppGUISettings.MarkUnreadPostsWithBold))
             {
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
-                    e.Item.Font = post.Read ? new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular) : new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Bold);
+                    e.Item.Font = post.Read ? Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Regular) : Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Bold);
 
                 e.Item.UseItemStyleForSubItems = true;
                 if (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor && !post.Read)
@@ -527,7 +525,7 @@ namespace FBReader.GUI
             if ((post != null) && (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor || Settings.AppGUISettings.MarkUnreadPostsWithBold))
             {
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
-                    e.Item.Font = post.Read ? new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular) : new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Bold);
+                    e.Item.Font = post.Read ? Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Regular) : Utils.StyledFont(e.Item.Font, System.Drawing.FontStyle.Bold);
 
                 e.Item.UseItemStyleForSubItems = true;
                 if (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor && !post.Read)

@@ -119,8 +119,10 @@ namespace FBReader.GUI
                 FacebookStakeholder stakeholder = DisplayStakeHolders.FirstOrDefault();
 
                 // Checked again inside the task because a refresh from the web or a suspension may
-                // have begun after the click.
+                // have begun after the click. Set right after the check, so a second click during
+                // this refresh returns early.
                 if (stakeholder == null || BusyRefreshingFromWeb || SuspendUpdates) return;
+                BusyRefreshingFromWeb = true;
                 
                 // Posts are loaded from disk first, so web results merge into the stored posts.
                 if (!stakeholder.IsLoaded)
@@ -132,9 +134,6 @@ namespace FBReader.GUI
                 // news feed with what is already loaded.
                 cts.Cancel();
                 WebRefreshStarted(this, new LogArgs("Started at: " + DateTime.Now));
-                // Set before any web work starts, so a second click during this refresh returns
-                // early.
-                BusyRefreshingFromWeb = true;
 
                 FacebookRefresher m = new FacebookRefresher(FaceBookContainer, Settings);
 
@@ -168,10 +167,14 @@ namespace FBReader.GUI
                 m.OnsuccessfulRefresh += (s, e1) =>
                 {
                     if (this.IsDisposed) return;
-                        
-                    WebRefreshEnded(s, new LogArgs(e1.Message));
-                    DisplayStakeHoldersPosts(chkbUnreadpostsNewsFeed.Checked, true);
-                    UpdateStakeHoldersCountsAfterChange();
+                    // Raised on the worker task, so the controls are read and redrawn on the UI
+                    // thread, as in the cancel callback below.
+                    this.BeginInvoke((MethodInvoker)delegate()
+                    {
+                        WebRefreshEnded(s, new LogArgs(e1.Message));
+                        DisplayStakeHoldersPosts(chkbUnreadpostsNewsFeed.Checked, true);
+                        UpdateStakeHoldersCountsAfterChange();
+                    });
                 };
 
             

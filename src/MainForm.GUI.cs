@@ -88,8 +88,8 @@ namespace FBReader.GUI
         {
             if (Settings.AppGUISettings.AutoFullModeView)
             {
-                Rectangle webBrowserRect = webbPostViewer.RectangleToScreen(webbPostViewer.Bounds);
-                Rectangle rect = spltcRight.Panel2.RectangleToScreen(spltcRight.Panel2.Bounds);
+                Rectangle webBrowserRect = webbPostViewer.RectangleToScreen(webbPostViewer.ClientRectangle);
+                Rectangle rect = spltcRight.Panel2.RectangleToScreen(spltcRight.Panel2.ClientRectangle);
 
 
                 // Collapses the top panel while the cursor is over the post browser. It is

@@ -303,11 +303,11 @@ namespace FBReader.GUI
 
         #region posts and counts
 
-        /// <summary>The posts of the shown users of this type, hidden ones left out, newest first.</summary>
+        /// <summary>The posts of the shown users of this type, hidden ones left out, newest first; disabled users' only when one is chosen or in the disabled view.</summary>
         private void DisplayFacebookPosts(PostType type, bool unreadOnly, bool single)
         {
             List<IPost> posts = (DisplayStakeHolders ?? new List<FacebookStakeholder>())
-                .Where(h => single || IsSingleSelected || !h.Disabled)
+                .Where(h => single || CurrentStakeholderType == DisplayStakeholdersType.Disabled || !h.Disabled)
                 .SelectMany(h => h.Posts.GetPosts(type))
                 .Where(p => !p.IsHidden && (!unreadOnly || !p.Read))
                 .OrderByDescending(p => p.CreatedOrUpdatedDate).ThenByDescending(p => p.AddedDate).ToList();
@@ -494,7 +494,7 @@ namespace FBReader.GUI
             if (node == null)
                 return;
             node.Text = WithCount(text, count);
-            node.NodeFont = count > 0 ? new Font(tree.Font, FontStyle.Bold) : null;
+            node.NodeFont = count > 0 ? Utils.StyledFont(tree.Font, FontStyle.Bold) : null;
         }
 
         /// <summary>Each user node under the root shows the user's name and unread posts.</summary>

@@ -224,6 +224,8 @@ namespace FBReader.GUI
         private BrightIdeasSoftware.OLVColumn olvRead;
         private BrightIdeasSoftware.OLVColumn columnAddedDate;
         private BrightIdeasSoftware.OLVColumn columnHeader16;
+        private BrightIdeasSoftware.OLVColumn columnAddedDateRSS;
+        private BrightIdeasSoftware.OLVColumn columnHeader16RSS;
         private System.Windows.Forms.PictureBox picLoadingRefresh;
         private System.Windows.Forms.Button btnRefreshNotifications;
         private System.Windows.Forms.Button btnMarkAllPostsAsReadRSSNotifications;

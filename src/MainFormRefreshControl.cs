@@ -211,10 +211,9 @@ namespace FBReader.GUI
             if (AbortUpdate())
                 return;
 
-            // A null Notifications link stops the refresh with a message. Because of that, the
-            // later check for both links being null can only pass when Notifications is non-null,
-            // so it never triggers here.
-            if (FaceBookContainer.Notifications == null)
+            // With neither link set the refresh stops with a message; one link is enough to read.
+            // Because of that, the later check for both links being null never triggers here.
+            if (FaceBookContainer.Notifications == null && FaceBookContainer.PagesNotifications == null)
             {
                 MessageShow.ShowMessage(this, "No Notifications link was added. Nothing to do", "Empty Notifications Link", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -460,12 +459,16 @@ namespace FBReader.GUI
 
         /// <summary>
         /// asAsyc is passed through to the refresher. Unlike the other refreshes, this one checks
-        /// SuspendUpdates directly rather than AbortUpdate.
+        /// SuspendUpdates directly rather than AbortUpdate; when suspended it still calls
+        /// WebRefreshEnded, as the favourites refresh does, so the news feed chain ends.
         /// </summary>
         private void DoSpecificStakeholdersRefresh(bool asAsyc)
         {
             if (SuspendUpdates)
+            {
+                WebRefreshEnded(this, new LogArgs("Aborting specific users updates"));
                 return;
+            }
             var feedToRefresh = new FacebookRefresher(FaceBookContainer,Settings);
             feedToRefresh.OnRefreshStart += (s1, e1) =>
             {

@@ -276,11 +276,7 @@ namespace FBReader.GUI
             SetCurrentStakeholdersAndPosts(false);
             
 
-            // The saved sort order is used only when no stakeholder grouping is active, that is
-            // when the type is Disabled.
-            bool useSortOrder = CurrentStakeholderType == DisplayStakeholdersType.Disabled;
-
-            DisplayFacebookPosts(posttype, unread,useSortOrder);
+            DisplayFacebookPosts(posttype, unread, IsSingleSelected);
         }
 
         private void rbtnNewsFeed_Click(object sender, EventArgs e)
@@ -900,12 +896,12 @@ namespace FBReader.GUI
                 
                 if ( Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor || Settings.AppGUISettings.MarkUnreadPostsWithBold)
                 {
-                // A post counts as unread if it is unread itself or has any unread comments. Every
-                // cell is given a fresh Font.
+                // A post counts as unread if it is unread itself or has any unread comments. The
+                // bold and regular fonts are shared, not made for each cell.
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
                     e.Item.Font = (post.UnreadCommentsCount > 0 || !post.Read)
-                            ? new Font(e.Item.Font, FontStyle.Bold)
-                            : new Font(e.Item.Font, FontStyle.Regular);
+                            ? Utils.StyledFont(e.Item.Font, FontStyle.Bold)
+                            : Utils.StyledFont(e.Item.Font, FontStyle.Regular);
                     // This makes the row font and colour apply to all subitems rather than only
                     // the first column.
                     e.Item.UseItemStyleForSubItems = true;

@@ -588,9 +588,8 @@ namespace FBReader.GUI
             {
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
                     e.Item.Font = post.Read == false
-                                      ? new Font(e.Item.Font, FontStyle.Bold)
-                                      : new Font(e.Item.Font,
-                                                 FontStyle.Regular);
+                                      ? Utils.StyledFont(e.Item.Font, FontStyle.Bold)
+                                      : Utils.StyledFont(e.Item.Font, FontStyle.Regular);
                 // Applies the row font and colour to every cell. Only unread rows get the
                 // background colour, so read rows keep the alternating colours.
                 e.Item.UseItemStyleForSubItems = true;

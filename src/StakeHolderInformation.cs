@@ -435,7 +435,7 @@ namespace FBReader.GUI
             {
                 // Here we can set different attributes: also set Font.Bold etc.
                 if (Settings.AppGUISettings.MarkUnreadPostsWithBold)
-                    e.Item.Font = itm.Read ? new Font(e.Item.Font, FontStyle.Regular) : new Font(e.Item.Font, FontStyle.Bold);
+                    e.Item.Font = itm.Read ? Utils.StyledFont(e.Item.Font, FontStyle.Regular) : Utils.StyledFont(e.Item.Font, FontStyle.Bold);
 
                 // This makes the row's font and back colour apply to every cell, not just the
                 // first.

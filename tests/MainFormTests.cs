@@ -140,6 +140,15 @@ namespace FBReader.Tests
             {
                 Assert.Contains(Posts(list), p => p.Title == "Hello from Ann" && !p.Read);
                 Assert.Equal(string.Format("And {0} already new posts are available for reading and viewing", list.Items.Count), Field<CheckBox>(form, "chkbUnreadpostsNewsFeed").Text);
+
+                // A save holds the database with updates suspended while the refresh reads the feed.
+                lock (Field<List<FacebookStakeholder>>(Prop<DatabaseContainer>(form, "FaceBookContainer"), "holders"))
+                {
+                    Click(form, "btnNewsFeedRefresh");
+                    form.GetType().GetProperty("SuspendUpdates", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, true, null);
+                }
+                PumpUntil(() => !Busy(form), 5000);
+                Assert.False(Busy(form), "a refresh that met a save never ended");
             }
         }
 
@@ -213,6 +222,9 @@ namespace FBReader.Tests
                 Click(form, "tsbtnRefreshCurrentStakeHolder");
                 PumpUntil(() => Posts(list).Any(p => p.ID == "2_8"), 5000);
                 Assert.Contains(Posts(list), p => p.ID == "2_8");
+                PumpUntil(() => false, 300);
+                int annUnread = Prop<DatabaseContainer>(form, "FaceBookContainer").GetHolder("2").Posts.AllPosts.Count(p => !p.Read && !p.IsHidden);
+                Assert.StartsWith(string.Format("Unread posts: {0}\n", annUnread), Field<NotificationWindow.PopupNotifier>(form, "popupNotifier1").ContentText);
                 Assert.Empty(Prop<DatabaseContainer>(form, "FaceBookContainer").AllPosts.Where(p => p.ID == "3_8"));
                 Click(form, "tsbtnStatuses");
                 Assert.Empty(Posts(list));
@@ -263,6 +275,13 @@ namespace FBReader.Tests
                 Assert.Equal(string.Format("All Users/Pages ({0})", unread - 1), Node(groups, "All Users/Pages"));
                 Assert.Equal("Corner Bakery", Node(Field<TreeView>(form, "tvStakeHolders"), "Corner Bakery"));
                 Assert.Equal("Pages posts (0)", Node(filters, "Pages posts"));
+
+                var users = Field<TreeView>(form, "tvStakeHolders");
+                int annUnread = Posts(list).Count(p => !p.Read && p.Belongsto.Name == "Ann Friend");
+                list.SelectedItems.Clear();
+                list.Items.Cast<OLVListItem>().First(i => ((IPost)i.RowObject).ID == "2_1").Checked = true;
+                PumpUntil(() => false, 200);
+                Assert.Equal(string.Format("Ann Friend ({0})", annUnread - 1), Node(users, "Ann Friend"));
 
                 Click(form, "btnMarkAllPostsAsRead");
                 PumpUntil(() => false, 200);
@@ -358,8 +377,9 @@ namespace FBReader.Tests
                 Click(form, "tsbtnReply");
                 var posting = Application.OpenForms.OfType<PostingForm>().Single();
                 Field<RichTextBox>(posting, "rtxtbMessage").Text = "A reply";
+                OnOpen<Form>(box => Answer(box, "OK"), "MessageBox");
                 Call(posting, "btnpost_Click", null, EventArgs.Empty);
-                PumpUntil(() => store.Comments("2_1").Contains("A reply") && CloseMessageBoxes(), 5000);
+                PumpUntil(() => store.Comments("2_1").Contains("A reply") && Field<Button>(posting, "btnpost").Image == null, 5000);
                 Assert.Contains("A reply", store.Comments("2_1"));
             }
         }
@@ -383,6 +403,14 @@ namespace FBReader.Tests
                 string conversation = mail.GetConversation(false, true, true);
                 Assert.Contains("Are we still on?", conversation);
                 Assert.Contains("Yes, at ten.", conversation);
+
+                var removeRead = Field<CheckBox>(form, "chkbRemoveReadInbox");
+                removeRead.Checked = true;
+                Click(form, "btnMarkAllPostsAsReadInbox");
+                Assert.Empty(inbox.Objects.Cast<object>());
+                removeRead.Checked = false;
+                Click(form, "btnMarkAllPostsAsReadInbox");
+                Assert.True(mail.Read);
             }
         }
 
@@ -419,6 +447,11 @@ namespace FBReader.Tests
                 Assert.StartsWith("Local News", picker.Text);
                 Click(form, "rbtnAllRSSFeeds");
                 Assert.Equal(2, list.Items.Count);
+                OLVColumn notificationsAdded = Field<ObjectListView>(form, "olvRSSNotifications").GetColumn("Added Date");
+                bool shown = notificationsAdded.IsVisible;
+                list.GetColumn("Added Date").IsVisible = !shown;
+                list.RebuildColumns();
+                Assert.Equal(shown, notificationsAdded.IsVisible);
                 string info = null;
                 OnOpen<FeedInformationDialog>(dialog =>
                     {
@@ -479,6 +512,15 @@ namespace FBReader.Tests
                 FacebookStakeholder ann = Prop<DatabaseContainer>(form, "FaceBookContainer").GetHolder("2");
                 Assert.False(ann.IsLoaded);
                 SelectUser(form, "Ann Friend");
+                string file = Path.Combine(Path.GetDirectoryName(settings.AppFaceBookSettings.FileName), "holder_2.dat");
+                byte[] saved = File.ReadAllBytes(file);
+                File.WriteAllText(file, "not a posts file");
+                OnOpen<FacebookLoginDialog>(dialog => dialog.Close());
+                OnOpen<Form>(box => Answer(box, "OK"), "MessageBox");
+                Click(form, "tsbLoad");
+                PumpUntil(() => false, 300);
+                Assert.True(Field<ToolStripButton>(form, "tsbLoad").Enabled, "the load button stayed off after a failed load");
+                File.WriteAllBytes(file, saved);
                 Click(form, "tsbLoad");
                 PumpUntil(() => ann.IsLoaded, 5000);
                 Assert.Contains(Prop<DatabaseContainer>(form, "FaceBookContainer").GetHolder("2").Posts.AllPosts, p => p.ID == "2_1");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -29,6 +30,21 @@ namespace FBReader.Util
                 Process.Start(browserPath, url);
             else
                 Process.Start(url);
+        }
+
+        private static readonly Dictionary<string, Font> styledFonts = new Dictionary<string, Font>();
+
+        /// <summary>The font in this style, made once for each font and style and shared by every list and tree that draws with it.</summary>
+        public static Font StyledFont(Font font, FontStyle style)
+        {
+            string key = string.Join("|", font.Name, font.Size, font.Unit, style);
+            lock (styledFonts)
+            {
+                Font styled;
+                if (!styledFonts.TryGetValue(key, out styled))
+                    styledFonts[key] = styled = new Font(font, style);
+                return styled;
+            }
         }
 
         /// <summary>Sets the control's text on the thread that owns it.</summary>
