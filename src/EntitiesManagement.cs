@@ -109,6 +109,8 @@ namespace FBReader.GUI
         /// </summary>
         private void EntitiesManagement_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Downloads still running stop, so none calls back into the closed window.
+            cts.Cancel();
             if (CategoriesChanged)
                 OnCategoriesChanged(this, new Args());
         }
@@ -642,8 +644,13 @@ namespace FBReader.GUI
                 MessageShow.ShowException(this, e.ErrorException);
 
             BusyRefreshingFromWeb = false;
-            // BeginInvoke is used because this handler can run on a worker thread.
-            this.BeginInvoke(new MethodInvoker(()=>picLoading.Visible = false));
+            // BeginInvoke is used because this handler can run on a worker thread. Both loading
+            // images go, the friends read's and the ID lookup's.
+            this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    picLoading.Visible = false;
+                    btnGetUsers.Image = null;
+                }));
         }
 
         private void lvItems_SelectedIndexChanged(object sender, EventArgs e)
@@ -801,13 +808,15 @@ namespace FBReader.GUI
 
         private void lstbAllFriends_DrawItem(object sender, DrawItemEventArgs e)
         {
+            // An empty list draws its focus with index -1: there is no row to paint.
+            if (e.Index < 0) return;
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                 e.DrawBackground();
 
             Graphics g = e.Graphics;
             // Every row is painted light green, and this fill also covers the selected background
             // drawn above it.
-            g.FillRectangle(new SolidBrush(System.Drawing.Color.LightGreen), e.Bounds);
+            g.FillRectangle(System.Drawing.Brushes.LightGreen, e.Bounds);
             g.DrawString(lstbAllFriends.Items[e.Index].ToString(), e.Font, System.Drawing.Brushes.Black,
                          e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
@@ -1013,6 +1022,8 @@ namespace FBReader.GUI
             {
                 BusyRefreshingFromWeb = true;
                 picLoading.Visible = true;
+                // The ID is read here, on the UI thread, for the lookup below.
+                string id = txtbOther.Text;
                 // The ID lookup runs on a pool thread so the form stays responsive. The busy flag
                 // and loading image are reset by the success or failure handler.
                 Task task = Task.Factory.StartNew(() =>
@@ -1023,7 +1034,7 @@ namespace FBReader.GUI
                                                           // btnAddToPrimaryList_Click, so it is cleared first
                                                           // to avoid adding a holder from an earlier search.
                                                           selectedholder = null;
-                                                          selectedholder = refresh.GetHolderByID(txtbOther.Text);
+                                                          selectedholder = refresh.GetHolderByID(id);
                                                           if ( selectedholder != null)
                                                           {
                                                              FBReader.Util.Utils.UpdateControl(lblNewHolder, string.Format("{0} (id:{1}) ", selectedholder.Name, selectedholder.FBID));

@@ -185,6 +185,8 @@ namespace FBReader.GUI
                 refresher.OnSinglesuccessfulRefresh += OnFacebookRefresherOnOnsuccessfulRefresh;
                 refresher.OnRefreshFailure += OnFacebookRefresherOnRefreshFailure;
 
+                // Posts are read back to the start of the chosen day.
+                refresher.ReadBackTo = lastDate.Date;
                 refresher.RefreshStakeHolderAsyc(holder, RefreshPostType.WallFeed,
                     SourceType.FromSpecificStakeHolder, true, false, 50, false);
             }
@@ -409,7 +411,7 @@ namespace FBReader.GUI
                     curview.SelectedItem.Checked = !curview.SelectedItem.Checked;
                     // Refreshed before Read is checked below, so the toggled value is the one
                     // tested.
-                    curview.RefreshObject(curview.SelectedItem);
+                    curview.RefreshObject(curview.SelectedItem.RowObject);
                     //Remove the post from the list
                     var rowObject = curview.SelectedItem.RowObject as IPost;
                     if (Settings.AppGUISettings.RemovePostFromListAfterRead &&

@@ -220,6 +220,7 @@ namespace FBReader.GUI
                         this.BeginInvoke(
                             new MethodInvoker(() =>
                             {
+                                lblProgress.Visible = true;
                                 lblProgress.Text = e1.Message;
                             }));
                 };
@@ -662,9 +663,10 @@ namespace FBReader.GUI
                 webbPostViewer.DocumentText = htmlpage;
 
                 // The save button shows only while the post holds transient comments. The comments
-                // image replaces the loading image set by tsbtnComments_Click.
+                // image replaces the loading image set by tsbtnComments_Click on the comments
+                // button, toolStripButton1.
                 tsbtnSaveComments.Visible = post.TransientCommentsCount > 0;
-                tsbtnComments.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
+                toolStripButton1.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
 
                 //Paint Hiode show toolstrip button
                 tsbntHideShowPost.Image = post.IsHidden ? global::FBReader.GUI.Properties.Resources.buttonOFF : global::FBReader.GUI.Properties.Resources.buttonOn;
@@ -877,7 +879,7 @@ namespace FBReader.GUI
             if (SelectedPost != null)
             {
                 var fblink = new FacebookRefresher(FaceBookContainer, Settings);
-                tsbtnComments.Image = global::FBReader.GUI.Properties.Resources.loading;
+                toolStripButton1.Image = global::FBReader.GUI.Properties.Resources.loading;
 
                 // The callback reloads whatever SelectedPost is when it fires, which may be a
                 // later selection than the post whose comments were fetched.

@@ -286,7 +286,7 @@ namespace FBReader.GUI
             // Stored minutes are shown in the selected unit with integer division, e.g. 2880
             // minutes gives 48 hours or 2 days, and 90 minutes gives 1 hour. nudLimitTime accepts
             // only 0 to 1000.
-            if (Holder.LimitTimeIndex == 0)
+            if (cbLimitTime.SelectedIndex == 0)
                 this.nudLimitTime.Value = Holder.LimitRefreshTimeMinutes / 60;
 
             if (cbLimitTime.SelectedIndex == 1)
@@ -349,12 +349,15 @@ namespace FBReader.GUI
             }
             else
             {
+                // The holder is captured, so the picture goes to the holder it was read for even
+                // if another one is chosen before it arrives.
+                FacebookStakeholder holder = Holder;
                 Task.Factory.StartNew(() =>
                                           {
                                             Image img = Utils.DownloadImage(string.
                                                                             Format(
                                                                                 "http://graph.facebook.com/{0}/picture",
-                                                                                Holder.FBID),
+                                                                                holder.FBID),
                                                                             Utils.ImageSize.Normal);
                                             // BeginInvoke needs a live window handle, and the
                                             // download can finish after the form has closed.
@@ -362,12 +365,14 @@ namespace FBReader.GUI
                                             {
                                                 this.BeginInvoke(new MethodInvoker(delegate
                                                                                        {
+                                                                                           // The picture is kept on the holder, so reopening
+                                                                                           // this holder shows it without another download;
+                                                                                           // it is shown only while that holder is chosen.
+                                                                                           holder.Picture = img;
+                                                                                           if (this.Holder != holder) return;
                                                                                            this.picLoading.Visible = false;
 
                                                                                            this.pboxEntity.Image = img;
-                                                                                           // The picture is kept on the holder, so reopening
-                                                                                           // this holder shows it without another download.
-                                                                                           this.Holder.Picture = img;
                                                                                            this.pboxEntity.SizeMode = PictureBoxSizeMode.AutoSize;
                                                                                        }));
                                             }
@@ -399,8 +404,21 @@ namespace FBReader.GUI
         }
         #endregion Private Methods
         #region FaceBook/External callbacks Handlers
+        /// <summary>
+        /// A failed refresh clears the busy flag and the spinner, on the UI thread, so the user
+        /// can try again.
+        /// </summary>
         private void OnFacebookRefresherOnRefreshFailure(object sender, ErrorArgs e)
         {
+            if (this.IsDisposed) return;
+
+            if (this.InvokeRequired)
+                this.BeginInvoke(new MethodInvoker(() => OnFacebookRefresherOnRefreshFailure(sender, e)));
+            else
+            {
+                BusyRefreshingFromWeb = false;
+                this.picLoadingRefresh.Visible = false;
+            }
         }
         /// <summary>
         /// The refresher may raise this on a worker thread. The call is re-posted to the UI thread
@@ -460,7 +478,7 @@ namespace FBReader.GUI
                 if (e.KeyChar == ' ')
                 {
                     olv.SelectedItem.Checked = !olv.SelectedItem.Checked;
-                    olv.RefreshObject(olv.SelectedItem);
+                    olv.RefreshObject(olv.SelectedItem.RowObject);
                 }
         }
         #endregion Set Colors in Stakeholder List
@@ -477,7 +495,21 @@ namespace FBReader.GUI
 
             Task foo = Task.Factory.StartNew(() =>
                                             {
-                                                tempHolder.UpdateStakeholderData(false,false);
+                                                try
+                                                {
+                                                    tempHolder.UpdateStakeholderData(false,false);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    // A failed update shows its error and takes the
+                                                    // loading image off the button.
+                                                    if (!this.IsDisposed) this.BeginInvoke(new MethodInvoker(delegate
+                                                                                                              {
+                                                                                                                  btnUpdateUserData.Image = null;
+                                                                                                                  MessageShow.ShowException(this, ex, SuppressErrorDisplay);
+                                                                                                              }));
+                                                    return;
+                                                }
                                     
                                                 // LoadHolder reloads whatever Holder is current when
                                                 // this runs on the UI thread.

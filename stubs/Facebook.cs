@@ -93,8 +93,8 @@ namespace Facebook
 
         /// <summary>
         /// An object by ID ("me" is the account), or a connection such as "me/home", "{id}/feed" or a
-        /// post's "{id}/comments" as {"data": [...]}, newest first, cut by the "limit" and "until"
-        /// (unix time) parameters.
+        /// post's "{id}/comments" as {"data": [...]}, newest first, cut by the "limit", "until"
+        /// and "since" (unix time) parameters.
         /// </summary>
         public object Get(string path, IDictionary<string, object> parameters)
         {
@@ -116,11 +116,16 @@ namespace Facebook
                 if (connection == null)
                     throw new FacebookApiException("Unknown path: " + path);
                 IEnumerable<JToken> items = connection.OrderByDescending(i => (string)i["created_time"]);
-                object until, limit;
+                object until, since, limit;
                 if (parameters != null && parameters.TryGetValue("until", out until))
                 {
                     DateTime before = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(Convert.ToDouble(until, CultureInfo.InvariantCulture));
                     items = items.Where(i => i["created_time"] == null || ParseTime((string)i["created_time"]) < before);
+                }
+                if (parameters != null && parameters.TryGetValue("since", out since))
+                {
+                    DateTime after = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(Convert.ToDouble(since, CultureInfo.InvariantCulture));
+                    items = items.Where(i => i["created_time"] == null || ParseTime((string)i["created_time"]) >= after);
                 }
                 if (parameters != null && parameters.TryGetValue("limit", out limit))
                     items = items.Take(Convert.ToInt32(limit, CultureInfo.InvariantCulture));

@@ -185,6 +185,9 @@ namespace FBReader.Tests
                 OnOpen<Form>(box => Answer(box, "OK"), "MessageBox");
                 Click(form, "btnAdd");
                 Assert.NotNull(container.GetHolder("4"));
+                using (var bitmap = new System.Drawing.Bitmap(10, 10))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                    Call(form, "lstbAllFriends_DrawItem", friends, new DrawItemEventArgs(graphics, friends.Font, new System.Drawing.Rectangle(0, 0, 10, 10), -1, DrawItemState.Focus));
 
                 IPost read = ann.Posts.AllPosts.First(p => p.ID == "2_1"), unread = ann.Posts.AllPosts.First(p => p.ID == "2_2");
                 read.Read = true;
@@ -257,6 +260,32 @@ namespace FBReader.Tests
                     PumpUntil(() => bakery.Posts.AllPosts.Any() && !Prop<bool>(form, "BusyRefreshingFromWeb"), 5000);
                     Assert.Equal("3_1", bakery.Posts.AllPosts.Single().ID);
                     Assert.Contains(Field<ObjectListView>(form, "olvPosts").Objects.Cast<IPost>(), p => p.ID == "3_1");
+                }
+            }
+        }
+
+        /// <summary>Job 41: the comments viewer shows its toolbar, and the extended users window reads a user's posts back to the chosen date.</summary>
+        [Fact]
+        public void CommentsViewerShowsItsToolbarAndTheExtendedViewReadsBackToTheDate()
+        {
+            using (var store = new GraphStore())
+            {
+                using (var viewer = new CommentsViewer(container, settings, ann.Posts.AllPosts.First()))
+                {
+                    viewer.Show();
+                    Assert.True(Field<ToolStrip>(viewer, "toolStrip1").Visible);
+                }
+                var bakery = new FacebookStakeholder("3", "Corner Bakery");
+                container.AddHolder(bakery);
+                store.AddPost("3/feed", "3_7", "3", "Cakes today");
+                using (var form = new ExtendedStakeHoldersView(container, settings))
+                {
+                    form.Show();
+                    Field<ComboBox>(form, "cbExtenedStakeHolders").SelectedItem = bakery;
+                    Field<DateTimePicker>(form, "dtpOld").Value = new DateTime(2026, 12, 3);
+                    Call(form, "btnReadExtended_Click", null, EventArgs.Empty);
+                    PumpUntil(() => !Prop<bool>(form, "BusyRefreshingFromWeb"), 5000);
+                    Assert.Equal(new[] { "3_7" }, bakery.Posts.AllPosts.Select(p => p.ID));
                 }
             }
         }

@@ -535,11 +535,20 @@ namespace FBReader.Tests
             using (MainForm form = OpenRefreshed(out list))
             {
                 SelectUser(form, "Ann Friend");
+                FacebookStakeholder ann = Prop<DatabaseContainer>(form, "FaceBookContainer").GetHolder("2");
+                ann.LimitTimeIndex = 2;
+                ann.LimitRefreshTimeMinutes = 180;
                 Call(form, "tvStakeHolders_DoubleClick", null, EventArgs.Empty);
                 var info = Application.OpenForms.OfType<StakeHolderInformation>().Single();
                 PumpUntil(() => false, 300);
                 Assert.Equal("Limit refresh interval (Ann Friend)", Field<GroupBox>(info, "grpbUpdateInterval").Text);
                 Assert.Contains(Field<ObjectListView>(info, "olvPostsNewsFeed").Objects.Cast<IPost>(), p => p.ID == "2_1");
+                Assert.Equal(3, Field<NumericUpDown>(info, "nudLimitTime").Value);
+
+                MultiPurposeSingleton<Facebook.FacebookClient>.UniqueInstance.AccessToken = "wrong";
+                Click(info, "btnReadPosts");
+                PumpUntil(() => !Prop<bool>(info, "BusyRefreshingFromWeb"), 5000);
+                Assert.False(Prop<bool>(info, "BusyRefreshingFromWeb"), "a failed refresh left the window busy");
             }
         }
 

@@ -73,6 +73,9 @@ namespace FBReader.Core
         /// <summary>When above zero, older posts are read in passes of this many.</summary>
         public int stepSize { get; set; }
 
+        /// <summary>When set, only posts created from this time on are read (the Graph's "since").</summary>
+        public DateTime? ReadBackTo { get; set; }
+
         private static void Raise<T>(EventHandler<T> handler, object sender, T args) where T : EventArgs
         {
             if (handler != null)
@@ -232,6 +235,8 @@ namespace FBReader.Core
                 var parameters = new Dictionary<string, object> { { "limit", Math.Min(step, max - total) } };
                 if (until.HasValue)
                     parameters["until"] = (long)(until.Value - new DateTime(1970, 1, 1)).TotalSeconds;
+                if (ReadBackTo.HasValue)
+                    parameters["since"] = (long)(ReadBackTo.Value.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds;
                 var data = Data(client.Get(path, parameters));
                 foreach (IDictionary<string, object> item in data)
                 {
