@@ -32,23 +32,23 @@ namespace FBReader.GUI
         /// </summary>
         public event EventHandler<PostArgs> OnPostChanged
         {
-            add { post += value; }
-            remove { post -= value; }
+            add { postChanged += value; }
+            remove { postChanged -= value; }
         }
         public event EventHandler<LogArgs> OnWebRefresh
         {
-            add { logInConsole += value; }
-            remove { logInConsole -= value; }
+            add { webRefresh += value; }
+            remove { webRefresh -= value; }
         }
         public event EventHandler<LogArgs> OnWebEndRefresh
         {
-            add { timeload += value; }
-            remove { timeload -= value; }
+            add { webEndRefresh += value; }
+            remove { webEndRefresh -= value; }
         }
         public event EventHandler<ErrorArgs> OnRefreshErrors
         {
-            add { error += value; }
-            remove { error -= value; }
+            add { refreshErrors += value; }
+            remove { refreshErrors -= value; }
         }
 
         #endregion

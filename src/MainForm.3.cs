@@ -55,10 +55,10 @@ namespace FBReader.GUI
             NextFacebookPostsInterval = new Stopwatch();
             NextFacebookPostsInterval.Start();
 
-            logLIst = new LogsForm();
+            logList = new LogsForm();
 
-            var tt = new ToolTip();
-            tt.SetToolTip(btnFeedInfo, "Feed Information");
+            var toolTip = new ToolTip();
+            toolTip.SetToolTip(btnFeedInfo, "Feed Information");
 
             // Settings must be loaded before any handler or dialog below reads this.Settings.
             LoadSettings();
@@ -76,8 +76,9 @@ namespace FBReader.GUI
 
             this.tsmiReadOlderPosts.Click += (s, e) =>
             {
-                var sh = new StakeHolderHistory(this.FaceBookContainer, this.Settings, false);
-                sh.ShowDialog(this);
+                var history = new StakeHolderHistory(this.FaceBookContainer, this.Settings, false);
+                history.ShowDialog(this);
+
             };
 
             this.tsmiDBOperations.Click += (s, e) =>
@@ -152,7 +153,7 @@ namespace FBReader.GUI
 
             this.tsmiStatistics.Click += (sender, e) => new NetworkStatistics().Show();
 
-            this.tsmiViewLogOperations.Click += (sender, args) => this.logLIst.Show();
+            this.tsmiViewLogOperations.Click += (sender, args) => this.logList.Show();
             this.tsslerrors.Click += (sender, arg) => new LogsForm(1).Show();
 
             this.tsmiDontSaveDB.Click += (s, e) =>
@@ -327,7 +328,7 @@ namespace FBReader.GUI
                 // that point would throw.
                 if (this.IsDisposed) return;
 
-                this.logLIst.AddOperation(args.Message);
+                this.logList.AddOperation(args.Message);
 
                 // Appending and displaying happen under one lock, so the buffer and the text box
                 // receive messages in the same order.
@@ -577,7 +578,7 @@ namespace FBReader.GUI
                     MessageShow.ShowMessage(this, Resources.WelcomeMessage,"Welcome", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 LoadReaderPage(this.homePage);
-                LoadAds(this.adspulseSor);
+                LoadAds(this.adsPulseSource);
                 CheckIfBackupNeeded(false);
             }
         }

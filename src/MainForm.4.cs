@@ -44,9 +44,9 @@ namespace FBReader.GUI
                 TitleFont = new System.Drawing.Font("Times New Roman", 16.2F),
                 Size = new Size(500, 150)
             };
-            // BottomRight maps to the pop-up's bottom-right position, 1. Every other PopupPositions value falls to 0.
-            var rand = (NotificationWindow.Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? 1 : 0);
-            popupNotifier1.SetPosition(rand);
+            // BottomRight maps to the pop-up's bottom-right position. Every other PopupPositions value falls to top-left.
+            var position = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.TopLeft;
+            popupNotifier1.SetPosition(position);
 
             popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
 
@@ -114,9 +114,9 @@ namespace FBReader.GUI
                         Size = new Size(500, 150)
                     };
                     // This uses the same position mapping as ShowWelcomePopUp: BottomRight gives
-                    // 1, and any other value gives 0.
-                    var rand = (NotificationWindow.Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? 1 : 0);
-                    popupNotifier1.SetPosition(rand);
+                    // bottom-right, and any other value gives top-left.
+                    var position = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.TopLeft;
+                    popupNotifier1.SetPosition(position);
 
                     popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
 
@@ -230,28 +230,27 @@ namespace FBReader.GUI
         private void tsmiViewAs_Click(object sender, EventArgs e)
         {
             // Only the news feed list is used here, whatever tab is active.
-            var msgsGrd = olvPostsNewsFeed;
-            var selectedPost = msgsGrd.SelectedObject as IPost;
+            var selectedPost = olvPostsNewsFeed.SelectedObject as IPost;
             if (selectedPost == null) return;
-            var choosenOne = selectedPost.Belongsto;
+            var owner = selectedPost.Belongsto;
             // Builds the "view as" profile link from the post owner's FBID.
-            var url = "http://www.facebook.com/me?viewas=" + choosenOne.FBID;
+            var url = "http://www.facebook.com/me?viewas=" + owner.FBID;
             Utils.OpenLink(url, Settings.UseDiffrentBrowser, Settings.DiffrentBrowserPath);
         }
         private void tsmiFBNewFriends_Click(object sender, EventArgs e)
         {
-            var frmSpecifi = new SpecificActivitiesForm(FaceBookContainer, Settings, SpecificActivitiesForm.DisplayType.Friends);
-            frmSpecifi.Show();
+            var frmSpecificActivities = new SpecificActivitiesForm(FaceBookContainer, Settings, SpecificActivitiesForm.DisplayType.Friends);
+            frmSpecificActivities.Show();
         }
         private void tsmiFBTagged_Click(object sender, EventArgs e)
         {
-            var frmSpecifi = new SpecificActivitiesForm(FaceBookContainer, Settings, SpecificActivitiesForm.DisplayType.Tagged);
-            frmSpecifi.Show();
+            var frmSpecificActivities = new SpecificActivitiesForm(FaceBookContainer, Settings, SpecificActivitiesForm.DisplayType.Tagged);
+            frmSpecificActivities.Show();
         }
         private void tsmiFBComments_Click(object sender, EventArgs e)
         {
-            var frmSpecifi = new SpecificActivitiesForm(FaceBookContainer, Settings, SpecificActivitiesForm.DisplayType.Comments);
-            frmSpecifi.Show();
+            var frmSpecificActivities = new SpecificActivitiesForm(FaceBookContainer, Settings, SpecificActivitiesForm.DisplayType.Comments);
+            frmSpecificActivities.Show();
         }
         #endregion
 
@@ -260,19 +259,19 @@ namespace FBReader.GUI
         {
             // SelectedNode is used without a null check. Only a node whose Tag is a
             // FacebookStakeholder opens a link.
-            var choosenOne = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
-            if (choosenOne != null)
+            var holder = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
+            if (holder != null)
             {
-                Utils.OpenLink(choosenOne.FBLink, Settings.UseDiffrentBrowser, Settings.DiffrentBrowserPath);
+                Utils.OpenLink(holder.FBLink, Settings.UseDiffrentBrowser, Settings.DiffrentBrowserPath);
             }
         }
         private void tsmiViewCurrentLeftList_Click(object sender, EventArgs e)
         {
-            var choosenOne = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
-            if (choosenOne != null)
+            var holder = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
+            if (holder != null)
             {
                 // The final argument is the negation of NotifyOnErrors.
-                var frmStakeHolder = new StakeHolderInformation(FaceBookContainer, choosenOne, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                var frmStakeHolder = new StakeHolderInformation(FaceBookContainer, holder, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
                 frmStakeHolder.OnCategoriesChanged += (s, a) => BuildStakeholderGroups();
                 frmStakeHolder.OnStakeHolderChanged += (s, a) => BuildStakeholderGroups();
                 frmStakeHolder.Show();
@@ -280,42 +279,36 @@ namespace FBReader.GUI
         }
         private void tsmiSelectCurrentLeftList_Click(object sender, EventArgs e)
         {
-            var choosenOne = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
-            if (choosenOne != null) LoadCurrentHolder(choosenOne, true);
+            var holder = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
+            if (holder != null) LoadCurrentHolder(holder, true);
         }
         #endregion
 
         #region tsmicmsFriendFollowup
         private void tsmiGotoFacebook_Click(object sender, EventArgs e)
         {
-            var msgsGrd = olvPostsNewsFeed;
-            var selectedPost = msgsGrd.SelectedObject as IPost;
+            var selectedPost = olvPostsNewsFeed.SelectedObject as IPost;
 
             if (selectedPost == null) return;
-            var choosenOne = selectedPost.Belongsto;
-            Utils.OpenLink(choosenOne.FBLink, Settings.UseDiffrentBrowser, Settings.DiffrentBrowserPath);
+            Utils.OpenLink(selectedPost.Belongsto.FBLink, Settings.UseDiffrentBrowser, Settings.DiffrentBrowserPath);
         }
         private void tsmiSelectCurrent_Click(object sender, EventArgs e)
         {
-            var msgsGrd = olvPostsNewsFeed;
-            var selectedPost = msgsGrd.SelectedObject as IPost;
+            var selectedPost = olvPostsNewsFeed.SelectedObject as IPost;
 
             if (selectedPost == null) return;
-            var choosenOne = selectedPost.Belongsto;
-            LoadCurrentHolder(choosenOne, true);
+            LoadCurrentHolder(selectedPost.Belongsto, true);
         }
         private void tsmiViewCurrent_Click(object sender, EventArgs e)
         {
-            var msgsGrd = olvPostsNewsFeed;
-            if (msgsGrd == null) return;
-            var selected = msgsGrd.SelectedObject as IPost;
+            var selected = olvPostsNewsFeed.SelectedObject as IPost;
             if (selected == null) return;
 
-            var choosenOne = selected.Belongsto;
+            var owner = selected.Belongsto;
 
-            if (choosenOne != null)
+            if (owner != null)
             {
-                var frmFriend = new StakeHolderInformation(FaceBookContainer, choosenOne, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                var frmFriend = new StakeHolderInformation(FaceBookContainer, owner, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
                 frmFriend.OnCategoriesChanged += (s, a) => BuildStakeholderGroups();
                 frmFriend.OnStakeHolderChanged += (s, a) => BuildStakeholderGroups();
                 frmFriend.Show();
@@ -475,10 +468,10 @@ namespace FBReader.GUI
                     tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.loading;
                     refresher.OnSinglesuccessfulRefresh += (s, e2) =>
                         {
-                            var popuatedPost = e2.PopulatedPosts.OfType<IPost>().FirstOrDefault();
+                            var populatedPost = e2.PopulatedPosts.OfType<IPost>().FirstOrDefault();
                             // A post whose comments were refreshed is marked unread again so it
                             // shows up as changed.
-                            if (popuatedPost != null) popuatedPost.Read = false;
+                            if (populatedPost != null) populatedPost.Read = false;
 
                             tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
                             // The fetched comments are shown with the post, and can then be saved with it.
@@ -533,7 +526,7 @@ namespace FBReader.GUI
             {
                 selectedPost.Read = true;
                 // post is invoked with the post after it has been marked read.
-                this.post.Invoke(this, new PostArgs(selectedPost));
+                this.postChanged.Invoke(this, new PostArgs(selectedPost));
                 // webbPostViewer.Tag holds the list that the shown item came from. When it is
                 // null, neither removal nor refresh is possible.
                 var currentOLV = webbPostViewer.Tag as ObjectListView;
@@ -581,7 +574,7 @@ namespace FBReader.GUI
                     // When posts are removed from the list after reading and the mark-as-read
                     // check box is ticked, the next row is loaded but not selected. The selection
                     // stays on the current row.
-                    if (!Settings.AppGUISettings.RemovePostFromListAfterRead || !chkbWhenToMarkAsRead1.Checked)
+                    if (!Settings.AppGUISettings.RemovePostFromListAfterRead || !chkbWhenToMarkAsReadNewsFeed.Checked)
                         currentOLV.SelectedItem = (currentOLVItem);
 
                     if (currentOLVItem.RowObject is IPost)
@@ -605,7 +598,7 @@ namespace FBReader.GUI
                 {
                     // This mirrors the rule in tsbtnNext_Click: with remove-after-read on and the
                     // check box ticked, the previous row is shown without moving the selection.
-                    if (!Settings.AppGUISettings.RemovePostFromListAfterRead || !chkbWhenToMarkAsRead1.Checked)
+                    if (!Settings.AppGUISettings.RemovePostFromListAfterRead || !chkbWhenToMarkAsReadNewsFeed.Checked)
                         currentOLV.SelectedItem = (currentOLVItem); 
                     
                     if (currentOLVItem.RowObject is IPost)
@@ -639,9 +632,9 @@ namespace FBReader.GUI
                             System.IO.File.WriteAllText(saveDialog.FileName, webbPostViewer.Document.Body.Parent.OuterHtml, Encoding.GetEncoding(webbPostViewer.Document.Encoding));
                             MessageShow.ShowMessage(this, "Post Content was saved to file:\n" + saveDialog.FileName, "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        catch (Exception fex)
+                        catch (Exception ex)
                         {
-                            MessageShow.ShowException(this, fex, false);
+                            MessageShow.ShowException(this, ex, false);
                         }
                     }
             }
@@ -661,7 +654,7 @@ namespace FBReader.GUI
         #region tsbt_top
         private void tsbtnAdditionalData_Click(object sender, EventArgs e)
         {
-            Form frmstakeHolder;
+            StakeHolderInformation frmstakeHolder;
             // With exactly one contact displayed, that contact's details open. Otherwise the form
             // is given null.
             if (DisplayStakeHolders.Count == 1)
@@ -670,9 +663,9 @@ namespace FBReader.GUI
             {
                 frmstakeHolder = new StakeHolderInformation(FaceBookContainer, null, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
             }
-            (frmstakeHolder as StakeHolderInformation).OnCategoriesChanged += (s, a) => BuildStakeholderGroups();
-            (frmstakeHolder as StakeHolderInformation).OnStakeHolderChanged += (s, a) => BuildStakeholderGroups();
-            (frmstakeHolder as StakeHolderInformation).Show();
+            frmstakeHolder.OnCategoriesChanged += (s, a) => BuildStakeholderGroups();
+            frmstakeHolder.OnStakeHolderChanged += (s, a) => BuildStakeholderGroups();
+            frmstakeHolder.Show();
         }
         private void tsbtnExtendedStakeHolders_Click(object sender, EventArgs e)
         {
@@ -704,22 +697,22 @@ namespace FBReader.GUI
                 var displayed = DisplayStakeHolders.FirstOrDefault();
                 if (displayed == null) return;
                 
-                string ask;
+                string message;
                 // Enabling a contact happens without asking. Disabling one needs a Yes answer, and
                 // answering No leaves the contact enabled.
                 if (displayed.Disabled)
                 {
                     displayed.Disabled = false;
-                    ask = string.Format("{0}\nhas been enabled.",displayed.Name);
+                    message = string.Format("{0}\nhas been enabled.",displayed.Name);
                    
-                    MessageShow.ShowMessage(this, ask, "User/Page restored", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageShow.ShowMessage(this, message, "User/Page restored", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    ask = string.Format("User/Page {0} is enabled. Marking it as disabled will hide it from view and it will be available only by selecting the group Disabled. Are you sure you want to to this?", displayed.Name);
-                    var ans = MessageShow.ShowMessage(this, ask, "Hide Confirmation", MessageBoxButtons.YesNo,
+                    message = string.Format("User/Page {0} is enabled. Marking it as disabled will hide it from view and it will be available only by selecting the group Disabled. Are you sure you want to to this?", displayed.Name);
+                    var answer = MessageShow.ShowMessage(this, message, "Hide Confirmation", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question);
-                    if (ans == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                     {
                         displayed.Disabled = true;
                     }

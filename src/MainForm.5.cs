@@ -84,13 +84,13 @@ namespace FBReader.GUI
 		{
 			if (!IsDisposed && notifyIconStatus.Visible)
 			{
-				Icon notIcon = FaceBookContainer.GetNotificationCountForSystemNotification(true) > 0 ? Resources.notificationsIcon : Resources.logo4;
-				Icon notIcon2 = FaceBookContainer.GetInboxCountForSystemNotification(true) > 0 ? Resources.fbinboxIcon : Resources.logo4;
+				Icon notificationIcon = FaceBookContainer.GetNotificationCountForSystemNotification(true) > 0 ? Resources.notificationsIcon : Resources.logo4;
+				Icon inboxIcon = FaceBookContainer.GetInboxCountForSystemNotification(true) > 0 ? Resources.fbinboxIcon : Resources.logo4;
 				// When only one kind of item is pending, or both, the icons differ and alternate
 				// each second: even seconds show notifications, odd seconds show the inbox. When
 				// nothing is pending, both are the plain logo and that is shown.
-				if (notIcon != notIcon2)
-					notifyIconStatus.Icon = DateTime.Now.Second % 2 == 0 ? notIcon : notIcon2;
+				if (notificationIcon != inboxIcon)
+					notifyIconStatus.Icon = DateTime.Now.Second % 2 == 0 ? notificationIcon : inboxIcon;
 				else
 				{
 					notifyIconStatus.Icon = Resources.logo4;
@@ -377,16 +377,16 @@ namespace FBReader.GUI
 		{
 			if (tvStakeHolders.SelectedNode != null)
 			{
-				var currentholder = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
-				if(currentholder!=null)
+				var holder = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
+				if(holder!=null)
 				{
-					StakeHolderInformation stbinfo = new StakeHolderInformation(FaceBookContainer,
-														currentholder, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
+					StakeHolderInformation frmStakeHolder = new StakeHolderInformation(FaceBookContainer,
+														holder, Settings, !Settings.AppFaceBookSettings.NotifyOnErrors);
 					// Both change events rebuild the group tree, since a holder's category or
 					// status change can move it between groups.
-					stbinfo.OnCategoriesChanged += (s, a) => BuildStakeholderGroups();
-					stbinfo.OnStakeHolderChanged += (s,a) => BuildStakeholderGroups();
-					stbinfo.Show();
+					frmStakeHolder.OnCategoriesChanged += (s, a) => BuildStakeholderGroups();
+					frmStakeHolder.OnStakeHolderChanged += (s,a) => BuildStakeholderGroups();
+					frmStakeHolder.Show();
 				}
 			}
 		}

@@ -28,8 +28,8 @@ namespace FBReader.GUI
         {
         
             notifyIconStatus.Icon = Resources.logo4;
-            bool StorePerUser = FBReader.GUI.Properties.Settings.Default.StorePerUser;
-            Settings = AppSettings.LoadSettings(StorePerUser,false);
+            bool storePerUser = FBReader.GUI.Properties.Settings.Default.StorePerUser;
+            Settings = AppSettings.LoadSettings(storePerUser,false);
             // Publishes the loaded settings for shared code. This happens before any defaults
             // below are filled in, and those defaults are applied to this same object.
             CoreShared.ApplicationSettings = Settings;
@@ -62,12 +62,12 @@ namespace FBReader.GUI
             }
 
             //Set Default visibility and size if not fill
-            string userName = Reflection.GetPropertyName<IPost, FacebookStakeholder>(x => x.Belongsto);
+            string belongsToKey = Reflection.GetPropertyName<IPost, FacebookStakeholder>(x => x.Belongsto);
             // Runs only when the news-feed column map lacks the "Belongsto" key or the inbox or
             // monitor maps are null. The other maps are read further down without a null check, so
             // a null notifications or RSS map throws inside SetColumnParameters. That throw is
             // caught and shown as an error, and the column keeps its designer state.
-            if (!Settings.AppGUISettings.PostColumnsVisibleStatus.ContainsKey(userName)
+            if (!Settings.AppGUISettings.PostColumnsVisibleStatus.ContainsKey(belongsToKey)
                 || Settings.AppGUISettings.InboxColumnsVisibleStatus == null
                 || Settings.AppGUISettings.MonitorColumnsVisibleStatus == null)
             {
@@ -85,7 +85,7 @@ namespace FBReader.GUI
 
             tsmidontSavePostsToDB.Checked = Settings.AppFaceBookSettings.DontSavePostOnExit;
 
-            chkbWhenToMarkAsRead1.Checked = Settings.AppGUISettings.MarkPostAsReadOnRead;
+            chkbWhenToMarkAsReadNewsFeed.Checked = Settings.AppGUISettings.MarkPostAsReadOnRead;
 
             ShowInTaskbar = Settings.AppGUISettings.ShowTaskbarIcon;
 
@@ -253,9 +253,9 @@ namespace FBReader.GUI
             };
 
 
-            // Only TopLeft maps to 0. Every other PopupPosition value maps to 1, so a position
-            // added later to the settings enum still lands on the second anchor.
-            Position anchor = (Position)(Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == AppSettings.NotificationWindowsSettings.PopupWindowsPosition.TopLeft ? 0 : 1);
+            // Only TopLeft maps to top-left. Every other PopupPosition value maps to bottom-right,
+            // so a position added later to the settings enum still lands on the second anchor.
+            Position anchor = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == AppSettings.NotificationWindowsSettings.PopupWindowsPosition.TopLeft ? Position.TopLeft : Position.BottomRight;
             popupNotifier1.SetPosition(anchor);
             popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
             // A click opens the new-items summary when the setting is on. Otherwise it brings the
@@ -296,7 +296,7 @@ namespace FBReader.GUI
         /// Copies the saved visibility and width onto one list column. Any exception is reported to
         /// the user and not thrown further, so one bad entry does not stop the rest of the load.
         /// </summary>
-        private void SetColumnParameters(ObjectListView objectListView, string columnName, string parameterName, Dictionary<string, AppSettings.GUISettings.ColumnData> ColumnDic)
+        private void SetColumnParameters(ObjectListView objectListView, string columnName, string parameterName, Dictionary<string, AppSettings.GUISettings.ColumnData> columnData)
         {
             try
             {
@@ -304,10 +304,10 @@ namespace FBReader.GUI
                 // its designer visibility and width. The match is by header text on the list side
                 // and by property-name key on the settings side, so renaming either one silently
                 // drops the saved layout.
-                if ((objectListView.GetColumn(columnName) != null) && ColumnDic.ContainsKey(parameterName))
+                if ((objectListView.GetColumn(columnName) != null) && columnData.ContainsKey(parameterName))
                 {
-                    objectListView.GetColumn(columnName).IsVisible = ColumnDic[parameterName].Visible;
-                    objectListView.GetColumn(columnName).Width = ColumnDic[parameterName].Size;
+                    objectListView.GetColumn(columnName).IsVisible = columnData[parameterName].Visible;
+                    objectListView.GetColumn(columnName).Width = columnData[parameterName].Size;
                 }
             }
             catch (Exception ex)
@@ -315,15 +315,15 @@ namespace FBReader.GUI
                 MessageShow.ShowException(this, ex, false);
             }
         }
-        private void GetColumnParameters(ObjectListView objectListView, string columnName, string parameterName, Dictionary<string, AppSettings.GUISettings.ColumnData> ColumnDic)
+        private void GetColumnParameters(ObjectListView objectListView, string columnName, string parameterName, Dictionary<string, AppSettings.GUISettings.ColumnData> columnData)
         {
             OLVColumn col = objectListView.GetColumn(columnName);
             // Throws KeyNotFoundException when parameterName is missing, because the indexer reads
             // before it writes. A missing column is stored as hidden.
-            ColumnDic[parameterName].Visible = (col != null ) && col.IsVisible;
+            columnData[parameterName].Visible = (col != null ) && col.IsVisible;
             // A hidden column keeps its last stored width, so showing it again restores the old
             // size rather than the current zero width.
-            if ((col != null) && col.IsVisible) ColumnDic[parameterName].Size = col.Width;
+            if ((col != null) && col.IsVisible) columnData[parameterName].Size = col.Width;
         }
     }
 }

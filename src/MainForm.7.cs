@@ -93,7 +93,7 @@ namespace FBReader.GUI
             Settings.AppGUISettings.MainFormLeftPanelWidth = spltcMain.SplitterDistance;
             Settings.AppGUISettings.MainFormRightPanelWidth = spltcRight.SplitterDistance;
             //mark as read
-            Settings.AppGUISettings.MarkPostAsReadOnRead = chkbWhenToMarkAsRead1.Checked;
+            Settings.AppGUISettings.MarkPostAsReadOnRead = chkbWhenToMarkAsReadNewsFeed.Checked;
             AppSettings.SaveSettings(Settings);
         }
 
@@ -148,7 +148,7 @@ namespace FBReader.GUI
                 BeginInvoke(mi);
                 // sequence of call: loader constructed if not loaded, loading, successfull load performed with the event below
                 
-                currentHolder.OnsuccessfullLoad += (dlder, loaderArgs) =>
+                currentHolder.OnsuccessfullLoad += (sender, loaderArgs) =>
                 {
                     // The stakeholder display is Disabled during the swap and set back to
                     // UserGroupPage only inside the UI callback below.
@@ -168,14 +168,15 @@ namespace FBReader.GUI
                         SetFacebookPostCountAndFilters();
                         tsbLoad.Enabled = true;
                         CurrentStakeholderType = DisplayStakeholdersType.UserGroupPage;
-                        scActions.GetPostsPerPeriodStats(SvChart, currentHolder, this, cntmNotifications);
+                        GetPostsPerPeriodStats(rtxbMsg, currentHolder, this, cntmNotifications);
+
                     };
                     // The load events can fire off the UI thread, so all control updates are
                     // marshalled through BeginInvoke.
                     BeginInvoke(holderLaunchUpdates);
                 };
                 // errors
-                currentHolder.OnLoadError += (dloader, loaderArgs) =>
+                currentHolder.OnLoadError += (sender, loaderArgs) =>
                 {
                     // A failed load leads to a login call with true and clears SuspendUpdates, so
                     // background refreshes can run again; the load button comes back, after the
@@ -214,36 +215,35 @@ namespace FBReader.GUI
         //visualize pop-ups
         void ShowDBPopUp(string textContent)
         {
-            PopupNotifier PopupNotifier1;
-            PopupNotifier1 = new PopupNotifier();
+            PopupNotifier popupNotifier = new PopupNotifier();
             // Delay and animation values are in milliseconds, so the popup stays on screen for 5
             // seconds.
-            PopupNotifier1.Delay = 5000;
-            PopupNotifier1.TitleText = "Database backup checker";
-            PopupNotifier1.TitleColor = Color.Blue;
-            PopupNotifier1.ContentColor = Color.Black;
-            PopupNotifier1.BodyColor = Color.Crimson;
-            PopupNotifier1.AnimationInterval = 10;
-            PopupNotifier1.AnimationDuration = 1000;
-            PopupNotifier1.Scroll = true;
-            PopupNotifier1.GradientPower = 3000;
-            PopupNotifier1.TitlePadding = new Padding(0); ;
-            PopupNotifier1.ContentPadding = new Padding(2);
-            PopupNotifier1.ImagePadding = new Padding(2);
-            PopupNotifier1.ShowCloseButton = true;
-            PopupNotifier1.ShowOptionsButton = false;
-            PopupNotifier1.ShowGrip = false;
-            PopupNotifier1.ContentFont = new Font("Times New Roman", 10.8F);
-            PopupNotifier1.TitleFont = new Font("Times New Roman", 16.2F);
-            PopupNotifier1.Size = new Size(500, 150);
+            popupNotifier.Delay = 5000;
+            popupNotifier.TitleText = "Database backup checker";
+            popupNotifier.TitleColor = Color.Blue;
+            popupNotifier.ContentColor = Color.Black;
+            popupNotifier.BodyColor = Color.Crimson;
+            popupNotifier.AnimationInterval = 10;
+            popupNotifier.AnimationDuration = 1000;
+            popupNotifier.Scroll = true;
+            popupNotifier.GradientPower = 3000;
+            popupNotifier.TitlePadding = new Padding(0); ;
+            popupNotifier.ContentPadding = new Padding(2);
+            popupNotifier.ImagePadding = new Padding(2);
+            popupNotifier.ShowCloseButton = true;
+            popupNotifier.ShowOptionsButton = false;
+            popupNotifier.ShowGrip = false;
+            popupNotifier.ContentFont = new Font("Times New Roman", 10.8F);
+            popupNotifier.TitleFont = new Font("Times New Roman", 16.2F);
+            popupNotifier.Size = new Size(500, 150);
             // Only BottomRight is kept as is. Any other stored position is shown as Custom.
             NotificationWindow.Position position = (Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == NotificationWindow.Position.BottomRight)
                 ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.Custom;
-            PopupNotifier1.SetPosition(position);
-            PopupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
-            PopupNotifier1.ContentText = textContent;
-            PopupNotifier1.Image = FBReader.GUI.Properties.Resources.dbarchiving64;
-            PopupNotifier1.Popup();
+            popupNotifier.SetPosition(position);
+            popupNotifier.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
+            popupNotifier.ContentText = textContent;
+            popupNotifier.Image = FBReader.GUI.Properties.Resources.dbarchiving64;
+            popupNotifier.Popup();
         }
         #region refresh prompt and actions
         private void MarkAllRead()

@@ -9,7 +9,6 @@ using FBReader.Core;
 using FBReader.GUI.Properties;
 using FBReader.Util;
 using BrightIdeasSoftware;
-using AttachControls = FBReader.Util.Utils;
 
 namespace FBReader.GUI
 {
@@ -39,14 +38,14 @@ namespace FBReader.GUI
 
         private void PostOnFriendWall()
         {
-            var pf = new PostingForm(FaceBookContainer, Settings, PostingForm.PostTypeForm.StatusOnFriendWall);
-            pf.Show();
+            var postingForm = new PostingForm(FaceBookContainer, Settings, PostingForm.PostTypeForm.StatusOnFriendWall);
+            postingForm.Show();
         }
 
         private void PostOnMyWall()
         {
-            var pf = new PostingForm(FaceBookContainer, Settings, PostingForm.PostTypeForm.StatusOnWall);
-            pf.Show();
+            var postingForm = new PostingForm(FaceBookContainer, Settings, PostingForm.PostTypeForm.StatusOnWall);
+            postingForm.Show();
         }
 
         /// <summary>
@@ -95,7 +94,7 @@ namespace FBReader.GUI
             if (DisplayStakeHolders == null)
                 throw new ArgumentNullException("DisplayStakeHolders should not be null");
 
-            var action1 = new MethodInvoker(() =>
+            var actionLoadBottomList = new MethodInvoker(() =>
             {
                 var imgList = new ImageList();
                 int imgSize = (Settings.AppGUISettings.ShowLargeUserImage ? 50 : 25);
@@ -105,14 +104,14 @@ namespace FBReader.GUI
                 var nodes = new List<TreeNode>();
 
                 //Load Alternative Stake Holders
-                var lst = alternativeStakeHolders ?? DisplayStakeHolders;
+                var holders = alternativeStakeHolders ?? DisplayStakeHolders;
 
                 // i counts only the holders that pass the filter, so each node's image index
                 // matches the image added in the same pass. Sorting the nodes later keeps these
                 // pairings because the index is stored on each node.
                 var i = 0;
-                lst = lst.Where(p => FilterStakeHolder(p, filterHolders));
-                foreach (var p in lst)
+                holders = holders.Where(p => FilterStakeHolder(p, filterHolders));
+                foreach (var p in holders)
                 {
                     // A missing picture is fetched before it is added. If it is still null, a
                     // default image takes its place so the indexes stay aligned.
@@ -156,11 +155,11 @@ namespace FBReader.GUI
 
             if (InvokeRequired)
             {
-                BeginInvoke(action1);
+                BeginInvoke(actionLoadBottomList);
             }
             else
             {
-                action1();
+                actionLoadBottomList();
             }
         }
 
@@ -260,7 +259,7 @@ namespace FBReader.GUI
                 if (IsSingleSelected == false)
                 {
                     DisplayStakeHolders = returnList;
-                    AttachControls.UpdateControl(tpNewsAndWallFeeds, string.Format("News Feed ({0})", DisplayStakeHoldersName));
+                    Utils.UpdateControl(tpNewsAndWallFeeds, string.Format("News Feed ({0})", DisplayStakeHoldersName));
                 }
 
                 if (updatebottomList)
@@ -331,7 +330,7 @@ namespace FBReader.GUI
             if (selectedindex >= 0)
                 RunOnUI(() => LoadFeeds(selectedindex));
 
-            var acionFeeds = new MethodInvoker(() =>
+            var actionFeeds = new MethodInvoker(() =>
             {
                 var posts = new List<IRSSPost>(0);
                 //if result is not null, display it
@@ -355,11 +354,11 @@ namespace FBReader.GUI
 
             if (InvokeRequired)
             {
-                BeginInvoke(acionFeeds);
+                BeginInvoke(actionFeeds);
             }
             else
             {
-                acionFeeds();
+                actionFeeds();
             }
         }
 
@@ -393,9 +392,8 @@ namespace FBReader.GUI
                 }
 
                 this.PopulateObjectListView(olvRSSNotifications, posts.OrderByDescending(p => p.Date).ToList());
-                var single = IsSingleSelected;
                 if (showNotificationPopup)
-                    DisplayNotificationToast(single);
+                    DisplayNotificationToast(IsSingleSelected);
 
                 SetNotificationsCountAndFilters();
                 SetInboxCountTexts();
@@ -427,9 +425,8 @@ namespace FBReader.GUI
                 // shown, not only the unread ones.
                 posts = posts.OrderByDescending(p => p.Update).ToList();
 
-                var single = IsSingleSelected;
                 if (showNotificationPopup)
-                    DisplayNotificationToast(single);
+                    DisplayNotificationToast(IsSingleSelected);
 
                 chkbUnreadpostsInbox.Text = string.Format(Resources.UnReadPostsAlreadyTotalItems, posts.Count);
                 this.PopulateObjectListView(olvMailPosts, posts);
@@ -452,7 +449,7 @@ namespace FBReader.GUI
 
             var actionDisplayStakeHolders = new MethodInvoker(() =>
             {
-                string buttonText = string.Empty;
+
                 // single is true while one holder is chosen, as in DisplayInbox and
                 // DisplayNotifications, and is passed to the display and toast calls.
                 var single = IsSingleSelected;

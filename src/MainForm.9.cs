@@ -167,7 +167,7 @@ namespace FBReader.GUI
         // Attempts to launch the FeedLogView for viewing
         void tsmiFeedLog_Click(object sender, EventArgs args)
         {
-            logLIst.Show();
+            logList.Show();
         }
 
         static void tsmiNNTPLog_Click(object sender, EventArgs arg)
@@ -446,7 +446,7 @@ namespace FBReader.GUI
             //update log message
             
 
-           logLIst.AddOperation(args.Message);
+           logList.AddOperation(args.Message);
 
             // This lock on RSSOperationLog is shared with btnClearRSSLog_Click, so appending and
             // clearing cannot interleave.

@@ -132,7 +132,7 @@ namespace FBReader.GUI
             this.btnNewsFeedRefresh = new System.Windows.Forms.Button();
             this.pbrefresh1 = new System.Windows.Forms.PictureBox();
             this.chkbUnreadpostsNewsFeed = new System.Windows.Forms.CheckBox();
-            this.chkbWhenToMarkAsRead1 = new System.Windows.Forms.CheckBox();
+            this.chkbWhenToMarkAsReadNewsFeed = new System.Windows.Forms.CheckBox();
             this.btnMarkAllPostsAsRead = new System.Windows.Forms.Button();
             this.tpInbox = new System.Windows.Forms.TabPage();
             this.chkbRemoveReadInbox = new System.Windows.Forms.CheckBox();
@@ -1065,7 +1065,7 @@ namespace FBReader.GUI
             this.tpNewsAndWallFeeds.Controls.Add(this.btnNewsFeedRefresh);
             this.tpNewsAndWallFeeds.Controls.Add(this.pbrefresh1);
             this.tpNewsAndWallFeeds.Controls.Add(this.chkbUnreadpostsNewsFeed);
-            this.tpNewsAndWallFeeds.Controls.Add(this.chkbWhenToMarkAsRead1);
+            this.tpNewsAndWallFeeds.Controls.Add(this.chkbWhenToMarkAsReadNewsFeed);
             this.tpNewsAndWallFeeds.Controls.Add(this.btnMarkAllPostsAsRead);
             this.tpNewsAndWallFeeds.ImageIndex = 6;
             this.tpNewsAndWallFeeds.Location = new System.Drawing.Point(4, 39);
@@ -1422,22 +1422,22 @@ namespace FBReader.GUI
             this.chkbUnreadpostsNewsFeed.TabIndex = 20;
             this.chkbUnreadpostsNewsFeed.Text = "Show unread posts only";
             this.chkbUnreadpostsNewsFeed.UseVisualStyleBackColor = true;
-            this.chkbUnreadpostsNewsFeed.CheckedChanged += new System.EventHandler(this.chkbUnreadposts1_CheckedChanged);
+            this.chkbUnreadpostsNewsFeed.CheckedChanged += new System.EventHandler(this.chkbUnreadpostsNewsFeed_CheckedChanged);
             this.chkbUnreadpostsNewsFeed.Click += new System.EventHandler(this.chkbUnreadposts_Click);
             // 
-            // chkbWhenToMarkAsRead1
+            // chkbWhenToMarkAsReadNewsFeed
             // 
-            this.chkbWhenToMarkAsRead1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.chkbWhenToMarkAsReadNewsFeed.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.chkbWhenToMarkAsRead1.AutoEllipsis = true;
-            this.chkbWhenToMarkAsRead1.Location = new System.Drawing.Point(93, 65);
-            this.chkbWhenToMarkAsRead1.Margin = new System.Windows.Forms.Padding(4);
-            this.chkbWhenToMarkAsRead1.Name = "chkbWhenToMarkAsRead1";
-            this.chkbWhenToMarkAsRead1.Size = new System.Drawing.Size(719, 27);
-            this.chkbWhenToMarkAsRead1.TabIndex = 21;
-            this.chkbWhenToMarkAsRead1.Text = "Mark a post as read as soon as it viewed";
-            this.chkbWhenToMarkAsRead1.UseVisualStyleBackColor = true;
-            this.chkbWhenToMarkAsRead1.CheckedChanged += new System.EventHandler(this.chkbWhenToMarkAsRead);
+            this.chkbWhenToMarkAsReadNewsFeed.AutoEllipsis = true;
+            this.chkbWhenToMarkAsReadNewsFeed.Location = new System.Drawing.Point(93, 65);
+            this.chkbWhenToMarkAsReadNewsFeed.Margin = new System.Windows.Forms.Padding(4);
+            this.chkbWhenToMarkAsReadNewsFeed.Name = "chkbWhenToMarkAsReadNewsFeed";
+            this.chkbWhenToMarkAsReadNewsFeed.Size = new System.Drawing.Size(719, 27);
+            this.chkbWhenToMarkAsReadNewsFeed.TabIndex = 21;
+            this.chkbWhenToMarkAsReadNewsFeed.Text = "Mark a post as read as soon as it viewed";
+            this.chkbWhenToMarkAsReadNewsFeed.UseVisualStyleBackColor = true;
+            this.chkbWhenToMarkAsReadNewsFeed.CheckedChanged += new System.EventHandler(this.chkbWhenToMarkAsRead);
             // 
             // btnMarkAllPostsAsRead
             // 

@@ -82,7 +82,7 @@ namespace FBReader.GUI
             // value raises no change event, so there is no loop.
             if (sender is CheckBox)
             {
-                chkbWhenToMarkAsRead1.Checked = (sender as CheckBox).Checked;
+                chkbWhenToMarkAsReadNewsFeed.Checked = (sender as CheckBox).Checked;
                 chkbWhenToMarkAsReadNotifications.Checked = (sender as CheckBox).Checked;
                 chkbWhenToMarkAsReadInbox.Checked = (sender as CheckBox).Checked;
                 chkbWhenToMarkAsReadRSS.Checked = (sender as CheckBox).Checked;
@@ -107,7 +107,7 @@ namespace FBReader.GUI
         /// <summary>
         /// US filter change handler.If filter is clicked calls a function that refreshes the stakeholder items based on the "unread" checkbox state
         /// </summary>
-        private void chkbUnreadposts1_CheckedChanged(object sender, EventArgs e)
+        private void chkbUnreadpostsNewsFeed_CheckedChanged(object sender, EventArgs e)
         {
             if (Visible)
                 DisplayStakeHoldersPosts(chkbUnreadpostsNewsFeed.Checked);
@@ -143,9 +143,9 @@ namespace FBReader.GUI
         {
             // The Tag holds the stakeholder list for the bottom list; without it, typing filters
             // nothing.
-            var jk = txtblimitsStakeholders.Tag as List<FacebookStakeholder>;
-            if (jk != null)
-                LoadBottomList(jk , txtblimitsStakeholders.Text);
+            var holders = txtblimitsStakeholders.Tag as List<FacebookStakeholder>;
+            if (holders != null)
+                LoadBottomList(holders , txtblimitsStakeholders.Text);
         }
 
         private void tstxtbSearchStakeHolder_Click(object sender, EventArgs e)
@@ -169,32 +169,27 @@ namespace FBReader.GUI
                 case 0:
                     if (CurrentSelectedFacebookType == DisplayedFacebookItem.All)
                     {
-                        PostType postType = PostType.All;
-                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, postType)
+                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, PostType.All)
                             .ToList();
                     }
                     else if (CurrentSelectedFacebookType == DisplayedFacebookItem.NewsFeed)
                     {
-                        PostType postType = PostType.NewsFeed;
-                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, postType)
+                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, PostType.NewsFeed)
                                            .ToList();
                     }
                     else if (CurrentSelectedFacebookType == DisplayedFacebookItem.Statuses)
                     {
-                        PostType postType = PostType.Status;
-                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, postType)
+                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, PostType.Status)
                             .ToList();
                     }
                     else if (CurrentSelectedFacebookType == DisplayedFacebookItem.Photos)
                     {
-                        PostType postType = PostType.Photo;
-                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, postType)
+                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, PostType.Photo)
                             .ToList();
                     }
                     else if (CurrentSelectedFacebookType == DisplayedFacebookItem.Likes)
                     {
-                        PostType postType = PostType.Like;
-                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, postType)
+                        posts = PostsSearch.SearchInStakeholders(DisplayStakeHolders, txtbSearchStakeHolder.Text, PostType.Like)
                             .ToList();
                     }
                     else 
@@ -208,9 +203,7 @@ namespace FBReader.GUI
                     {
                         // Posts with the text "\" on" are taken as commented-on posts, then
                         // narrowed by the search text.
-                        var _results = PostsSearch.SearchInPosts(results, "\" on").OrderByDescending(itm => itm.CreatedOrUpdatedDate);
-
-                     posts =    _results.OrderByDescending(itm => itm.CreatedOrUpdatedDate).ToList();
+                     posts =    PostsSearch.SearchInPosts(results, "\" on").OrderByDescending(itm => itm.CreatedOrUpdatedDate).ToList();
 
                         posts = PostsSearch.SearchInPosts(posts, txtbSearchStakeHolder.Text).OrderByDescending(itm => itm.CreatedOrUpdatedDate).ToList();
                        
@@ -250,7 +243,7 @@ namespace FBReader.GUI
                     SearchInbox(txtbSearchStakeHolder.Text);
                     break;
                 case 2:
-                    SearchInNotifcations(CurrentSelectedNotificationType,txtbSearchStakeHolder.Text);
+                    SearchInNotifications(CurrentSelectedNotificationType,txtbSearchStakeHolder.Text);
                     break;
                 case 3:
                     SearchInMonitoredPosts( txtbSearchStakeHolder.Text);
@@ -330,10 +323,10 @@ namespace FBReader.GUI
             var post = olvRSSFeeds.SelectedObject as IRSSPost;
             if (post != null)
             {
-                var uix = new PostItemViewer(FaceBookContainer, Settings, post);
-                uix.OnPostChanged += (s1, e1) =>
+                var viewer = new PostItemViewer(FaceBookContainer, Settings, post);
+                viewer.OnPostChanged += (s1, e1) =>
                 {
-                    this.post?.Invoke(this, e1);
+                    this.postChanged?.Invoke(this, e1);
                     BeginInvoke((MethodInvoker)delegate
                    {
                        // CurrentPosition from the viewer indexes the list as it is now; if the
@@ -344,16 +337,16 @@ namespace FBReader.GUI
                            olvRSSFeeds.SelectObject(list[e1.CurrentPosition]);
                            // SelectedItem is null if nothing was selected, and RowObject then
                            // throws.
-                           var xitem = olvRSSFeeds.SelectedItem;
+                           var selectedItem = olvRSSFeeds.SelectedItem;
 
-                           olvRSSFeeds.RefreshObject(xitem.RowObject);
+                           olvRSSFeeds.RefreshObject(selectedItem.RowObject);
                        }
 
 
                    });
 
                 };
-                uix.Show();
+                viewer.Show();
             }
         }
 
@@ -374,26 +367,26 @@ namespace FBReader.GUI
             var post = olvRSSNotifications.SelectedObject as IRSSPost;
             if (post != null)
             {
-                var uix = new PostItemViewer(FaceBookContainer, Settings, post);
-                uix.OnPostChanged += (s1, e1) =>
+                var viewer = new PostItemViewer(FaceBookContainer, Settings, post);
+                viewer.OnPostChanged += (s1, e1) =>
                 {
-                    this.post?.Invoke(this, e1);
+                    this.postChanged?.Invoke(this, e1);
                     BeginInvoke((MethodInvoker)delegate
                     {
                         var list = olvRSSNotifications.Objects as object[];
                         if (list != null)
                         {
                             olvRSSNotifications.SelectObject(list[e1.CurrentPosition]);
-                            var xitem = olvRSSNotifications.SelectedItem;
+                            var selectedItem = olvRSSNotifications.SelectedItem;
                            
-                            olvRSSNotifications.RefreshObject(xitem.RowObject);
+                            olvRSSNotifications.RefreshObject(selectedItem.RowObject);
                         }
 
 
                     });
 
                 };
-                uix.Show();
+                viewer.Show();
             }
         }
 
@@ -441,9 +434,9 @@ namespace FBReader.GUI
                 if (chkbWhenToMarkAsReadInbox.Checked)
                     SelectedInboxPost.Read = true;
 
-                var x = new PostItemViewer(FaceBookContainer, Settings, SelectedInboxPost);
+                var viewer = new PostItemViewer(FaceBookContainer, Settings, SelectedInboxPost);
 
-                x.Show();
+                viewer.Show();
             }
 
         }
@@ -461,9 +454,9 @@ namespace FBReader.GUI
 
             if (post != null)
             {
-                var x = new PostItemViewer(FaceBookContainer, Settings, post);
-                x.OnPostChanged += PostChanged;
-                x.Show();
+                var viewer = new PostItemViewer(FaceBookContainer, Settings, post);
+                viewer.OnPostChanged += PostChanged;
+                viewer.Show();
             }
         }
 
@@ -485,7 +478,7 @@ namespace FBReader.GUI
             var post = ((OLVListItem)e.Item).RowObject as IPost;
 
             if (post != null)
-                this.post?.Invoke(lv, new PostArgs(post));
+                this.postChanged?.Invoke(lv, new PostArgs(post));
         }
 
         private void olvPosts_SelectedIndexChanged(object sender, EventArgs e)
@@ -546,11 +539,12 @@ namespace FBReader.GUI
             var listView = sender as ObjectListView;
             if (listView != null && listView.SelectedItem != null)
 
-                if ((decimal)e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                     OpenPost(sender);
 
             //space bar checks and unchecks
-            if ((decimal)e.KeyChar == 32 && listView != null && listView.SelectedItem != null)
+            if (e.KeyChar == (char)Keys.Space && listView != null && listView.SelectedItem != null)
+
             {
                 // The toggle is done by hand; the checkbox is meant to mark the post read, which
                 // the Read checks below depend on.
@@ -559,8 +553,8 @@ namespace FBReader.GUI
 
                 // On the monitored tab, comment posts update that tab's title, and the checked row
                 // is removed if set to remove read posts.
-                var abc = listView.SelectedItem.RowObject as CommentPost;
-                if (abc != null)
+                var commentPost = listView.SelectedItem.RowObject as CommentPost;
+                if (commentPost != null)
                 {
 
                     if (listView == olvSubscriptions)
@@ -581,8 +575,8 @@ namespace FBReader.GUI
 
                 //RSS Notifications and feeds
 
-                var post2 = listView.SelectedItem.RowObject as IRSSPost;
-                if (post2 != null)
+                var rssPost = listView.SelectedItem.RowObject as IRSSPost;
+                if (rssPost != null)
                 {
                     if (listView == olvRSSNotifications)
                         SetNotificationsCountAndFilters();
@@ -593,8 +587,8 @@ namespace FBReader.GUI
                 }
 
                 //on inbox set count and filters
-                var post3 = listView.SelectedItem.RowObject as IMailPost;
-                if (post3 != null)
+                var mailPost = listView.SelectedItem.RowObject as IMailPost;
+                if (mailPost != null)
                     SetInboxCountTexts();
 
 
@@ -605,13 +599,13 @@ namespace FBReader.GUI
                     listView.RemoveObject(post);
                 }
                 else 
-                    if (Settings.AppGUISettings.RemovePostFromListAfterRead && post2 != null && post2.Read)
+                    if (Settings.AppGUISettings.RemovePostFromListAfterRead && rssPost != null && rssPost.Read)
                 {
-                    listView.RemoveObject(post2);
+                    listView.RemoveObject(rssPost);
                 }
-                else if (Settings.AppGUISettings.RemovePostFromListAfterRead && post3 != null && post3.Read)
+                else if (Settings.AppGUISettings.RemovePostFromListAfterRead && mailPost != null && mailPost.Read)
                 {
-                    listView.RemoveObject(post3);
+                    listView.RemoveObject(mailPost);
                 }
 
                 //remove checked
@@ -627,14 +621,13 @@ namespace FBReader.GUI
         #region "Buttons"
         private void btnMarkAllPostsAsRead_Click(object sender, EventArgs e)
         {
-            var nfListView = olvPostsNewsFeed;
 
             // The refresh timer is paused so a timed refresh cannot replace the list while posts
             // are being marked.
             tmrFacebookRefresh.Enabled = false;
             var list = new List<IPost>();
 
-            foreach (IPost item in nfListView.Objects)
+            foreach (IPost item in olvPostsNewsFeed.Objects)
             {
                 if (!item.Read)
                 {
@@ -649,9 +642,9 @@ namespace FBReader.GUI
             SetFacebookPostCountAndFilters();
 
             if (Settings.AppGUISettings.RemovePostFromListAfterRead)
-                nfListView.ClearObjects();
+                olvPostsNewsFeed.ClearObjects();
             else
-                nfListView.RefreshObjects(list);
+                olvPostsNewsFeed.RefreshObjects(list);
 
             tmrFacebookRefresh.Enabled = true;
 

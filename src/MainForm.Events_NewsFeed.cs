@@ -64,16 +64,16 @@ namespace FBReader.GUI
                     {
                         string messageAlready = string.Format("post {0} is already marked for later read.\n Do you want to unmark it?", post.Title);
 
-                        DialogResult dr = MessageShow.ShowMessage(this, messageAlready, "Post is already marked for later read",
+                        DialogResult answer = MessageShow.ShowMessage(this, messageAlready, "Post is already marked for later read",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                        if (dr == DialogResult.Yes)
+                        if (answer == DialogResult.Yes)
                             post.FollowUp = false;
 
                     }
 
                     // Raised whether or not the flag changed, so listeners can redraw the post.
-                    this.post?.Invoke(this, new PostArgs(post));
+                    this.postChanged?.Invoke(this, new PostArgs(post));
                 }
                 else
                 {
@@ -91,10 +91,10 @@ namespace FBReader.GUI
                     {
                         string messageAlready = string.Format("post {0} is already marked for later read.\n Do you want to unmark it?", rssPost.Title);
 
-                        DialogResult dr = MessageShow.ShowMessage(this, messageAlready, "Post is already marked for later read",
+                        DialogResult answer = MessageShow.ShowMessage(this, messageAlready, "Post is already marked for later read",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                        if (dr == DialogResult.Yes)
+                        if (answer == DialogResult.Yes)
                             rssPost.FollowUp = false;
 
                     }
@@ -114,7 +114,7 @@ namespace FBReader.GUI
 
             // The refresh runs on a worker task, so every UI change made from its handlers must go
             // through BeginInvoke or Utils.UpdateControl.
-            Task t = new Task(() =>
+            Task task = new Task(() =>
             {
                 FacebookStakeholder stakeholder = DisplayStakeHolders.FirstOrDefault();
 
@@ -135,26 +135,26 @@ namespace FBReader.GUI
                 cts.Cancel();
                 WebRefreshStarted(this, new LogArgs("Started at: " + DateTime.Now));
 
-                FacebookRefresher m = new FacebookRefresher(FaceBookContainer, Settings);
+                FacebookRefresher refresher = new FacebookRefresher(FaceBookContainer, Settings);
 
-                m.OnRefreshStart += (s1, e1) =>
+                refresher.OnRefreshStart += (s1, e1) =>
                 {
                     SetErrorImage(false);
                     WebRefreshErrors(s1, new LogArgs(e1.Message));
                 };
 
-                m.OnSingleRefreshStart += (s1, e1) => { WebRefreshErrors(s1, new LogArgs(e1.Message)); };
+                refresher.OnSingleRefreshStart += (s1, e1) => { WebRefreshErrors(s1, new LogArgs(e1.Message)); };
            
-                m.OnSinglesuccessfulRefresh += (s1, e1) => { WebRefreshErrors(s1, new LogArgs(e1.Message)); };
+                refresher.OnSinglesuccessfulRefresh += (s1, e1) => { WebRefreshErrors(s1, new LogArgs(e1.Message)); };
             
-                m.OnSpecificRefreshStart += (s1, e1) =>
+                refresher.OnSpecificRefreshStart += (s1, e1) =>
                 {
                     string value = string.Format("{0} ({1})", FBReader.GUI.Properties.Resources.UnReadRSSPostsReading, e1.Message);
                     Utils.UpdateControl(chkbUnreadpostsNewsFeed, value);
 
                 };
 
-                m.OnSpecificRefreshEnded += (s1, e1) =>
+                refresher.OnSpecificRefreshEnded += (s1, e1) =>
                 {
                     string value = string.Format("{0} ({1})", FBReader.GUI.Properties.Resources.UnReadRSSPostsReading, e1.Message);
                     Utils.UpdateControl(chkbUnreadpostsNewsFeed, value);
@@ -164,7 +164,7 @@ namespace FBReader.GUI
 
                 // The form may be closed before the refresh ends; touching a disposed form would
                 // throw.
-                m.OnsuccessfulRefresh += (s, e1) =>
+                refresher.OnsuccessfulRefresh += (s, e1) =>
                 {
                     if (this.IsDisposed) return;
                     // Raised on the worker task, so the controls are read and redrawn on the UI
@@ -179,7 +179,7 @@ namespace FBReader.GUI
 
             
 
-                m.OnRefreshFailure += (s, e1) =>
+                refresher.OnRefreshFailure += (s, e1) =>
                 {
                     if (this.IsDisposed) return;
                     SetErrorImage(true, e1);
@@ -203,17 +203,17 @@ namespace FBReader.GUI
                     UpdateStakeHoldersCountsAfterChange();
                 }));
            
-                m.RefreshSpecificStakeholdersAsyc(Token, false, list, true, Settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh , true);
+                refresher.RefreshSpecificStakeholdersAsyc(Token, false, list, true, Settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh , true);
             });
 
-            t.Start();
+            task.Start();
         }
 
         /// <summary>
         /// Statusbar tag "E" marks an error state and "F" a normal one; clearing the error also
         /// resets NewBlogPosts to zero.
         /// </summary>
-        private void SetErrorImage(bool showError, ErrorArgs e1 = null)
+        private void SetErrorImage(bool showError, ErrorArgs errorArgs = null)
         {
             MethodInvoker method = () =>
             {
@@ -221,8 +221,9 @@ namespace FBReader.GUI
                 {
                     statusStrip.Tag = "E";
                     tsslerrors.Image = FBReader.GUI.Properties.Resources.world_error;
-                    if (e1 != null)
-                        Aggregator.Util.Logger.LogManager.Logger.LogException(e1.ErrorException);
+                    if (errorArgs != null)
+                        Aggregator.Util.Logger.LogManager.Logger.LogException(errorArgs.ErrorException);
+
 
                 }
                 else

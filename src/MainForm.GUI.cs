@@ -57,17 +57,17 @@ namespace FBReader.GUI
 
             // Nodes whose tag is not a stakeholder do not open a history window.
             if (holder != null)
-                OpenHistoryFormForSelectedHodler(holder);
+                OpenHistoryFormForSelectedHolder(holder);
         }
         private void tsbtnHistory_Click(object sender, EventArgs e)
         {
             FacebookStakeholder holder = tvStakeHolders.SelectedNode.Tag as FacebookStakeholder;
 
             if (holder != null)
-                OpenHistoryFormForSelectedHodler(holder);
+                OpenHistoryFormForSelectedHolder(holder);
         }
 
-        public void OpenHistoryFormForSelectedHodler(FacebookStakeholder holder)
+        public void OpenHistoryFormForSelectedHolder(FacebookStakeholder holder)
         {
             if (holder != null)
             {

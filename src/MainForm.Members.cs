@@ -51,17 +51,8 @@ namespace FBReader.GUI
         }
 
         /// <summary>The posts-per-period statistics go to the log box.</summary>
-        private MainForm scActions
-        {
-            get { return this; }
-        }
-
-        private TextBoxBase SvChart
-        {
-            get { return rtxbMsg; }
-        }
-
-        private void GetPostsPerPeriodStats(TextBoxBase target, FacebookStakeholder holder, Form owner, ContextMenuStrip menu)
+        private void GetPostsPerPeriodStats(
+TextBoxBase target, FacebookStakeholder holder, Form owner, ContextMenuStrip menu)
         {
             var months = holder.Posts.AllPosts.GroupBy(p => p.CreatedOrUpdatedDateLocalized.ToString("yyyy-MM")).OrderBy(g => g.Key)
                                .Select(g => string.Format("{0}: {1}", g.Key, g.Count()));

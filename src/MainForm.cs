@@ -23,15 +23,16 @@ namespace FBReader.GUI
     {
         #region declarations
         /// <summary>
-        /// Delegate fields that hold the handlers for the log, post, console log, load time and
-        /// error events; each is null until a handler is assigned, so raising it needs a null
-        /// check.
+        /// Delegate fields that hold the handlers for the log, post changed, web refresh, end of
+        /// web refresh and refresh error events; each is null until a handler is assigned, so
+        /// raising it needs a null check.
         /// </summary>
         private EventHandler<LogArgs> log;
-        private EventHandler<PostArgs> post;
-        private EventHandler<LogArgs> logInConsole;
-        private EventHandler<LogArgs> timeload;
-        private EventHandler<ErrorArgs> error;
+        private EventHandler<PostArgs> postChanged;
+        private EventHandler<LogArgs> webRefresh;
+        private EventHandler<LogArgs> webEndRefresh;
+        private EventHandler<ErrorArgs> refreshErrors;
+
 
         
         #endregion
@@ -47,7 +48,7 @@ namespace FBReader.GUI
         /// Holds a string value for the form; this declaration does not show what it holds or how
         /// it is read.
         /// </summary>
-        private string adspulseSor;
+        private string adsPulseSource;
 
         bool generalFlag;
 
@@ -115,7 +116,7 @@ namespace FBReader.GUI
         private bool IsSingleSelected;
         private bool RefreshAllFavorities;
         private bool MoveToNewsFeedTab;
-        private LogsForm logLIst;
+        private LogsForm logList;
         /// <summary>
         /// While set, the local database is not written; the form offers menu items for not saving
         /// the database and not saving posts.
@@ -147,7 +148,7 @@ namespace FBReader.GUI
         private System.Windows.Forms.TabControl tcStakeHolders;
         private System.Windows.Forms.TabPage tpNewsAndWallFeeds;
         private System.Windows.Forms.SplitContainer spltcRight;
-        private System.Windows.Forms.CheckBox chkbWhenToMarkAsRead1;
+        private System.Windows.Forms.CheckBox chkbWhenToMarkAsReadNewsFeed;
         private System.Windows.Forms.CheckBox chkbUnreadpostsNewsFeed;
         private System.Windows.Forms.Button btnMarkAllPostsAsRead;
         private System.Windows.Forms.WebBrowser webbPostViewer;

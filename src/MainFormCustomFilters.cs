@@ -25,7 +25,8 @@ using System.Web;
 
 namespace FBReader.GUI
 {
-    #region user defiend filters
+    #region user defined filters
+
     partial class MainForm
     {
         /// <summary>
@@ -52,18 +53,16 @@ namespace FBReader.GUI
             this.chkbUnreadpostsNotifications.Text = string.Format(Properties.Resources.UnReadPostsAlreadyTotalItems, posts.Count);
         }
 
-        private void SearchInNotifcations(DisplayedNotificationsItem type, string text)
+        private void SearchInNotifications(DisplayedNotificationsItem type, string text)
         {
             CurrentSelectedNotificationType = type;
             // Index 2 is the notifications tab, which is where the search results are shown.
             tcStakeHolders.SelectedIndex = 2;
-            var res = NotificationsSearch.SearchInAllNotifications(FaceBookContainer, text);
-            this.DisplayNotifications(chkbUnreadpostsNotifications.Checked, false, res.ToList());
+            this.DisplayNotifications(chkbUnreadpostsNotifications.Checked, false, NotificationsSearch.SearchInAllNotifications(FaceBookContainer, text).ToList());
         }
         private void SearchInbox(string text)
         {
-            var res = InboxSearch.Search(FaceBookContainer, text);
-            this.DisplayInbox(chkbUnreadpostsInbox.Checked, false, res.ToList());
+            this.DisplayInbox(chkbUnreadpostsInbox.Checked, false, InboxSearch.Search(FaceBookContainer, text).ToList());
         }
 
         private void SetFacebookTreeViewCustomFilters()
@@ -74,9 +73,8 @@ namespace FBReader.GUI
                 FaceBookContainer.UserFilters = new Filters();
 
             FacebookFiltersNodes = new System.Collections.Generic.List<FacebookFilterTreeViewNode>(FaceBookContainer.UserFilters.PostsFilters.Count);
-            foreach (PostFilter item in FaceBookContainer.UserFilters.PostsFilters)
+            foreach (PostFilter filter in FaceBookContainer.UserFilters.PostsFilters)
             {
-                var filter = item;
                 // Each node keeps its filter and a callback to LoadFilterPosts, so selecting the
                 // node loads that filter's posts into the news feed list.
                 var customFilter = new FacebookFilterTreeViewNode(this.LoadFilterPosts<IPost>, filter, this.olvPostsNewsFeed);
@@ -105,9 +103,8 @@ namespace FBReader.GUI
             // The capacity is taken from PostsFilters, but this only sizes the list. The loop goes
             // over NotificationsFilters.
             NotificationsFiltersNodes = new System.Collections.Generic.List<NotificationFilterTreeViewNode>(FaceBookContainer.UserFilters.PostsFilters.Count);
-            foreach (NotificationsFilter item in FaceBookContainer.UserFilters.NotificationsFilters)
+            foreach (NotificationsFilter filter in FaceBookContainer.UserFilters.NotificationsFilters)
             {
-                var filter = item;
                 var customFilter = new NotificationFilterTreeViewNode(LoadNotificationFilterPosts, filter);
                 NotificationsFiltersNodes.Add(customFilter);
             }
@@ -139,11 +136,11 @@ namespace FBReader.GUI
 
             // The nodes are built under temporary parent nodes, then copied into an array and
             // moved into the tree. A TreeNode can belong to only one parent at a time.
-            TreeNode pinnedTreeView = new TreeNode();
-            var pinnedStakes = FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled && holder.IsPinned).ToList();
+            TreeNode pinnedRoot = new TreeNode();
+            var pinnedHolders = FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled && holder.IsPinned).ToList();
             // Image index 11 marks pinned stakeholders and 10 marks favourites. Disabled
             // stakeholders are left out of both lists.
-            pinnedTreeView.Nodes.AddRange(pinnedStakes.Select(itm => new TreeNode()
+            pinnedRoot.Nodes.AddRange(pinnedHolders.Select(itm => new TreeNode()
                     {
                         Tag = itm,
                         ImageIndex = 11,
@@ -151,12 +148,12 @@ namespace FBReader.GUI
                         StateImageIndex = 11
                     }).ToArray());
 
-            updateStakeholderRootNode(pinnedTreeView);
+            updateStakeholderRootNode(pinnedRoot);
 
 
-            TreeNode favoriteTreeView = new TreeNode();
-            var favoriteStakes = FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled && holder.IsFavorite).ToList();
-            favoriteTreeView.Nodes.AddRange(favoriteStakes.Select(itm => new TreeNode()
+            TreeNode favoritesRoot = new TreeNode();
+            var favoriteHolders = FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled && holder.IsFavorite).ToList();
+            favoritesRoot.Nodes.AddRange(favoriteHolders.Select(itm => new TreeNode()
             {
                 Tag = itm,
                 ImageIndex = 10,
@@ -164,26 +161,26 @@ namespace FBReader.GUI
                 StateImageIndex = 10
             }).ToArray());
 
-            updateStakeholderRootNode(favoriteTreeView);
+            updateStakeholderRootNode(favoritesRoot);
            
             this.tvFilters.BeginUpdate();
             this.tvFilters.Nodes["nodePinned"].Nodes.Clear();
 
             // The root caption shows the total unread posts across the listed stakeholders. For
             // example, 3 pinned stakeholders with 2, 0 and 5 unread give 7.
-            var unreadPinned = pinnedStakes.Sum(itm => itm.Posts.UnreadAllPostsCount);
+            var unreadPinned = pinnedHolders.Sum(itm => itm.Posts.UnreadAllPostsCount);
             updateSingleNode(this.tvFilters, this.tvFilters.Nodes["nodePinned"], "Pinned Users/Pages",unreadPinned);
-            var nodeslistPinned = new TreeNode[pinnedTreeView.Nodes.Count];
-            pinnedTreeView.Nodes.CopyTo(nodeslistPinned, 0);
-            this.tvFilters.Nodes["nodePinned"].Nodes.AddRange(nodeslistPinned);
+            var pinnedNodes = new TreeNode[pinnedRoot.Nodes.Count];
+            pinnedRoot.Nodes.CopyTo(pinnedNodes, 0);
+            this.tvFilters.Nodes["nodePinned"].Nodes.AddRange(pinnedNodes);
 
             this.tvFilters.Nodes["nodeFavorites"].Nodes.Clear();
 
-            var unreadFavorites = favoriteStakes.Sum(itm => itm.Posts.UnreadAllPostsCount);
+            var unreadFavorites = favoriteHolders.Sum(itm => itm.Posts.UnreadAllPostsCount);
             updateSingleNode(this.tvFilters, this.tvFilters.Nodes["nodeFavorites"], "Favorites", unreadFavorites);
-            var nodeslistfavoriteStakes = new TreeNode[favoriteTreeView.Nodes.Count];
-            favoriteTreeView.Nodes.CopyTo(nodeslistfavoriteStakes, 0);
-            this.tvFilters.Nodes["nodeFavorites"].Nodes.AddRange(nodeslistfavoriteStakes);
+            var favoriteNodes = new TreeNode[favoritesRoot.Nodes.Count];
+            favoritesRoot.Nodes.CopyTo(favoriteNodes, 0);
+            this.tvFilters.Nodes["nodeFavorites"].Nodes.AddRange(favoriteNodes);
 
             this.tvFilters.EndUpdate();
 
@@ -201,17 +198,15 @@ namespace FBReader.GUI
                 var itm = new ToolStripMenuItem("All filters");
                 itm.Click += (s, e) => LoadAllFilterPosts(this.olvPostsNewsFeed);
                 postsFiltersMenu.Items.Add(itm);
-                var sep = new ToolStripSeparator();
-                postsFiltersMenu.Items.Add(sep);
+                postsFiltersMenu.Items.Add(new ToolStripSeparator());
             }
             foreach (PostFilter item in FaceBookContainer.UserFilters.PostsFilters)
             {
                 var itm = new ToolStripMenuItem(item.DisplayText);
-                // Each item keeps its own filter in a local variable and in its Tag, so each click
-                // handler loads that item's filter.
-                var postfilter1 = item;
-                itm.Tag = postfilter1;
-                itm.Click += (s, e) => this.LoadFilterPosts<IPost>(postfilter1, this.olvPostsNewsFeed);
+                // Each item keeps its own filter in its Tag, and each click handler loads that
+                // item's filter.
+                itm.Tag = item;
+                itm.Click += (s, e) => this.LoadFilterPosts<IPost>(item, this.olvPostsNewsFeed);
                 this.postsFiltersMenu.Items.Add(itm);
             }
             // The toolbar button is hidden when there are no post filters. With exactly one
@@ -222,9 +217,8 @@ namespace FBReader.GUI
             foreach (NotificationsFilter item in FaceBookContainer.UserFilters.NotificationsFilters)
             {
                 var itm = new ToolStripMenuItem(item.DisplayText);
-                var postfilter1 = item;
-                itm.Tag = postfilter1;
-                itm.Click += (s, e) => this.LoadNotificationFilterPosts(postfilter1);
+                itm.Tag = item;
+                itm.Click += (s, e) => this.LoadNotificationFilterPosts(item);
                 this.notificationsFiltersMenu.Items.Add(itm);
             }
 

@@ -60,10 +60,10 @@ namespace FBReader.GUI
             this.BusyRefreshingFromWebInbox = true;
             this.tmrInboxRefresh.Enabled = false;
 
-            FacebookRefresher feedToRefresh = new FacebookRefresher(FaceBookContainer,Settings);
+            FacebookRefresher refresher = new FacebookRefresher(FaceBookContainer,Settings);
             
-            feedToRefresh.OnInboxRefreshStart += (s1, e1) => OnLogEvent(s1, e1);
-            feedToRefresh.OnInboxSuccessfulRefresh += (s, e) =>
+            refresher.OnInboxRefreshStart += (s1, e1) => OnLogEvent(s1, e1);
+            refresher.OnInboxSuccessfulRefresh += (s, e) =>
                 {
                     // The form may be closed before the background read completes. BeginInvoke on
                     // a disposed form throws, so the handler returns early instead.
@@ -79,7 +79,7 @@ namespace FBReader.GUI
                     }));
 
                 };
-            feedToRefresh.OnInboxRefreshfailure += (s, e) =>
+            refresher.OnInboxRefreshfailure += (s, e) =>
             {
                 if (this.IsDisposed)
                     return;
@@ -92,7 +92,7 @@ namespace FBReader.GUI
 
             // The events are wired before the read starts so that no start, success or failure
             // notification is missed.
-            feedToRefresh.ReadInboxAsyc();
+            refresher.ReadInboxAsyc();
         }
 
         #region Start Rss Reanding
@@ -158,13 +158,12 @@ namespace FBReader.GUI
                 {
                     // A NullReferenceException is wrapped as an ApplicationException so it goes
                     // through the same logging and display path as expected feed errors.
-                    ApplicationException appex = new ApplicationException(ex.Message, ex);
-                    LogManager.Logger.LogException(appex);
-                    MessageShow.ShowException(this, appex, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                    ApplicationException appException = new ApplicationException(ex.Message, ex);
+                    LogManager.Logger.LogException(appException);
+                    MessageShow.ShowException(this, appException, !Settings.AppFaceBookSettings.NotifyOnErrors);
                 }
 
-                string txt = $"finished refreshing RSS feeds\n";
-                OnLogEvent(this, new LogArgs(txt));
+                OnLogEvent(this, new LogArgs($"finished refreshing RSS feeds\n"));
 
                 // This body runs on a thread-pool thread, so InvokeRequired is normally true. The
                 // else branch covers a call that is already on the UI thread.
@@ -240,34 +239,33 @@ namespace FBReader.GUI
             // one that failed.
             var task = new Task<List<IRSSPost>>(() =>
             {
-                var res = new List<IRSSPost>(0);
-                var res2 = new List<IRSSPost>(0);
+                var notifications = new List<IRSSPost>(0);
+                var pagesNotifications = new List<IRSSPost>(0);
                 try
                 {
                     // Each reader runs only when it is enabled in settings. A disabled reader
                     // contributes an empty list.
-                    res = Settings.AppFaceBookSettings.EnabledNotificationReader ? FaceBookContainer.GetNotifications(false, !Settings.AppFaceBookSettings.NotifyOnErrors, false) : new List<IRSSPost>(0);
+                    notifications = Settings.AppFaceBookSettings.EnabledNotificationReader ? FaceBookContainer.GetNotifications(false, !Settings.AppFaceBookSettings.NotifyOnErrors, false) : new List<IRSSPost>(0);
                 }
                 catch (System.Exception ex)
                 {
-                    System.ApplicationException myex = new System.ApplicationException("Unable to update notification." + ex);
-                    MessageShow.ShowException(this, myex, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                    System.ApplicationException appException = new System.ApplicationException("Unable to update notification." + ex);
+                    MessageShow.ShowException(this, appException, !Settings.AppFaceBookSettings.NotifyOnErrors);
                 }
                 try
                 {
-                    res2 = Settings.AppFaceBookSettings.EnabledPagesNotificationReader ? FaceBookContainer.GetPagesNotifications(false, !Settings.AppFaceBookSettings.NotifyOnErrors, false) : new List<IRSSPost>(0);
+                    pagesNotifications = Settings.AppFaceBookSettings.EnabledPagesNotificationReader ? FaceBookContainer.GetPagesNotifications(false, !Settings.AppFaceBookSettings.NotifyOnErrors, false) : new List<IRSSPost>(0);
                 }
                 catch (System.Exception ex)
                 {
-                    System.ApplicationException myex = new System.ApplicationException("Unable to update notification. " + ex);
-                    MessageShow.ShowException(this, myex, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                    System.ApplicationException appException = new System.ApplicationException("Unable to update notification. " + ex);
+                    MessageShow.ShowException(this, appException, !Settings.AppFaceBookSettings.NotifyOnErrors);
                 }
 
-                string txt = $"finished refresh of  notification Feed at {DateTime.Now}\n";
-                OnLogEvent(this, new LogArgs(txt));
+                OnLogEvent(this, new LogArgs($"finished refresh of  notification Feed at {DateTime.Now}\n"));
                 // The page notifications are appended to the plain ones. The combined list is
                 // returned, but the display re-reads from the container.
-                res.AddRange(res2);
+                notifications.AddRange(pagesNotifications);
                 if (this.InvokeRequired)
                     this.BeginInvoke(new MethodInvoker(() =>
                     {                       
@@ -288,7 +286,7 @@ namespace FBReader.GUI
                     SetNotificationsCountAndFilters(); 
                 }
 
-                return res;
+                return notifications;
             });
             task.Start();
         }
@@ -325,16 +323,16 @@ namespace FBReader.GUI
 
                 this.btnNewsFeedRefresh.BackgroundImage = StopIcon;
 
-                var feedToRefresh = new FacebookRefresher(this.FaceBookContainer,Settings);
-                feedToRefresh.OnRefreshStart += (s1, e1) => {
+                var refresher = new FacebookRefresher(this.FaceBookContainer,Settings);
+                refresher.OnRefreshStart += (s1, e1) => {
                     
                     SetErrorImage(false, null);
                     OnLogEvent(s1, e1); };
-                feedToRefresh.OnSingleRefreshStart += (s1, e1) =>
+                refresher.OnSingleRefreshStart += (s1, e1) =>
                 {
                     OnLogEvent(s1, new LogArgs(e1.Message));
                 };
-                feedToRefresh.OnSinglesuccessfulRefresh += (s, e) =>
+                refresher.OnSinglesuccessfulRefresh += (s, e) =>
                 {
                     if (this.IsDisposed)
                         return;
@@ -346,7 +344,7 @@ namespace FBReader.GUI
                 };
                 // A failed news feed read still continues into the favourites or stakeholders
                 // refresh, so those lists are updated even when the main feed fails.
-                feedToRefresh.OnRefreshFailure += (s, e) =>
+                refresher.OnRefreshFailure += (s, e) =>
                 {
                     if (this.IsDisposed)
                         return;
@@ -376,7 +374,7 @@ namespace FBReader.GUI
                 })));
 
 
-                feedToRefresh.RefreshStakeHolderAsyc(Token, null, RefreshPostType.NewsFeed, SourceType.FromNewsFeed, true, true ,Settings.AppFaceBookSettings.MaximumNewFeedPostsReadingInRefresh, false);
+                refresher.RefreshStakeHolderAsyc(Token, null, RefreshPostType.NewsFeed, SourceType.FromNewsFeed, true, true ,Settings.AppFaceBookSettings.MaximumNewFeedPostsReadingInRefresh, false);
             }
         }
         #endregion
@@ -394,36 +392,34 @@ namespace FBReader.GUI
                 WebRefreshEnded(this, new LogArgs("Aborting Favorites updates"));
                 return;
             }
-            var feedToRefresh = new FacebookRefresher(FaceBookContainer,Settings);
-            feedToRefresh.OnRefreshStart += (s1, e1) =>
+            var refresher = new FacebookRefresher(FaceBookContainer,Settings);
+            refresher.OnRefreshStart += (s1, e1) =>
             {
                 this.SetErrorImage(false, null);
                 OnLogEvent(s1, new LogArgs(e1.Message));
             };
-            feedToRefresh.OnSingleRefreshStart += (s1, e1) =>
+            refresher.OnSingleRefreshStart += (s1, e1) =>
             {
                 OnLogEvent(s1, new LogArgs(e1.Message));
             };
-            feedToRefresh.OnSinglesuccessfulRefresh += (s1, e1) =>
+            refresher.OnSinglesuccessfulRefresh += (s1, e1) =>
             {
                 OnLogEvent(s1, new LogArgs(e1.Message));
             };
-            feedToRefresh.OnFavoritesRefreshStart += (s1, e1) =>
+            refresher.OnFavoritesRefreshStart += (s1, e1) =>
             {
                 var txt = $"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})";
 
                 // UpdateControl is used here because this event can be raised off the UI thread.
                 this.chkbUnreadpostsNewsFeed.UpdateControl(txt);
             };
-            feedToRefresh.OnFavoritesRefreshEnded += (s1, e1) =>
+            refresher.OnFavoritesRefreshEnded += (s1, e1) =>
             {
-                var txt = $"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})";
-
-                this.chkbUnreadpostsNewsFeed.UpdateControl(txt);
+                this.chkbUnreadpostsNewsFeed.UpdateControl($"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})");
             };
             // After a successful refresh, the groups are rebuilt before the current selection and
             // posts are set, so the display and counts use the rebuilt groups.
-            feedToRefresh.OnsuccessfulRefresh += (s, e) =>
+            refresher.OnsuccessfulRefresh += (s, e) =>
             {
                 if (this.IsDisposed)
                     return;
@@ -436,7 +432,7 @@ namespace FBReader.GUI
 
                 DisplayMonitoredPosts(this.chkbUnreadpostsMonitored.Checked, true);
             };
-            feedToRefresh.OnRefreshFailure += (s, e) =>
+            refresher.OnRefreshFailure += (s, e) =>
             {
                 if (this.IsDisposed)
                     return;
@@ -446,15 +442,15 @@ namespace FBReader.GUI
             };
 
 
-            List<FacebookStakeholder> stakeRefresh;
+            List<FacebookStakeholder> holdersToRefresh;
             // With a single stakeholder selected and RefreshAllFavorities off, only that
             // stakeholder is refreshed. FirstOrDefault puts a null into the list when nothing is
             // displayed. Otherwise every enabled favourite is refreshed.
             if (IsSingleSelected && !RefreshAllFavorities)
-                stakeRefresh = new List<FacebookStakeholder>(1) { DisplayStakeHolders.FirstOrDefault() };
+                holdersToRefresh = new List<FacebookStakeholder>(1) { DisplayStakeHolders.FirstOrDefault() };
             else
-                stakeRefresh = FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled && holder.IsFavorite).ToList();
-            feedToRefresh.RefreshFavorites(Token, stakeRefresh, true, Settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh);
+                holdersToRefresh = FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled && holder.IsFavorite).ToList();
+            refresher.RefreshFavorites(Token, holdersToRefresh, true, Settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh);
         }
 
         /// <summary>
@@ -469,34 +465,30 @@ namespace FBReader.GUI
                 WebRefreshEnded(this, new LogArgs("Aborting specific users updates"));
                 return;
             }
-            var feedToRefresh = new FacebookRefresher(FaceBookContainer,Settings);
-            feedToRefresh.OnRefreshStart += (s1, e1) =>
+            var refresher = new FacebookRefresher(FaceBookContainer,Settings);
+            refresher.OnRefreshStart += (s1, e1) =>
             {
                 this.SetErrorImage(false, null);
                 OnLogEvent(s1, new LogArgs(e1.Message));
             };
-            feedToRefresh.OnSingleRefreshStart += (s1, e1) =>
+            refresher.OnSingleRefreshStart += (s1, e1) =>
             {
                 OnLogEvent(s1, new LogArgs(e1.Message));
             };
-            feedToRefresh.OnSinglesuccessfulRefresh += (s1, e1) =>
+            refresher.OnSinglesuccessfulRefresh += (s1, e1) =>
             {
                 OnLogEvent(s1, new LogArgs(e1.Message));
             };
 
-            feedToRefresh.OnSpecificRefreshStart += (s1, e1) =>
+            refresher.OnSpecificRefreshStart += (s1, e1) =>
             {
-                var txt = $"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})";
-
-                this.chkbUnreadpostsNewsFeed.UpdateControl(txt);
+                this.chkbUnreadpostsNewsFeed.UpdateControl($"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})");
             };
-            feedToRefresh.OnSpecificRefreshEnded += (s1, e1) =>
+            refresher.OnSpecificRefreshEnded += (s1, e1) =>
             {
-                var txt = $"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})";
-
-                this.chkbUnreadpostsNewsFeed.UpdateControl(txt);
+                this.chkbUnreadpostsNewsFeed.UpdateControl($"{Properties.Resources.UnReadRSSPostsReading} ({e1.Message})");
             };
-            feedToRefresh.OnsuccessfulRefresh += (s, e) =>
+            refresher.OnsuccessfulRefresh += (s, e) =>
             {
                 if (this.IsDisposed)
                     return;
@@ -509,19 +501,19 @@ namespace FBReader.GUI
                
                 DisplayMonitoredPosts(this.chkbUnreadpostsMonitored.Checked, true);
             };
-            feedToRefresh.OnRefreshFailure += (s, e) =>
+            refresher.OnRefreshFailure += (s, e) =>
             {
                 if (this.IsDisposed)
                     return;
                 SetErrorImage(true, e);
                 OnLogEvent(this, new LogArgs(DateTime.Now + ": " + e.ErrorException.Message + "\n"));
             };
-            List<FacebookStakeholder> stakeRefresh;
+            List<FacebookStakeholder> holdersToRefresh;
             if (IsSingleSelected && !RefreshAllFavorities)
-                stakeRefresh = new List<FacebookStakeholder>(1) { DisplayStakeHolders.FirstOrDefault() };
+                holdersToRefresh = new List<FacebookStakeholder>(1) { DisplayStakeHolders.FirstOrDefault() };
             else
-                stakeRefresh = FaceBookContainer.ActiveStakeholdersForRefresh.ToList();
-            feedToRefresh.RefreshSpecificStakeholdersAsyc(Token, asAsyc, stakeRefresh,  false, Settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh, false);
+                holdersToRefresh = FaceBookContainer.ActiveStakeholdersForRefresh.ToList();
+            refresher.RefreshSpecificStakeholdersAsyc(Token, asAsyc, holdersToRefresh,  false, Settings.AppFaceBookSettings.MaximumUserPostsReadingInRefresh, false);
         }
         #endregion
 

@@ -84,11 +84,11 @@ namespace FBReader.GUI
                // Reading the comments counts as reading the post only when this option is checked.
                // All comments and the post are then marked read, and the change is announced so
                // list views and the monitored-posts title can refresh.
-               if (chkbWhenToMarkAsRead1.Checked)
+               if (chkbWhenToMarkAsReadNewsFeed.Checked)
                 {
                     post.MarkAllCommentsAsRead();
                     post.Read = true;
-                    this.post.Invoke(olvposts, new PostArgs(post));
+                    this.postChanged.Invoke(olvposts, new PostArgs(post));
                     SetMonitorPostsTitle();
                 }
                 }
@@ -127,7 +127,7 @@ namespace FBReader.GUI
             // The page the viewer loaded itself has now finished, so later navigations, such as
             // link clicks inside the page, go through the external-browser check again.
             suspendLoadInExternal = false;
-            LoadAds(adspulseSor);
+            LoadAds(adsPulseSource);
         }
 
         void webbPostViewer_Navigating(object sender, WebBrowserNavigatingEventArgs e)
@@ -271,7 +271,7 @@ namespace FBReader.GUI
         /// </summary>
         private void RunFacebookApplicationFilter(DisplayedFacebookItem selectedtype, PostType posttype, bool unread)
         {
-            tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+            tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
             CurrentSelectedFacebookType = selectedtype;
             SetCurrentStakeholdersAndPosts(false);
             
@@ -344,7 +344,7 @@ namespace FBReader.GUI
         private void rbtnNotificationCommentedOn_Click(object sender, EventArgs e)
         {
             CurrentSelectedNotificationType = DisplayedNotificationsItem.CommentedOn;
-            SearchInNotifcations(DisplayedNotificationsItem.CommentedOn,"commented on your");
+            SearchInNotifications(DisplayedNotificationsItem.CommentedOn,"commented on your");
         }
 
         /// <summary>
@@ -353,12 +353,12 @@ namespace FBReader.GUI
         /// </summary>
         private void rbtnNotificationsLikes_Click(object sender, EventArgs e)
         {
-            SearchInNotifcations(DisplayedNotificationsItem.Likes, "likes your");
+            SearchInNotifications(DisplayedNotificationsItem.Likes, "likes your");
         }
 
         private void rbtnNotificationPosted_Click(object sender, EventArgs e)
         {
-            SearchInNotifcations(DisplayedNotificationsItem.PostedOn, "posted on your");
+            SearchInNotifications(DisplayedNotificationsItem.PostedOn, "posted on your");
         }
 
 
@@ -489,11 +489,8 @@ namespace FBReader.GUI
 
             }
 
-            var result = RSSFeedsSearch.SearchInFeeds(feeds, text);
+            DisplayFeeds(chkbUnreadpostsRSS.Checked, RSSFeedsSearch.SearchInFeeds(feeds, text).ToList());
 
-            var list = result.ToList();
-
-            DisplayFeeds(chkbUnreadpostsRSS.Checked,list);
 
         }
 
@@ -557,8 +554,8 @@ namespace FBReader.GUI
 
         private void tsmiChart_Click(object sender, EventArgs e)
         {
-            var f = new ChartsForm(FaceBookContainer,Settings);
-            f.Show();
+            var chartsForm = new ChartsForm(FaceBookContainer,Settings);
+            chartsForm.Show();
 
         }
 
@@ -644,7 +641,7 @@ namespace FBReader.GUI
 
                 CurrentSelectedFacebookType = DisplayedFacebookItem.UserDefined;
                
-                tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                 
                 (e.Node as FacebookFilterTreeViewNode).DoAction();
 
@@ -666,7 +663,7 @@ namespace FBReader.GUI
                     switch (e.Node.Name)
                 {
                     case "nodeAllUsers":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                         IsSingleSelected = false;
@@ -674,7 +671,7 @@ namespace FBReader.GUI
                     DisplayStakeHoldersPosts(chkbUnreadpostsNewsFeed.Checked);
                     break;
                 case "nodeFacebookFiltersNewsFeed":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                     IsSingleSelected = false;
@@ -683,7 +680,7 @@ namespace FBReader.GUI
             FBReader.Core.PostType.NewsFeed, chkbUnreadpostsNewsFeed.Checked);
                     break;
                 case "nodeFacebookFiltersStatuses":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                     IsSingleSelected = false;
@@ -692,7 +689,7 @@ namespace FBReader.GUI
                         FBReader.Core.PostType.Status, chkbUnreadpostsNewsFeed.Checked);
                     break;
                 case "nodeFacebookFiltersNewFriends":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                     IsSingleSelected = false;
@@ -701,7 +698,7 @@ namespace FBReader.GUI
                        FBReader.Core.PostType.NewFriends, chkbUnreadpostsNewsFeed.Checked);
                     break;
                 case "nodeFacebookFiltersPhotos":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                     IsSingleSelected = false;
@@ -710,7 +707,7 @@ namespace FBReader.GUI
                         FBReader.Core.PostType.Photo, chkbUnreadpostsNewsFeed.Checked);
                     break;
                 case "nodeFacebookFiltersLikes":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                     IsSingleSelected = false;
@@ -719,7 +716,7 @@ namespace FBReader.GUI
                         FBReader.Core.PostType.Like, chkbUnreadpostsNewsFeed.Checked);
                     break;
                 case "nodeFacebookFiltersCommentedOn":
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.All;
                     CurrentSelectedFacebookType = DisplayedFacebookItem.NewsFeed;
                     IsSingleSelected = false;
@@ -736,17 +733,17 @@ namespace FBReader.GUI
                     DisplayNotifications(chkbUnreadpostsNotifications.Checked, true);
                     break;
                 case "nodeNotificationsCommented":
-                    SearchInNotifcations(DisplayedNotificationsItem.CommentedOn, "commented on your");
+                    SearchInNotifications(DisplayedNotificationsItem.CommentedOn, "commented on your");
                     break;
                 case "nodeNotificationsLikes":
-                    SearchInNotifcations(DisplayedNotificationsItem.Likes, "likes your");
+                    SearchInNotifications(DisplayedNotificationsItem.Likes, "likes your");
                     break;
                 case "nodeNotificationsPosted":
-                    SearchInNotifcations(DisplayedNotificationsItem.PostedOn, "posted on your");
+                    SearchInNotifications(DisplayedNotificationsItem.PostedOn, "posted on your");
                     break;
                 case "nodePinned":
 
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.Pinned;
                     IsSingleSelected = false;
                     // Only the Pinned view passes true to SetCurrentStakeholdersAndPosts.
@@ -755,7 +752,7 @@ namespace FBReader.GUI
                     break;
                     case "nodeFavorites":
 
-                    tcStakeHolders.SelectedIndex = 0; // swithcing to newsfeed tab
+                    tcStakeHolders.SelectedIndex = (int)DisplayedFacebookItem.NewsFeed; // switching to newsfeed tab
                     CurrentStakeholderType = DisplayStakeholdersType.Favorites;
                     IsSingleSelected = false;
                     SetCurrentStakeholdersAndPosts(false);
@@ -842,9 +839,9 @@ namespace FBReader.GUI
                     }
 
                     currentpost.SetMonitorStatus(true, daysToMonitor);
-                    var pleasemessage = string.Format("post {0}\nhas been marked for monitoring.",
+                    var markedMessage = string.Format("post {0}\nhas been marked for monitoring.",
                                                       currentpost.Title);
-                    MessageShow.ShowMessage(this, pleasemessage, "Post marked for monitoring",
+                    MessageShow.ShowMessage(this, markedMessage, "Post marked for monitoring",
                                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
@@ -861,7 +858,7 @@ namespace FBReader.GUI
 
                 // The change is announced and the monitored list redrawn whether or not the user
                 // changed anything.
-                this.post.Invoke(this, new PostArgs(currentpost));
+                this.postChanged.Invoke(this, new PostArgs(currentpost));
                 DisplayMonitoredPosts(chkbUnreadpostsMonitored.Checked);
             }
 

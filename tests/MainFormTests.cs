@@ -662,7 +662,7 @@ namespace FBReader.Tests
         {
             using (MainForm form = Open())
             {
-                var log = Field<LogsForm>(form, "logLIst");
+                var log = Field<LogsForm>(form, "logList");
                 var text = Field<TextBox>(log, "txtbOperations");
                 var worker = new System.Threading.Thread(() => log.AddOperation("from a worker"));
                 worker.Start();
