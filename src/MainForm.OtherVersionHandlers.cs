@@ -149,14 +149,14 @@ namespace FBReader.GUI
 
         static void tsmiVersionHistory_Click(object sender, EventArgs args)
         {
-            VersionHistoryDialog vhd = new VersionHistoryDialog();
-            vhd.ShowDialog();
+            VersionHistoryDialog versionHistory = new VersionHistoryDialog();
+            versionHistory.ShowDialog();
         }
 
         static void tsmiCDOAbout_Click(object sender, EventArgs args)
         {
-            AboutBoxFacebookReader abb = new AboutBoxFacebookReader();
-            abb.ShowDialog();
+            AboutBoxFacebookReader aboutBox = new AboutBoxFacebookReader();
+            aboutBox.ShowDialog();
         }
 
         static void ShowNetworkStatistics(object sender, EventArgs e)
@@ -174,8 +174,8 @@ namespace FBReader.GUI
         {
             // The argument picks which log LogsForm shows. The form is modeless, so several can be
             // open at once.
-            LogsForm nntpLog = new LogsForm(1);
-            nntpLog.Show();
+            LogsForm errorsLog = new LogsForm(1);
+            errorsLog.Show();
         }
 
         void tsmiDontSaveDB_Click(object s, EventArgs e)
@@ -282,8 +282,8 @@ namespace FBReader.GUI
 
          void tsmiSearchPosts_Click(object sender, EventArgs e)
         {
-            SearchForm sf = new SearchForm(this.FaceBookContainer, this.Settings);
-            sf.Show();
+            SearchForm searchForm = new SearchForm(this.FaceBookContainer, this.Settings);
+            searchForm.Show();
         }
          void tsbtnOptions_Click(object sender, EventArgs args)
         {
@@ -296,8 +296,8 @@ namespace FBReader.GUI
         }
          void tsbtnSearch_Click(object sender, EventArgs e)
          {
-             PostsExport pe = new PostsExport(this.FaceBookContainer, this.Settings);
-             pe.Show();
+             PostsExport postsExport = new PostsExport(this.FaceBookContainer, this.Settings);
+             postsExport.Show();
          }
 
          void tsbtnHomePage_Click(object sender, EventArgs e)
@@ -656,10 +656,10 @@ namespace FBReader.GUI
             catch (Exception ex)
             {
 
-                ApplicationException ex2 = new ApplicationException("Unable to update notification." + ex);
+                ApplicationException appException = new ApplicationException("Unable to update notification." + ex);
                 // The second argument is the inverse of NotifyOnErrors, so this error display
                 // follows the same setting as the fetch call.
-                MessageShow.ShowException(this, ex2, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                MessageShow.ShowException(this, appException, !Settings.AppFaceBookSettings.NotifyOnErrors);
             }
 
 
@@ -673,8 +673,8 @@ namespace FBReader.GUI
             catch (Exception ex)
             {
 
-                ApplicationException ex2 = new ApplicationException("Unable to update notification. " + ex);
-                MessageShow.ShowException(this, ex2, !Settings.AppFaceBookSettings.NotifyOnErrors);
+                ApplicationException appException = new ApplicationException("Unable to update notification. " + ex);
+                MessageShow.ShowException(this, appException, !Settings.AppFaceBookSettings.NotifyOnErrors);
 
             }
 

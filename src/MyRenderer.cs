@@ -7,10 +7,10 @@ namespace FBReader.GUI
     {
         protected override void OnRenderButtonBackground(ToolStripItemRenderEventArgs e)
         {
-            var ts_button = e.Item as ToolStripButton;
+            var button = e.Item as ToolStripButton;
             // Only checked toggle buttons get the green fill; everything else falls through to the
             // professional style.
-            if (ts_button != null && ts_button.CheckOnClick && ts_button.Checked)
+            if (button != null && button.CheckOnClick && button.Checked)
             {
                 // Item-local coordinates, so the fill starts at the origin rather than at the
                 // item's position on the strip.
