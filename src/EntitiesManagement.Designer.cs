@@ -51,7 +51,7 @@ namespace FBReader.GUI
             this.picLoading = new System.Windows.Forms.PictureBox();
             this.btnReadExtended = new System.Windows.Forms.Button();
             this.spltcPosts = new System.Windows.Forms.SplitContainer();
-            this.objectListView1 = new BrightIdeasSoftware.ObjectListView();
+            this.olvNonFriendPosts = new BrightIdeasSoftware.ObjectListView();
             this.olvColumnCreator = new BrightIdeasSoftware.OLVColumn();
             this.olvColumnFrom = new BrightIdeasSoftware.OLVColumn();
             this.olvColumnTitle = new BrightIdeasSoftware.OLVColumn();
@@ -79,18 +79,18 @@ namespace FBReader.GUI
             this.pnlFriends = new System.Windows.Forms.Panel();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.btnRemoveNonFriends = new System.Windows.Forms.Button();
-            this.listBox2 = new System.Windows.Forms.ListBox();
+            this.lstbOnList = new System.Windows.Forms.ListBox();
             this.btnGetUsers = new System.Windows.Forms.Button();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.btnAdd = new System.Windows.Forms.Button();
             this.lstbAllFriends = new System.Windows.Forms.ListBox();
             this.pnlMutual = new System.Windows.Forms.Panel();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.listBox3 = new System.Windows.Forms.ListBox();
+            this.lstbMutualFriends = new System.Windows.Forms.ListBox();
             this.button2 = new System.Windows.Forms.Button();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.lstfriend2 = new System.Windows.Forms.ListBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnFindMutualFriends = new System.Windows.Forms.Button();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.lstfriend1 = new System.Windows.Forms.ListBox();
             this.pnlEntities = new System.Windows.Forms.Panel();
@@ -141,7 +141,7 @@ namespace FBReader.GUI
             this.spltcPosts.Panel1.SuspendLayout();
             this.spltcPosts.Panel2.SuspendLayout();
             this.spltcPosts.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.objectListView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.olvNonFriendPosts)).BeginInit();
             this.toolStrip1.SuspendLayout();
             this.pnlFriends.SuspendLayout();
             this.groupBox4.SuspendLayout();
@@ -422,7 +422,7 @@ namespace FBReader.GUI
             this.spltcPosts.Name = "spltcPosts";
             this.spltcPosts.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.spltcPosts.Panel1.AutoScroll = true;
-            this.spltcPosts.Panel1.Controls.Add(this.objectListView1);
+            this.spltcPosts.Panel1.Controls.Add(this.olvNonFriendPosts);
             this.spltcPosts.Panel1MinSize = 0;
             this.spltcPosts.Panel2.AutoScroll = true;
             this.spltcPosts.Panel2.Controls.Add(this.webbPostViewer);
@@ -433,17 +433,17 @@ namespace FBReader.GUI
             this.spltcPosts.SplitterWidth = 8;
             this.spltcPosts.TabIndex = 19;
             // 
-            // objectListView1
+            // olvNonFriendPosts
             // 
-            this.objectListView1.AllColumns.Add(this.olvColumnCreator);
-            this.objectListView1.AllColumns.Add(this.olvColumnFrom);
-            this.objectListView1.AllColumns.Add(this.olvColumnTitle);
-            this.objectListView1.AllColumns.Add(this.olvColumnRead);
-            this.objectListView1.AllColumns.Add(this.olvColumnCreated);
-            this.objectListView1.AllColumns.Add(this.olvColumnAddedDate);
-            this.objectListView1.AllColumns.Add(this.olvColumnLaterRead);
-            this.objectListView1.CheckedAspectName = "Read";
-            this.objectListView1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnCreator);
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnFrom);
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnTitle);
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnRead);
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnCreated);
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnAddedDate);
+            this.olvNonFriendPosts.AllColumns.Add(this.olvColumnLaterRead);
+            this.olvNonFriendPosts.CheckedAspectName = "Read";
+            this.olvNonFriendPosts.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.olvColumnCreator,
             this.olvColumnFrom,
             this.olvColumnTitle,
@@ -451,24 +451,24 @@ namespace FBReader.GUI
             this.olvColumnCreated,
             this.olvColumnAddedDate,
             this.olvColumnLaterRead});
-            this.objectListView1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.objectListView1.FullRowSelect = true;
-            this.objectListView1.Location = new System.Drawing.Point(0, 0);
-            this.objectListView1.MultiSelect = false;
-            this.objectListView1.Name = "objectListView1";
-            this.objectListView1.SelectAllOnControlA = false;
-            this.objectListView1.ShowGroups = false;
-            this.objectListView1.ShowItemCountOnGroups = true;
-            this.objectListView1.Size = new System.Drawing.Size(919, 238);
-            this.objectListView1.TabIndex = 29;
-            this.objectListView1.UseAlternatingBackColors = true;
-            this.objectListView1.UseCellFormatEvents = true;
-            this.objectListView1.UseCompatibleStateImageBehavior = false;
-            this.objectListView1.View = System.Windows.Forms.View.Details;
-            this.objectListView1.FormatCell += new System.EventHandler<BrightIdeasSoftware.FormatCellEventArgs>(this.objectListView1_FormatCell);
-            this.objectListView1.SelectedIndexChanged += new System.EventHandler(this.objectListView1_SelectedIndexChanged);
-            this.objectListView1.DoubleClick += new System.EventHandler(this.objectListView1_DoubleClick);
-            this.objectListView1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.objectListView1_KeyPress);
+            this.olvNonFriendPosts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.olvNonFriendPosts.FullRowSelect = true;
+            this.olvNonFriendPosts.Location = new System.Drawing.Point(0, 0);
+            this.olvNonFriendPosts.MultiSelect = false;
+            this.olvNonFriendPosts.Name = "olvNonFriendPosts";
+            this.olvNonFriendPosts.SelectAllOnControlA = false;
+            this.olvNonFriendPosts.ShowGroups = false;
+            this.olvNonFriendPosts.ShowItemCountOnGroups = true;
+            this.olvNonFriendPosts.Size = new System.Drawing.Size(919, 238);
+            this.olvNonFriendPosts.TabIndex = 29;
+            this.olvNonFriendPosts.UseAlternatingBackColors = true;
+            this.olvNonFriendPosts.UseCellFormatEvents = true;
+            this.olvNonFriendPosts.UseCompatibleStateImageBehavior = false;
+            this.olvNonFriendPosts.View = System.Windows.Forms.View.Details;
+            this.olvNonFriendPosts.FormatCell += new System.EventHandler<BrightIdeasSoftware.FormatCellEventArgs>(this.olvNonFriendPosts_FormatCell);
+            this.olvNonFriendPosts.SelectedIndexChanged += new System.EventHandler(this.olvNonFriendPosts_SelectedIndexChanged);
+            this.olvNonFriendPosts.DoubleClick += new System.EventHandler(this.olvNonFriendPosts_DoubleClick);
+            this.olvNonFriendPosts.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.olvNonFriendPosts_KeyPress);
             // 
             // olvColumnCreator
             // 
@@ -713,7 +713,7 @@ namespace FBReader.GUI
             this.groupBox4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBox4.Controls.Add(this.btnRemoveNonFriends);
-            this.groupBox4.Controls.Add(this.listBox2);
+            this.groupBox4.Controls.Add(this.lstbOnList);
             this.groupBox4.Location = new System.Drawing.Point(424, 56);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(400, 605);
@@ -736,17 +736,17 @@ namespace FBReader.GUI
             this.btnRemoveNonFriends.UseVisualStyleBackColor = true;
             this.btnRemoveNonFriends.Click += new System.EventHandler(this.btnRemoveNonFriends_Click);
             // 
-            // listBox2
+            // lstbOnList
             // 
-            this.listBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lstbOnList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.listBox2.FormattingEnabled = true;
-            this.listBox2.ItemHeight = 22;
-            this.listBox2.Location = new System.Drawing.Point(6, 25);
-            this.listBox2.Name = "listBox2";
-            this.listBox2.Size = new System.Drawing.Size(388, 532);
-            this.listBox2.TabIndex = 0;
+            this.lstbOnList.FormattingEnabled = true;
+            this.lstbOnList.ItemHeight = 22;
+            this.lstbOnList.Location = new System.Drawing.Point(6, 25);
+            this.lstbOnList.Name = "lstbOnList";
+            this.lstbOnList.Size = new System.Drawing.Size(388, 532);
+            this.lstbOnList.TabIndex = 0;
             // 
             // btnGetUsers
             // 
@@ -806,7 +806,7 @@ namespace FBReader.GUI
             this.pnlMutual.Controls.Add(this.groupBox7);
             this.pnlMutual.Controls.Add(this.button2);
             this.pnlMutual.Controls.Add(this.groupBox5);
-            this.pnlMutual.Controls.Add(this.button1);
+            this.pnlMutual.Controls.Add(this.btnFindMutualFriends);
             this.pnlMutual.Controls.Add(this.groupBox6);
             this.pnlMutual.Location = new System.Drawing.Point(0, 3);
             this.pnlMutual.Name = "pnlMutual";
@@ -819,7 +819,7 @@ namespace FBReader.GUI
             this.groupBox7.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox7.Controls.Add(this.listBox3);
+            this.groupBox7.Controls.Add(this.lstbMutualFriends);
             this.groupBox7.Location = new System.Drawing.Point(10, 371);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(703, 257);
@@ -827,17 +827,17 @@ namespace FBReader.GUI
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "Mutual Friends";
             // 
-            // listBox3
+            // lstbMutualFriends
             // 
-            this.listBox3.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lstbMutualFriends.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.listBox3.FormattingEnabled = true;
-            this.listBox3.ItemHeight = 22;
-            this.listBox3.Location = new System.Drawing.Point(6, 23);
-            this.listBox3.Name = "listBox3";
-            this.listBox3.Size = new System.Drawing.Size(691, 202);
-            this.listBox3.TabIndex = 0;
+            this.lstbMutualFriends.FormattingEnabled = true;
+            this.lstbMutualFriends.ItemHeight = 22;
+            this.lstbMutualFriends.Location = new System.Drawing.Point(6, 23);
+            this.lstbMutualFriends.Name = "lstbMutualFriends";
+            this.lstbMutualFriends.Size = new System.Drawing.Size(691, 202);
+            this.lstbMutualFriends.TabIndex = 0;
             // 
             // button2
             // 
@@ -874,18 +874,18 @@ namespace FBReader.GUI
             this.lstfriend2.Size = new System.Drawing.Size(388, 202);
             this.lstfriend2.TabIndex = 0;
             // 
-            // button1
+            // btnFindMutualFriends
             // 
-            this.button1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.button1.Location = new System.Drawing.Point(212, 311);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(395, 45);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Find Mutual Friends";
-            this.button1.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnFindMutualFriends.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.btnFindMutualFriends.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnFindMutualFriends.Location = new System.Drawing.Point(212, 311);
+            this.btnFindMutualFriends.Name = "btnFindMutualFriends";
+            this.btnFindMutualFriends.Size = new System.Drawing.Size(395, 45);
+            this.btnFindMutualFriends.TabIndex = 4;
+            this.btnFindMutualFriends.Text = "Find Mutual Friends";
+            this.btnFindMutualFriends.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
+            this.btnFindMutualFriends.UseVisualStyleBackColor = true;
+            this.btnFindMutualFriends.Click += new System.EventHandler(this.btnFindMutualFriends_Click);
             // 
             // groupBox6
             // 
@@ -1329,7 +1329,7 @@ namespace FBReader.GUI
             this.spltcPosts.Panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.spltcPosts)).EndInit();
             this.spltcPosts.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.objectListView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.olvNonFriendPosts)).EndInit();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.pnlFriends.ResumeLayout(false);
@@ -1399,16 +1399,16 @@ namespace FBReader.GUI
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.ListBox lstbAllFriends;
         private System.Windows.Forms.GroupBox groupBox4;
-        private System.Windows.Forms.ListBox listBox2;
+        private System.Windows.Forms.ListBox lstbOnList;
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Panel pnlMutual;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.ListBox lstfriend2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnFindMutualFriends;
         private System.Windows.Forms.GroupBox groupBox6;
         private System.Windows.Forms.ListBox lstfriend1;
         private System.Windows.Forms.GroupBox groupBox7;
-        private System.Windows.Forms.ListBox listBox3;
+        private System.Windows.Forms.ListBox lstbMutualFriends;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button btnRemoveNonFriends;
         private System.Windows.Forms.Panel pnlRefresh;
@@ -1424,7 +1424,7 @@ namespace FBReader.GUI
         private System.Windows.Forms.PictureBox picLoading;
         private System.Windows.Forms.Button btnReadExtended;
         private System.Windows.Forms.SplitContainer spltcPosts;
-        private BrightIdeasSoftware.ObjectListView objectListView1;
+        private BrightIdeasSoftware.ObjectListView olvNonFriendPosts;
         private BrightIdeasSoftware.OLVColumn olvColumnCreator;
         private BrightIdeasSoftware.OLVColumn olvColumnFrom;
         private BrightIdeasSoftware.OLVColumn olvColumnTitle;

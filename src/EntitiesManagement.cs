@@ -21,12 +21,12 @@ namespace FBReader.GUI
     {
         #region CTOR
 
-        public EntitiesManagement(DatabaseContainer cnt, AppSettings settings, int index)
+        public EntitiesManagement(DatabaseContainer container, AppSettings settings, int index)
         {
             InitializeComponent();
             Token = cts.Token;
             Settings = settings;
-            FaceBookContainer = cnt;
+            FaceBookContainer = container;
             // Removes the fourth designer item ("Mutual friends"). The remaining items become 0
             // Users, 1 Add Friends, 2 Refresh items and 3 Non Friends Posts, which is the order
             // lvItems_SelectedIndexChanged expects. After this, index must be in the range 0 to 3.
@@ -93,7 +93,7 @@ namespace FBReader.GUI
         private IPost SelectedPost { get; set; }
 
         private PostType CurrentSelectedPostsType;
-        private FacebookStakeholder selectedholder;
+        private FacebookStakeholder foundHolder;
                 
         // To stop all parallel downloads
         private CancellationTokenSource cts = new CancellationTokenSource();
@@ -160,11 +160,11 @@ namespace FBReader.GUI
         {
             // Only holders that are not disabled appear in the "On List" box. Disabling a holder
             // removes it on the next reload.
-            listBox2.DataSource =
+            lstbOnList.DataSource =
                 FaceBookContainer.GetAllHolders().Where(holder => !holder.Disabled).OrderBy(s => s.Name).ToList();
-            listBox2.DisplayMember =
+            lstbOnList.DisplayMember =
                 Reflection.GetPropertyName<FacebookStakeholder, string>(holder => holder.Name);
-            listBox2.SelectedItem = null;
+            lstbOnList.SelectedItem = null;
         }
 
         private void btnCategoriesAdd_Click(object sender, EventArgs e)
@@ -433,16 +433,16 @@ namespace FBReader.GUI
         private void btnSelectUnselect_Click(object sender, EventArgs e)
         {
             // Tag true means every row is currently checked. A missing Tag counts as false.
-            var sellect = btnSelectUnselect.Tag != null && ((bool)btnSelectUnselect.Tag);
+            var allChecked = btnSelectUnselect.Tag != null && ((bool)btnSelectUnselect.Tag);
             foreach (OLVListItem item in olvPosts.Items)
             {
                 // All rows get the opposite of the current state, then the Tag and the caption
                 // flip to match.
-                item.Checked = ! sellect;
+                item.Checked = ! allChecked;
             }
 
-            btnSelectUnselect.Tag = !sellect;
-            btnSelectUnselect.Text = sellect ? @"Select All" : @"Unselect All";
+            btnSelectUnselect.Tag = !allChecked;
+            btnSelectUnselect.Text = allChecked ? @"Select All" : @"Unselect All";
         }
 
         private void btnDeleteSelected_Click(object sender, EventArgs e)
@@ -516,7 +516,8 @@ namespace FBReader.GUI
             if (olv.SelectedItem == null) return;
 
             // Space toggles the check mark on the selected row, and the row is redrawn.
-            if (e.KeyChar == (char)32)
+            if (e.KeyChar == (char)Keys.Space)
+
             {
                 olv.SelectedItem.Checked = !olv.SelectedItem.Checked;
                 olv.RefreshObject(olv.SelectedItem);
@@ -775,7 +776,7 @@ namespace FBReader.GUI
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnFindMutualFriends_Click(object sender, EventArgs e)
         {
             var friend1 = lstfriend1.SelectedItem as FacebookStakeholder;
             var friend2 = lstfriend2.SelectedItem as FacebookStakeholder;
@@ -797,12 +798,12 @@ namespace FBReader.GUI
         private void ProcessFriends(List<FacebookStakeholder> mutual)
         {
             // The old result is always cleared. A null result leaves the list empty.
-            listBox3.DataSource = null;
+            lstbMutualFriends.DataSource = null;
             if (mutual != null)
             {
 
-                listBox3.DataSource = mutual.OrderBy(s => s.Name).ToList();
-                listBox3.DisplayMember = Reflection.GetPropertyName<FacebookStakeholder, string>(holder => holder.Name);
+                lstbMutualFriends.DataSource = mutual.OrderBy(s => s.Name).ToList();
+                lstbMutualFriends.DisplayMember = Reflection.GetPropertyName<FacebookStakeholder, string>(holder => holder.Name);
             }
         }
 
@@ -855,9 +856,8 @@ namespace FBReader.GUI
 
             string nameTag = Reflection.GetPropertyName<FacebookStakeholder, string>(holder => holder.FBName);
             string linkTag = Reflection.GetPropertyName<FacebookStakeholder, string>(holder => holder.FBLink);
-            // Despite its name, idTag is the SmallPicture column. It is moved to the first
-            // position as "Pic".
-            string idTag = Reflection.GetPropertyName<FacebookStakeholder, Image>(holder => holder.SmallPicture);
+            // The SmallPicture column is moved to the first position as "Pic".
+            string pictureTag = Reflection.GetPropertyName<FacebookStakeholder, Image>(holder => holder.SmallPicture);
             string wallFeeds = Reflection.GetPropertyName<FacebookStakeholder, bool>(holder => holder.RefreshWallFeed);
             string photos = Reflection.GetPropertyName<FacebookStakeholder, bool>(holder => holder.RefreshPhotos);
             string status = Reflection.GetPropertyName<FacebookStakeholder, bool>(holder => holder.RefreshStatuses);
@@ -866,9 +866,9 @@ namespace FBReader.GUI
 
             dgvStkholdersRefresh.Columns[nameTag].HeaderText = @"Name";
             dgvStkholdersRefresh.Columns[linkTag].HeaderText = @"Link";
-            dgvStkholdersRefresh.Columns[idTag].HeaderText = @"Pic";
+            dgvStkholdersRefresh.Columns[pictureTag].HeaderText = @"Pic";
             dgvStkholdersRefresh.Columns[wallFeeds].HeaderText = @"Update Wall feed";
-            dgvStkholdersRefresh.Columns[idTag].DisplayIndex = 0; 
+            dgvStkholdersRefresh.Columns[pictureTag].DisplayIndex = 0; 
             dgvStkholdersRefresh.Columns[photos].HeaderText = @"Update Photos";
             dgvStkholdersRefresh.Columns[status].HeaderText = @"Update Statuses";
             dgvStkholdersRefresh.Columns[likes].HeaderText = @"Update Likes";
@@ -878,8 +878,8 @@ namespace FBReader.GUI
             dgvStkholdersRefresh.Columns[nameTag].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             dgvStkholdersRefresh.Columns[linkTag].Visible = true;
             dgvStkholdersRefresh.Columns[linkTag].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dgvStkholdersRefresh.Columns[idTag].Visible = true;
-            dgvStkholdersRefresh.Columns[idTag].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            dgvStkholdersRefresh.Columns[pictureTag].Visible = true;
+            dgvStkholdersRefresh.Columns[pictureTag].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             dgvStkholdersRefresh.Columns[wallFeeds].Visible = true;
             dgvStkholdersRefresh.Columns[wallFeeds].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             dgvStkholdersRefresh.Columns[photos].Visible = true;
@@ -971,13 +971,12 @@ namespace FBReader.GUI
             RefreshPostInViewer(SelectedPost);
         }
 
-        private void RefreshPostInViewer(IPost thepost)
+        private void RefreshPostInViewer(IPost post)
         {
             // Navigating is detached so that loading the post HTML is not treated as a link click.
             // DocumentCompleted attaches it again.
             webbPostViewer.Navigating -= webbPostViewer_Navigating;
-            var html = thepost.HTMLContent;
-            webbPostViewer.DocumentText = html;
+            webbPostViewer.DocumentText = post.HTMLContent;
             
         }
 
@@ -1030,16 +1029,16 @@ namespace FBReader.GUI
                                                       {
                                                           var refresh = new FacebookRefresher(FaceBookContainer,
                                                                                               Settings);
-                                                          // selectedholder is shared with
+                                                          // foundHolder is shared with
                                                           // btnAddToPrimaryList_Click, so it is cleared first
                                                           // to avoid adding a holder from an earlier search.
-                                                          selectedholder = null;
-                                                          selectedholder = refresh.GetHolderByID(id);
-                                                          if ( selectedholder != null)
+                                                          foundHolder = null;
+                                                          foundHolder = refresh.GetHolderByID(id);
+                                                          if ( foundHolder != null)
                                                           {
-                                                             FBReader.Util.Utils.UpdateControl(lblNewHolder, string.Format("{0} (id:{1}) ", selectedholder.Name, selectedholder.FBID));
+                                                             FBReader.Util.Utils.UpdateControl(lblNewHolder, string.Format("{0} (id:{1}) ", foundHolder.Name, foundHolder.FBID));
                                                           }
-                                                          if (selectedholder == null)
+                                                          if (foundHolder == null)
                                                           {
                                                               MessageShow.ShowMessage(this,
                                                                                       "Can't find Facebook Entity with this ID",
@@ -1058,7 +1057,7 @@ namespace FBReader.GUI
                                                               // cancelling cts stops this download too.
                                                               Token = cts.Token;
                                                               refresh.RefreshStakeHolderAsyc(Token,
-                                                                                             selectedholder,
+                                                                                             foundHolder,
                                                                                              RefreshPostType.WallFeed,
                                                                                              
                                                                                              SourceType.FromSpecificStakeHolder,
@@ -1079,8 +1078,8 @@ namespace FBReader.GUI
                                                    {
                                         // Runs on the UI thread, filling the list with the found
                                         // holder's wall posts and then clearing the busy state.
-                                        objectListView1.SetObjects(selectedholder.Posts.WallFeeds.TotalPosts);
-                                        objectListView1.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+                                        olvNonFriendPosts.SetObjects(foundHolder.Posts.WallFeeds.TotalPosts);
+                                        olvNonFriendPosts.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
 
                                                        BusyRefreshingFromWeb = false;
                                                        picLoading.Visible = false;
@@ -1089,9 +1088,9 @@ namespace FBReader.GUI
 
         #region NonFriends Management
 
-        private void objectListView1_DoubleClick(object sender, EventArgs e)
+        private void olvNonFriendPosts_DoubleClick(object sender, EventArgs e)
         {
-            var post = objectListView1.SelectedObject as IPost;
+            var post = olvNonFriendPosts.SelectedObject as IPost;
             if (post != null)
             {
                 var viewer = new PostItemViewer(FaceBookContainer, Settings, post);
@@ -1099,13 +1098,13 @@ namespace FBReader.GUI
             }
         }
 
-        private void objectListView1_SelectedIndexChanged(object sender, EventArgs e)
+        private void olvNonFriendPosts_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (objectListView1.SelectedObject != null)
+            if (olvNonFriendPosts.SelectedObject != null)
             {
                 // The selected post is stored because the toolbar actions act on SelectedPost, not
                 // on the current list row.
-                SelectedPost = objectListView1.SelectedObject as IPost;
+                SelectedPost = olvNonFriendPosts.SelectedObject as IPost;
                 if (SelectedPost != null)
                     LoadItemInViewer(SelectedPost);
             }
@@ -1130,7 +1129,7 @@ namespace FBReader.GUI
             }
         }
        
-        private void objectListView1_FormatCell(object sender, FormatCellEventArgs e)
+        private void olvNonFriendPosts_FormatCell(object sender, FormatCellEventArgs e)
         {            
             var post = e.Item.RowObject as IPost;
             if (post != null && (Settings.AppGUISettings.MarkUnreadPostWithBackgroundColor || Settings.AppGUISettings.MarkUnreadPostsWithBold))
@@ -1148,13 +1147,14 @@ namespace FBReader.GUI
             }
         }
 
-        private void objectListView1_KeyPress(object sender, KeyPressEventArgs e)
+        private void olvNonFriendPosts_KeyPress(object sender, KeyPressEventArgs e)
         {
             var olv = sender as ObjectListView;
             if (olv == null) return;
             if (olv.SelectedItem == null) return;
 
-            if (e.KeyChar == (char)32)
+            if (e.KeyChar == (char)Keys.Space)
+
             {
                 olv.SelectedItem.Checked = !olv.SelectedItem.Checked;
                 olv.RefreshObject(olv.SelectedItem);
@@ -1179,8 +1179,7 @@ namespace FBReader.GUI
             {
 
             webbPostViewer.Navigating -= webbPostViewer_Navigating;
-            var html = post.HTMLContent;
-            webbPostViewer.DocumentText = html;
+            webbPostViewer.DocumentText = post.HTMLContent;
 
             // The save button shows only while there are unsaved fetched comments.
             tsbtnSaveComments.Visible = post.TransientCommentsCount > 0;
@@ -1240,11 +1239,11 @@ namespace FBReader.GUI
                 // redrawn with read styling.
                 if (Settings.AppGUISettings.RemovePostFromListAfterRead)
                 {
-                    objectListView1.RemoveObject(SelectedPost);
+                    olvNonFriendPosts.RemoveObject(SelectedPost);
                 }
                 else
                 {
-                    objectListView1.RefreshObject(SelectedPost);
+                    olvNonFriendPosts.RefreshObject(SelectedPost);
                 }
                 
             }
@@ -1252,14 +1251,14 @@ namespace FBReader.GUI
 
         private void tsbtnNext_Click(object sender, EventArgs e)
         {
-            if (objectListView1.Objects != null)
+            if (olvNonFriendPosts.Objects != null)
             {
-                var item = objectListView1.GetNextItem(objectListView1.SelectedItem);
+                var item = olvNonFriendPosts.GetNextItem(olvNonFriendPosts.SelectedItem);
                 // When read posts are removed from the list, the next post is only loaded into the
                 // viewer, and the list selection is left as it is.
                 if (item != null) 
                     if (!Settings.AppGUISettings.RemovePostFromListAfterRead)
-                        objectListView1.SelectedItem = item;
+                        olvNonFriendPosts.SelectedItem = item;
                     else
                         if (item.RowObject is IPost)
                             LoadItemInViewer(item.RowObject as IPost );                    
@@ -1268,12 +1267,12 @@ namespace FBReader.GUI
 
         private void tsbtnBack_Click(object sender, EventArgs e)
         {
-            if (objectListView1.Objects != null)
+            if (olvNonFriendPosts.Objects != null)
             {
-                var item = objectListView1.GetPreviousItem(objectListView1.SelectedItem);
+                var item = olvNonFriendPosts.GetPreviousItem(olvNonFriendPosts.SelectedItem);
                 if (item != null) 
                     if (!Settings.AppGUISettings.RemovePostFromListAfterRead)
-                         objectListView1.SelectedItem = item;
+                         olvNonFriendPosts.SelectedItem = item;
                     else
                         if (item.RowObject is IPost)
                             LoadItemInViewer(item.RowObject as IPost);
@@ -1286,31 +1285,31 @@ namespace FBReader.GUI
             // The file can only be saved once a document with a root element is loaded.
             if (webbPostViewer.Document != null && webbPostViewer.Document.Body != null && webbPostViewer.Document.Body.Parent !=null)
             {
-                SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
+                SaveFileDialog saveDialog = new SaveFileDialog();
 
-                SaveFileDialog1.Filter = "HTML file|*.html";
-                SaveFileDialog1.Title = "Save post to HTML";
-                DialogResult result = SaveFileDialog1.ShowDialog();
+                saveDialog.Filter = "HTML file|*.html";
+                saveDialog.Title = "Save post to HTML";
+                DialogResult result = saveDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 // If the file name is not an empty string open it for saving.
-                    if (SaveFileDialog1.FileName != "")
+                    if (saveDialog.FileName != "")
                     {                        
                         try
                         {
                             // The file is written in the document's own encoding so non-ASCII text
                             // stays intact.
                             System.IO.File.WriteAllText(
-                                SaveFileDialog1.FileName, webbPostViewer.Document.Body.Parent.OuterHtml,
+                                saveDialog.FileName, webbPostViewer.Document.Body.Parent.OuterHtml,
                                 System.Text.Encoding.GetEncoding(webbPostViewer.Document.Encoding)
                                 
                                 );
-                            MessageShow.ShowMessage(this, "Post Content was saved to file:\n" + SaveFileDialog1.FileName,
+                            MessageShow.ShowMessage(this, "Post Content was saved to file:\n" + saveDialog.FileName,
                                     "Operation completed Successfully", MessageBoxButtons.OK,
                                     MessageBoxIcon.Information);
                         }
-                        catch (System.Exception excep)
+                        catch (System.Exception ex)
                         {
-                            MessageShow.ShowException(this, excep);
+                            MessageShow.ShowException(this, ex);
                         }
                     }
 
@@ -1345,22 +1344,22 @@ namespace FBReader.GUI
 
         private void btnAddToPrimaryList_Click(object sender, EventArgs e)
         {            
-            // selectedholder is set only by a successful ID lookup. Without one, nothing is added.
-            if (selectedholder != null)
+            // foundHolder is set only by a successful ID lookup. Without one, nothing is added.
+            if (foundHolder != null)
             {
                 FBStakeholderIDComparer comparer = new FBStakeholderIDComparer();
 
                 // The holder is matched by ID, so a page that is already on the list is not added
                 // again.
-                if (FaceBookContainer.GetAllHolders().Contains(selectedholder, comparer))
+                if (FaceBookContainer.GetAllHolders().Contains(foundHolder, comparer))
                 {
-                    string msg = string.Format("User {0} is already on your list.", selectedholder.Name);
+                    string msg = string.Format("User {0} is already on your list.", foundHolder.Name);
                     MessageShow.ShowMessage(this,msg,"User was not added to the list",MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    FaceBookContainer.AddHolder(selectedholder);
-                    string msg = string.Format("User {0} was added to the list.", selectedholder.Name);
+                    FaceBookContainer.AddHolder(foundHolder);
+                    string msg = string.Format("User {0} was added to the list.", foundHolder.Name);
                     MessageShow.ShowMessage(this, msg, "Operation Completed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
