@@ -91,15 +91,15 @@ namespace FBReader.GUI
         /// <summary>
         /// Refreshes the post to show in the viewer.
         /// </summary>
-        /// <param name="thepost">The thepost.</param>
+        /// <param name="post">The post.</param>
         /// <remarks>Renders always the post, despite the state</remarks>
-        private void RefreshPostInViewer(IPost thepost)
+        private void RefreshPostInViewer(IPost post)
         {
             // Setting DocumentText starts a navigation of its own. Detaching first keeps
             // webbPostViewer_Navigating from treating that internal load as a link click and
             // cancelling it.
             webbPostViewer.Navigating -= webbPostViewer_Navigating;
-            webbPostViewer.DocumentText = thepost.HTMLContent;
+            webbPostViewer.DocumentText = post.HTMLContent;
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace FBReader.GUI
             picLoading.Visible = false;
 
             ApplicationException ex = new ApplicationException("Unable to get data.", e.ErrorException);
-            MessageShow.ShowException(this, (Exception)ex, false);
+            MessageShow.ShowException(this, ex, false);
         }
 
         /// <summary>
@@ -401,22 +401,22 @@ namespace FBReader.GUI
 
         private void olvPosts_KeyPress(object sender, KeyPressEventArgs e)
         {
-            var curview = sender as BrightIdeasSoftware.ObjectListView;
-            if (curview != null && (curview.SelectedItem != null))
+            var list = sender as BrightIdeasSoftware.ObjectListView;
+            if (list != null && (list.SelectedItem != null))
             {
                 // Space toggles the row's checkbox, which is bound to Read through
                 // CheckedAspectName.
                 if (e.KeyChar == Convert.ToChar(Keys.Space))
                 {
-                    curview.SelectedItem.Checked = !curview.SelectedItem.Checked;
+                    list.SelectedItem.Checked = !list.SelectedItem.Checked;
                     // Refreshed before Read is checked below, so the toggled value is the one
                     // tested.
-                    curview.RefreshObject(curview.SelectedItem.RowObject);
+                    list.RefreshObject(list.SelectedItem.RowObject);
                     //Remove the post from the list
-                    var rowObject = curview.SelectedItem.RowObject as IPost;
+                    var rowObject = list.SelectedItem.RowObject as IPost;
                     if (Settings.AppGUISettings.RemovePostFromListAfterRead &&
                         rowObject != null && rowObject.Read)
-                        curview.RemoveObject(rowObject);
+                        list.RemoveObject(rowObject);
                 }
             }
         }
@@ -446,13 +446,13 @@ namespace FBReader.GUI
             {
                 // In remove-after-read mode the list selection is not moved; only the viewer shows
                 // the neighbouring post, and SelectedPost keeps its old value.
-                OLVListItem nextselection = olvPosts.GetNextItem(olvPosts.SelectedItem);
-                if (nextselection != null)
+                OLVListItem item = olvPosts.GetNextItem(olvPosts.SelectedItem);
+                if (item != null)
                     if (!Settings.AppGUISettings.RemovePostFromListAfterRead)
-                        olvPosts.SelectedItem = nextselection;
+                        olvPosts.SelectedItem = item;
                     else
-                        if (nextselection.RowObject is IPost)
-                            LoadItemInViewer(nextselection.RowObject as IPost);
+                        if (item.RowObject is IPost)
+                            LoadItemInViewer(item.RowObject as IPost);
 
             }
         }
@@ -462,13 +462,13 @@ namespace FBReader.GUI
             if (olvPosts.Objects != null)
             {
                 // Mirrors tsbtnNext_Click, stepping backwards.
-                OLVListItem nextselection = olvPosts.GetPreviousItem(olvPosts.SelectedItem);
-                if (nextselection != null)
+                OLVListItem item = olvPosts.GetPreviousItem(olvPosts.SelectedItem);
+                if (item != null)
                     if (!Settings.AppGUISettings.RemovePostFromListAfterRead)
-                        olvPosts.SelectedItem = nextselection;
+                        olvPosts.SelectedItem = item;
                     else
-                    if (nextselection.RowObject is IPost)
-                        LoadItemInViewer(nextselection.RowObject as IPost);
+                    if (item.RowObject is IPost)
+                        LoadItemInViewer(item.RowObject as IPost);
             }
 
         }
@@ -480,26 +480,26 @@ namespace FBReader.GUI
             if (webbPostViewer.Document != null && webbPostViewer.Document.Body != null
                 && webbPostViewer.Document.Body.Parent != null)
             {
-                SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
-                SaveFileDialog1.Filter = "HTML file|*.html";
-                SaveFileDialog1.Title = "Save post to HTML";
-                DialogResult DialogResult1 = SaveFileDialog1.ShowDialog();
+                SaveFileDialog saveDialog = new SaveFileDialog();
+                saveDialog.Filter = "HTML file|*.html";
+                saveDialog.Title = "Save post to HTML";
+                DialogResult result = saveDialog.ShowDialog();
 
                 // If the file name is not an empty string open it for saving.  
-                if (DialogResult1 == DialogResult.OK)
-                    if (SaveFileDialog1.FileName != "")
+                if (result == DialogResult.OK)
+                    if (saveDialog.FileName != "")
                     {
                         try
                         {
                             // The encoding name comes from the loaded document. An unknown name or
                             // a write error makes GetEncoding or WriteAllText throw, and the catch
                             // below reports it. An existing file is overwritten.
-                            System.IO.File.WriteAllText(SaveFileDialog1.FileName, webbPostViewer.Document.Body.Parent.OuterHtml, System.Text.Encoding.GetEncoding(webbPostViewer.Document.Encoding));
-                            MessageShow.ShowMessage(this, "Post Content was saved to file:\n"+SaveFileDialog1.FileName, "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            System.IO.File.WriteAllText(saveDialog.FileName, webbPostViewer.Document.Body.Parent.OuterHtml, System.Text.Encoding.GetEncoding(webbPostViewer.Document.Encoding));
+                            MessageShow.ShowMessage(this, "Post Content was saved to file:\n"+saveDialog.FileName, "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            MessageShow.ShowException(this, exc, false);
+                            MessageShow.ShowException(this, ex, false);
                         }
                     }
             }
@@ -520,8 +520,8 @@ namespace FBReader.GUI
         {
             if (SelectedPost != null)
             {
-                var transWind = new PostTranslations(FaceBookContainer, Settings, SelectedPost);
-                transWind.Show();
+                var translations = new PostTranslations(FaceBookContainer, Settings, SelectedPost);
+                translations.Show();
             }
         }
 

@@ -92,8 +92,7 @@ namespace FBReader.GUI
             FaceBookContainer = fbContainer;
 
             //Keep or delete the grey boarder arround the selected filter
-            var mymy = new MyRenderer();
-            tsFacebookPostsFilters.Renderer = mymy;
+            tsFacebookPostsFilters.Renderer = new MyRenderer();
 
             tsbtnWallFeed.Select();
 
@@ -136,15 +135,15 @@ namespace FBReader.GUI
             var addeddate = Reflection.GetPropertyName<IPost, DateTime>((itm) => itm.AddedDate);
             var laterread = Reflection.GetPropertyName<IPost, bool>((itm) => itm.FollowUp);
 
-            var clst = Settings.AppGUISettings.PostColumnsVisibleStatus;
-            SetColumnParameters(olvPosts, "Belongs To", belongsto, clst);
-            SetColumnParameters(olvPosts, "From", fromstakeholder, clst);
-            SetColumnParameters(olvPosts, "Post", title, clst);
-            SetColumnParameters(olvPosts, "Read?", read, clst);
-            SetColumnParameters(olvPosts, "Date", createdorupdated, clst);
-            SetColumnParameters(olvPosts, "Localized Date", createdorupdatedlocalized, clst);
-            SetColumnParameters(olvPosts, "Added Date", addeddate, clst);
-            SetColumnParameters(olvPosts, "Later Read?", laterread, clst);
+            var columns = Settings.AppGUISettings.PostColumnsVisibleStatus;
+            SetColumnParameters(olvPosts, "Belongs To", belongsto, columns);
+            SetColumnParameters(olvPosts, "From", fromstakeholder, columns);
+            SetColumnParameters(olvPosts, "Post", title, columns);
+            SetColumnParameters(olvPosts, "Read?", read, columns);
+            SetColumnParameters(olvPosts, "Date", createdorupdated, columns);
+            SetColumnParameters(olvPosts, "Localized Date", createdorupdatedlocalized, columns);
+            SetColumnParameters(olvPosts, "Added Date", addeddate, columns);
+            SetColumnParameters(olvPosts, "Later Read?", laterread, columns);
 
             // On ObjectListView columns, IsVisible changes take effect only after RebuildColumns.
             olvPosts.RebuildColumns();
@@ -172,7 +171,7 @@ namespace FBReader.GUI
         /// </summary>
         private void StakeHolderHistory_Load(object sender, EventArgs e)
         {
-            chkbWhenToMarkAsRead1.Checked = Settings.AppGUISettings.MarkPostAsReadOnRead;
+            chkbWhenToMarkAsRead.Checked = Settings.AppGUISettings.MarkPostAsReadOnRead;
 
             if (Holder != null)
             {
@@ -209,11 +208,11 @@ namespace FBReader.GUI
             // clicked.
             Task.Factory.StartNew(() =>
             {
-                var fbLink = new FacebookRefresher(FaceBookContainer, Settings);
+                var refresher = new FacebookRefresher(FaceBookContainer, Settings);
 
                 // Progress can arrive from a worker thread, so the label is updated through
                 // BeginInvoke. The IsDisposed check skips updates after the form has closed.
-                fbLink.onRefreshPass += (s, e1) =>
+                refresher.onRefreshPass += (s, e1) =>
                 {
                     if (IsDisposed) return;
                     if (InvokeRequired)
@@ -226,13 +225,13 @@ namespace FBReader.GUI
                 };
 
                 //Only on success if request not the user cancelled it.
-                fbLink.OnsuccessfulRefresh += OnFacebookRefresherOnOnsuccessfulRefresh;
+                refresher.OnsuccessfulRefresh += OnFacebookRefresherOnOnsuccessfulRefresh;
 
-                fbLink.OnRefreshFailure += OnFacebookRefresherOnRefreshFailure;
+                refresher.OnRefreshFailure += OnFacebookRefresherOnRefreshFailure;
 
-                fbLink.stepSize = 500;
+                refresher.stepSize = 500;
 
-                fbLink.RefreshSpecificStakeholdersAsyc(Token, false, new List<FacebookStakeholder>() { Holder }, true, (int)nudPostsToRead.Value, true);
+                refresher.RefreshSpecificStakeholdersAsyc(Token, false, new List<FacebookStakeholder>() { Holder }, true, (int)nudPostsToRead.Value, true);
             });
         }
 
@@ -248,16 +247,16 @@ namespace FBReader.GUI
         /// missing, the column keeps its designer visibility and width. Errors are shown rather
         /// than rethrown, so one bad entry does not stop the constructor.
         /// </summary>
-        private void SetColumnParameters(ObjectListView objectListView, string columnName, string parameterName, Dictionary<string, AppSettings.GUISettings.ColumnData> ColumnDic)
+        private void SetColumnParameters(ObjectListView objectListView, string columnName, string parameterName, Dictionary<string, AppSettings.GUISettings.ColumnData> columnData)
         {
             try
             {
-                if (objectListView.GetColumn(columnName) != null && ColumnDic.ContainsKey(parameterName))
+                if (objectListView.GetColumn(columnName) != null && columnData.ContainsKey(parameterName))
                 {
                     objectListView.GetColumn(columnName).IsVisible =
-                        ColumnDic[parameterName].Visible;
+                        columnData[parameterName].Visible;
                     objectListView.GetColumn(columnName).Width =
-                        ColumnDic[parameterName].Size;
+                        columnData[parameterName].Size;
                 }
             }
             catch (Exception ex)
@@ -291,66 +290,65 @@ namespace FBReader.GUI
                                  Holder.Posts.Statuses.TotalPosts.Count(
                                      itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false);
 
-            var totalCommentedPostsCount =
+            var visiblePosts =
                 Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false)
                     .ToList();
             // Counts the posts that SearchInPosts matches for a double quote followed by " on",
             // the same test the CommentedOn filter uses.
-            tsbtnComments.Text = @"Commented - " + totalCommentedPostsCount.SearchInPosts("\" on").Count();
+            tsbtnComments.Text = @"Commented - " + visiblePosts.SearchInPosts("\" on").Count();
 
-            var totalFriendsPostsCount = Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList();
-            var newFriends1 = totalFriendsPostsCount.SearchInPosts("is now friends with");
-            var newFriends2 = totalFriendsPostsCount.SearchInPosts("are now friends");
+            var newFriends1 = visiblePosts.SearchInPosts("is now friends with");
+            var newFriends2 = visiblePosts.SearchInPosts("are now friends");
             // A post matching both friend phrases is counted once.
             tsbtnFriends.Text = "New Friends - " + newFriends1.Union(newFriends2).Distinct().Count();
         }
 
         private void DisplayFacebookPosts(PostType type, bool unreadonly)
         {
-            var tempsearchcase = new List<IPost>();
+            var posts = new List<IPost>();
             switch (type)
             {
                 case PostType.All:
 
-                    tempsearchcase = Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList();
+                    posts = Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList();
                     break;
 
                 // Both types show the combined news and wall feed.
                 case PostType.NewsFeed:
                 case PostType.WallFeed:
 
-                    tempsearchcase =
+                    posts =
                         Holder.Posts.NewsAndWallFeeds.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false)
                             .ToList();
-                    tsbtnWallFeed.Text = "Wall Posts - " + tempsearchcase.Count;
+                    tsbtnWallFeed.Text = "Wall Posts - " + posts.Count;
 
                     break;
 
                 case PostType.Photo:
-                    tempsearchcase =
+                    posts =
                         Holder.Posts.Photos.TotalPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false)
                             .ToList();
-                    tsbtnPhotos.Text = "Photos - " + tempsearchcase.Count;
+                    tsbtnPhotos.Text = "Photos - " + posts.Count;
 
                     break;
                 case PostType.Like:
-                    tempsearchcase =
+                    posts =
                         Holder.Posts.Likes.TotalPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false)
                             .ToList();
-                    tsbtnLikes.Text = "Likes - " + tempsearchcase.Count;
+                    tsbtnLikes.Text = "Likes - " + posts.Count;
 
                     break;
 
                 case PostType.Status:
-                    tempsearchcase =
+                    posts =
                         Holder.Posts.Statuses.TotalPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false)
                             .ToList();
-                    tsbtnStatuses.Text = "Statuses - " + tempsearchcase.Count;
+                    tsbtnStatuses.Text = "Statuses - " + posts.Count;
 
                     break;
 
                 case PostType.Note:
-                    tempsearchcase =
+                    posts =
                         Holder.Posts.Notes.TotalPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false)
                             .ToList();
 
@@ -358,19 +356,17 @@ namespace FBReader.GUI
 
                 case PostType.CommentedOn:
 
-                    var totalcommentposts =
-                        Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList();
-                    tempsearchcase = totalcommentposts.SearchInPosts("\" on").ToList();
+                    posts = Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList()
+                        .SearchInPosts("\" on").ToList();
 
-                    tsbtnComments.Text = "Commented - " + tempsearchcase.Count;
+                    tsbtnComments.Text = "Commented - " + posts.Count;
 
                     break;
 
                 case PostType.TaggedIn:
 
-                    var commentTaggin =
-                        Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList();
-                    tempsearchcase = commentTaggin.SearchInPosts("was tagged").ToList();
+                    posts = Holder.Posts.AllPosts.Where(itm => (itm.Read == false || itm.Read != unreadonly) && itm.IsHidden == false).ToList()
+                        .SearchInPosts("was tagged").ToList();
 
                     break;
                 case PostType.NewFriends:
@@ -381,9 +377,9 @@ namespace FBReader.GUI
                     var result2 = newFriends.SearchInPosts("are now friends").ToList();
 
                     // Posts found by both phrases appear only once.
-                    tempsearchcase = result1.Union(result2).Distinct().ToList();
+                    posts = result1.Union(result2).Distinct().ToList();
 
-                    tsbtnFriends.Text = "New Friends - " + tempsearchcase.Count;
+                    tsbtnFriends.Text = "New Friends - " + posts.Count;
 
                     break;
 
@@ -394,14 +390,14 @@ namespace FBReader.GUI
 
             // Newest AddedDate comes first. Ties are broken by CreatedOrUpdatedDate, which is a
             // string, so tied posts are ordered as text descending rather than as dates.
-            tempsearchcase =
-                tempsearchcase.OrderByDescending(p => p.AddedDate).ThenByDescending(p => p.CreatedOrUpdatedDate).ToList();
+            posts =
+                posts.OrderByDescending(p => p.AddedDate).ThenByDescending(p => p.CreatedOrUpdatedDate).ToList();
 
-            olvPosts.SetObjects(tempsearchcase);
+            olvPosts.SetObjects(posts);
 
             // Skipped when the list is empty and when columns are sized manually, so saved widths
             // are kept.
-            if (tempsearchcase.Count > 0 && !Settings.AppGUISettings.ManualColumnsSize)
+            if (posts.Count > 0 && !Settings.AppGUISettings.ManualColumnsSize)
                 olvPosts.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
 
             // Recomputes every filter button's count, including the one just set above.
@@ -462,15 +458,15 @@ namespace FBReader.GUI
         /// <summary>
         /// Refresh post in internal webbrowser
         /// </summary>
-        /// <param name="thepost"></param>
-        private void RefreshPostInViewer(IPost thepost)
+        /// <param name="post"></param>
+        private void RefreshPostInViewer(IPost post)
         {
             // Setting DocumentText starts a navigation of its own. The Navigating handler is
             // detached first so that this load is not treated as a link click. DocumentCompleted
             // attaches it again.
             webbPostViewer.Navigating -= webbPostViewer_Navigating;
-            string htmlpage = thepost.HTMLContent;
-            webbPostViewer.DocumentText = htmlpage;
+            webbPostViewer.DocumentText = post.HTMLContent;
+
         }
 
         #endregion
@@ -562,11 +558,11 @@ namespace FBReader.GUI
         /// </summary>
         private void olvPosts_DoubleClick(object sender, EventArgs e)
         {
-            var tppost = olvPosts.SelectedObject as IPost;
-            if (tppost != null)
+            var post = olvPosts.SelectedObject as IPost;
+            if (post != null)
             {
-                var postviewer = new PostItemViewer(FaceBookContainer, Settings, tppost);
-                postviewer.Show();
+                var viewer = new PostItemViewer(FaceBookContainer, Settings, post);
+                viewer.Show();
             }
         }
 
@@ -607,23 +603,23 @@ namespace FBReader.GUI
             var list = sender as ObjectListView;
             if (list != null && list.SelectedItem != null)
             {
-                var origList = list.SelectedItem.RowObject as IPost;
+                var post = list.SelectedItem.RowObject as IPost;
 
-                if (origList == null) return;
+                if (post == null) return;
 
                 // Space flips the row's check box. CheckedAspectName binds it to Read, so this
                 // toggles the post's read state, and RefreshObject redraws the row.
-                if (e.KeyChar == 32)
+                if (e.KeyChar == (char)Keys.Space)
                 {
                     list.SelectedItem.Checked = !list.SelectedItem.Checked;
-                    list.RefreshObject(origList);
+                    list.RefreshObject(post);
                 }
 
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
-                    var postviewer = new PostItemViewer(FaceBookContainer, Settings, origList);
+                    var viewer = new PostItemViewer(FaceBookContainer, Settings, post);
 
-                    postviewer.Show();
+                    viewer.Show();
                 }
             }
         }
@@ -645,7 +641,7 @@ namespace FBReader.GUI
             else
             {
                 //Mark As Read already early
-                if (chkbWhenToMarkAsRead1.Checked && post.Read == false)
+                if (chkbWhenToMarkAsRead.Checked && post.Read == false)
                 {
                     post.Read = true;
                     if (Settings.AppGUISettings.RemovePostFromListAfterRead)
@@ -653,20 +649,19 @@ namespace FBReader.GUI
                 }
 
                 //Mark read also the comments
-                if (chkbWhenToMarkAsRead1.Checked && post.UnreadCommentsCount > 0)
+                if (chkbWhenToMarkAsRead.Checked && post.UnreadCommentsCount > 0)
                     post.MarkAllCommentsAsRead();
 
 
                 webbPostViewer.Navigating -= webbPostViewer_Navigating;
 
-                var htmlpage = post.HTMLContent;
-                webbPostViewer.DocumentText = htmlpage;
+                webbPostViewer.DocumentText = post.HTMLContent;
 
                 // The save button shows only while the post holds transient comments. The comments
-                // image replaces the loading image set by tsbtnComments_Click on the comments
-                // button, toolStripButton1.
+                // image replaces the loading image set by tsbtnReadComments_Click on the comments
+                // button.
                 tsbtnSaveComments.Visible = post.TransientCommentsCount > 0;
-                toolStripButton1.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
+                tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
 
                 //Paint Hiode show toolstrip button
                 tsbntHideShowPost.Image = post.IsHidden ? global::FBReader.GUI.Properties.Resources.buttonOFF : global::FBReader.GUI.Properties.Resources.buttonOn;
@@ -792,8 +787,8 @@ namespace FBReader.GUI
                         var dialog = new SaveFileDialog();
                         dialog.Filter = "HTML file|*.html";
                         dialog.Title = "Save post to HTML";
-                        var r = dialog.ShowDialog();
-                        if (r == DialogResult.OK)
+                        var result = dialog.ShowDialog();
+                        if (result == DialogResult.OK)
                             if (dialog.FileName != "")
                             {
                                 try
@@ -816,8 +811,8 @@ namespace FBReader.GUI
         {
             if (SelectedPost != null)
             {
-                var translationview = new PostTranslations(FaceBookContainer, Settings, SelectedPost);
-                translationview.Show();
+                var translations = new PostTranslations(FaceBookContainer, Settings, SelectedPost);
+                translations.Show();
             }
         }
 
@@ -874,23 +869,23 @@ namespace FBReader.GUI
             }
         }
 
-        private void tsbtnComments_Click(object sender, EventArgs e)
+        private void tsbtnReadComments_Click(object sender, EventArgs e)
         {
             if (SelectedPost != null)
             {
-                var fblink = new FacebookRefresher(FaceBookContainer, Settings);
-                toolStripButton1.Image = global::FBReader.GUI.Properties.Resources.loading;
+                var refresher = new FacebookRefresher(FaceBookContainer, Settings);
+                tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.loading;
 
                 // The callback reloads whatever SelectedPost is when it fires, which may be a
                 // later selection than the post whose comments were fetched.
-                fblink.OnSinglesuccessfulRefresh += (s, e2) =>
+                refresher.OnSinglesuccessfulRefresh += (s, e2) =>
                 {
 
                     LoadItemInViewer(SelectedPost);
 
                 };
 
-                fblink.GetPostCommentsAsyc(SelectedPost);
+                refresher.GetPostCommentsAsyc(SelectedPost);
             }
         }
 
@@ -951,13 +946,13 @@ namespace FBReader.GUI
         private ToolStripButton tsbtnBack;
         private ToolStripButton tsbtnNext;
         private ToolStripSeparator toolStripSeparator2;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton tsbtnReadComments;
         private ToolStripButton tsbtnSaveComments;
         private ToolStripButton tsbtnTranslate;
         private ToolStrip miniToolStrip;
         private PictureBox picHolder;
         private Label lblProgress;
-        private CheckBox chkbWhenToMarkAsRead1;
+        private CheckBox chkbWhenToMarkAsRead;
 
         protected override void Dispose(bool disposing)
         {
@@ -1011,7 +1006,7 @@ namespace FBReader.GUI
             tsbtnBack = new ToolStripButton();
             tsbtnNext = new ToolStripButton();
             toolStripSeparator2 = new ToolStripSeparator();
-            toolStripButton1 = new ToolStripButton();
+            tsbtnReadComments = new ToolStripButton();
             tsbtnSaveComments = new ToolStripButton();
             tsbtnTranslate = new ToolStripButton();
             tsFacebookPostsFilters = new ToolStrip();
@@ -1034,7 +1029,7 @@ namespace FBReader.GUI
             miniToolStrip = new ToolStrip();
             picHolder = new PictureBox();
             lblProgress = new Label();
-            chkbWhenToMarkAsRead1 = new CheckBox();
+            chkbWhenToMarkAsRead = new CheckBox();
             ((System.ComponentModel.ISupportInitialize)picLoadingRefresh).BeginInit();
             gbStakeHolderInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)spltcPosts).BeginInit();
@@ -1304,7 +1299,7 @@ namespace FBReader.GUI
                 tsbtnBack,
                 tsbtnNext,
                 toolStripSeparator2,
-                toolStripButton1,
+                tsbtnReadComments,
                 tsbtnSaveComments,
                 tsbtnTranslate});
             toolStrip1.Location = new Point(0, 0);
@@ -1422,15 +1417,15 @@ namespace FBReader.GUI
             toolStripSeparator2.Name = "toolStripSeparator2";
             toolStripSeparator2.Size = new Size(6, 39);
             // 
-            // toolStripButton1
+            // tsbtnReadComments
             // 
-            toolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            toolStripButton1.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
-            toolStripButton1.ImageTransparentColor = Color.Magenta;
-            toolStripButton1.Name = "toolStripButton1";
-            toolStripButton1.Size = new Size(36, 36);
-            toolStripButton1.Text = "Read Post Comments from Facebook";
-            toolStripButton1.Click += tsbtnComments_Click;
+            tsbtnReadComments.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            tsbtnReadComments.Image = global::FBReader.GUI.Properties.Resources.fbcomments;
+            tsbtnReadComments.ImageTransparentColor = Color.Magenta;
+            tsbtnReadComments.Name = "tsbtnReadComments";
+            tsbtnReadComments.Size = new Size(36, 36);
+            tsbtnReadComments.Text = "Read Post Comments from Facebook";
+            tsbtnReadComments.Click += tsbtnReadComments_Click;
             // 
             // tsbtnSaveComments
             // 
@@ -1450,7 +1445,7 @@ namespace FBReader.GUI
             tsbtnTranslate.ImageTransparentColor = Color.Magenta;
             tsbtnTranslate.Name = "tsbtnTranslate";
             tsbtnTranslate.Size = new Size(36, 36);
-            tsbtnTranslate.Text = "toolStripButton1";
+            tsbtnTranslate.Text = "tsbtnReadComments";
             tsbtnTranslate.Click += tsbtnTranslate_Click;
             // 
             // tsFacebookPostsFilters
@@ -1637,24 +1632,24 @@ namespace FBReader.GUI
             lblProgress.TabIndex = 43;
             lblProgress.Visible = false;
             // 
-            // chkbWhenToMarkAsRead1
+            // chkbWhenToMarkAsRead
             // 
-            chkbWhenToMarkAsRead1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            chkbWhenToMarkAsRead1.AutoEllipsis = true;
-            chkbWhenToMarkAsRead1.Location = new Point(15, 77);
-            chkbWhenToMarkAsRead1.Margin = new Padding(4);
-            chkbWhenToMarkAsRead1.Name = "chkbWhenToMarkAsRead1";
-            chkbWhenToMarkAsRead1.Size = new Size(436, 27);
-            chkbWhenToMarkAsRead1.TabIndex = 31;
-            chkbWhenToMarkAsRead1.Text = "Mark a post as read as soon as it viewed";
-            chkbWhenToMarkAsRead1.UseVisualStyleBackColor = true;
+            chkbWhenToMarkAsRead.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            chkbWhenToMarkAsRead.AutoEllipsis = true;
+            chkbWhenToMarkAsRead.Location = new Point(15, 77);
+            chkbWhenToMarkAsRead.Margin = new Padding(4);
+            chkbWhenToMarkAsRead.Name = "chkbWhenToMarkAsRead";
+            chkbWhenToMarkAsRead.Size = new Size(436, 27);
+            chkbWhenToMarkAsRead.TabIndex = 31;
+            chkbWhenToMarkAsRead.Text = "Mark a post as read as soon as it viewed";
+            chkbWhenToMarkAsRead.UseVisualStyleBackColor = true;
             // 
             // StakeHolderHistory
             // 
             AutoScaleDimensions = new SizeF(10F, 20F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1047, 729);
-            Controls.Add(chkbWhenToMarkAsRead1);
+            Controls.Add(chkbWhenToMarkAsRead);
             Controls.Add(lblProgress);
             Controls.Add(picHolder);
             Controls.Add(nudPostsToRead);
