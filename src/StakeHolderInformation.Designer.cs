@@ -37,7 +37,7 @@ namespace FBReader.GUI
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.tcEntity = new System.Windows.Forms.TabControl();
             this.tpEntity = new System.Windows.Forms.TabPage();
-            this.chart2 = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.chartPostTypes = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.lblFBWEbSite = new System.Windows.Forms.Label();
             this.btnUpdateUserData = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -199,7 +199,7 @@ namespace FBReader.GUI
             // 
             // tpEntity
             // 
-            this.tpEntity.Controls.Add(this.chart2);
+            this.tpEntity.Controls.Add(this.chartPostTypes);
             this.tpEntity.Controls.Add(this.lblFBWEbSite);
             this.tpEntity.Controls.Add(this.btnUpdateUserData);
             this.tpEntity.Controls.Add(this.panel1);
@@ -213,31 +213,31 @@ namespace FBReader.GUI
             this.tpEntity.Text = "Name";
             this.tpEntity.UseVisualStyleBackColor = true;
             // 
-            // chart2
+            // chartPostTypes
             // 
-            this.chart2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.chartPostTypes.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             chartArea2.Name = "ChartArea1";
             legend2.Name = "Legend1";
-            this.chart2.Location = new System.Drawing.Point(633, 4);
-            this.chart2.Margin = new System.Windows.Forms.Padding(4);
-            this.chart2.Name = "chart2";
+            this.chartPostTypes.Location = new System.Drawing.Point(633, 4);
+            this.chartPostTypes.Margin = new System.Windows.Forms.Padding(4);
+            this.chartPostTypes.Name = "chartPostTypes";
             series3.ChartArea = "ChartArea1";
             series3.Legend = "Legend1";
             series3.Name = "Series1";
             try
             {
-                this.chart2.ChartAreas.Add(chartArea2);
-                this.chart2.Legends.Add(legend2);
-                this.chart2.Series.Add(series3);
+                this.chartPostTypes.ChartAreas.Add(chartArea2);
+                this.chartPostTypes.Legends.Add(legend2);
+                this.chartPostTypes.Series.Add(series3);
             }
             catch (System.NotImplementedException)
             {
                 // Mono's charting control implements none of these; the chart then stays empty.
             }
-            this.chart2.Size = new System.Drawing.Size(362, 183);
-            this.chart2.TabIndex = 2;
-            this.chart2.Text = "chart2";
+            this.chartPostTypes.Size = new System.Drawing.Size(362, 183);
+            this.chartPostTypes.TabIndex = 2;
+            this.chartPostTypes.Text = "chartPostTypes";
             // 
             // lblFBWEbSite
             // 
@@ -1357,7 +1357,7 @@ namespace FBReader.GUI
         private System.Windows.Forms.CheckBox chkbWallFeed;
         private System.Windows.Forms.TabPage tptopPosters;
         private System.Windows.Forms.ListBox lstbTopPosters;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chart2;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chartPostTypes;
         private System.Windows.Forms.CheckBox chkbReadMaximum;
 
     }

@@ -80,9 +80,9 @@ namespace FBReader.GUI
 
             // This button is never added to the form's controls. As CancelButton, it makes Esc
             // close the form.
-            Button btn = new Button();
-            btn.Click += (s, e) => Close();
-            this.CancelButton = btn;
+            Button closeButton = new Button();
+            closeButton.Click += (s, e) => Close();
+            this.CancelButton = closeButton;
 
             // olvPostsWallFeed is never filled. Wall posts appear in the news feed list through
             // NewsAndWallFeeds.
@@ -265,8 +265,8 @@ namespace FBReader.GUI
             // both.
             for (int i = 0; i < FaceBookContainer.CategoriesCount; i++)
             {                
-                bool cat_checked = Holder.BelongsToCategories.Contains(FaceBookContainer.GetCategoryAt(i));
-                chklstbCategories.SetItemChecked(i, cat_checked);
+                bool isChecked = Holder.BelongsToCategories.Contains(FaceBookContainer.GetCategoryAt(i));
+                chklstbCategories.SetItemChecked(i, isChecked);
             }
 
             chklstbCategories.EndUpdate();
@@ -382,24 +382,24 @@ namespace FBReader.GUI
         private void LoadChart()
         {
             // Under Mono the chart holds no series (see the designer), and draws nothing.
-            if (Holder != null && chart2.Series.Count > 0)
+            if (Holder != null && chartPostTypes.Series.Count > 0)
             {
-                this.chart2.Titles.Clear();
-                this.chart2.Titles.Add(new System.Windows.Forms.DataVisualization.Charting.Title(Holder.Name));
+                this.chartPostTypes.Titles.Clear();
+                this.chartPostTypes.Titles.Add(new System.Windows.Forms.DataVisualization.Charting.Title(Holder.Name));
                 // The order of values must match postTypesString below, one slice per label.
                 double[] y = { Holder.Posts.NewsFeeds.TotalPostsCount, Holder.Posts.WallFeeds.TotalPostsCount,
                                  Holder.Posts.Statuses.TotalPostsCount,Holder.Posts.Photos.TotalPostsCount };
 
                 string[] postTypesString = { "News Feed", "Wall", "Statuses", "Photos" };
-                chart2.Series[0].Points.DataBindXY(postTypesString, y);
-                chart2.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Doughnut;
-                chart2.Series[0].IsValueShownAsLabel = true;
+                chartPostTypes.Series[0].Points.DataBindXY(postTypesString, y);
+                chartPostTypes.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Doughnut;
+                chartPostTypes.Series[0].IsValueShownAsLabel = true;
                 // These are Chart custom properties given as strings; unknown names or values are
                 // rejected by the control.
-                chart2.Series[0]["PieLabelStyle"] = "Inside";
-                chart2.Series[0]["DoughnutRadius"] = "80";
-                chart2.ChartAreas[0].Area3DStyle.Enable3D = true;
-                chart2.Series[0]["PieDrawingStyle"] = "SoftEdge";
+                chartPostTypes.Series[0]["PieLabelStyle"] = "Inside";
+                chartPostTypes.Series[0]["DoughnutRadius"] = "80";
+                chartPostTypes.ChartAreas[0].Area3DStyle.Enable3D = true;
+                chartPostTypes.Series[0]["PieDrawingStyle"] = "SoftEdge";
             }
         }
         #endregion Private Methods
@@ -424,12 +424,13 @@ namespace FBReader.GUI
         /// The refresher may raise this on a worker thread. The call is re-posted to the UI thread
         /// and this method runs again there with InvokeRequired false.
         /// </summary>
-        private void OnFacebookRefresherOnOnsuccessfulRefresh(object s, PostRefreshArgs e2)
+        private void OnFacebookRefresherOnOnsuccessfulRefresh(object sender, PostRefreshArgs e)
         {
             if (this.IsDisposed) return;
           
             if (this.InvokeRequired)
-                this.BeginInvoke(new MethodInvoker(() => OnFacebookRefresherOnOnsuccessfulRefresh(s,e2)));
+                this.BeginInvoke(new MethodInvoker(() => OnFacebookRefresherOnOnsuccessfulRefresh(sender, e)));
+
             else
             {
                 // This is where the busy flag set in btnReadPosts_Click is cleared, which allows
@@ -489,15 +490,15 @@ namespace FBReader.GUI
 
             // The holder is captured now, so the background update still targets it even if the
             // selection changes first.
-            FacebookStakeholder tempHolder = Holder;
+            FacebookStakeholder updatedHolder = Holder;
 
             btnUpdateUserData.Image = Resources.loading;
 
-            Task foo = Task.Factory.StartNew(() =>
+            Task.Factory.StartNew(() =>
                                             {
                                                 try
                                                 {
-                                                    tempHolder.UpdateStakeholderData(false,false);
+                                                    updatedHolder.UpdateStakeholderData(false,false);
                                                 }
                                                 catch (Exception ex)
                                                 {
@@ -527,7 +528,7 @@ namespace FBReader.GUI
             if(lstStakeholders.SelectedItem != null)
             {
                 // Newest posts come first, by their localized date.
-                List<IPost> posts = ((PersonDetails) lstStakeholders.SelectedItem).Posts.OrderByDescending<IPost,DateTime>(p => p.CreatedOrUpdatedDateLocalized).ToList<IPost>();
+                List<IPost> posts = ((PersonDetails) lstStakeholders.SelectedItem).Posts.OrderByDescending(p => p.CreatedOrUpdatedDateLocalized).ToList();
                 this.olvGrouped.SetObjects(posts);
                 this.olvGrouped.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
             }
@@ -577,11 +578,11 @@ namespace FBReader.GUI
                 var name = poster.ToString().Substring(0, poster.ToString().LastIndexOf(" "));
                 // lstStakeholders is built from the same GroupBy key, so each name occurs once and
                 // SingleOrDefault finds one match or none.
-                var foo = lstStakeholders.Items.OfType<PersonDetails>().SingleOrDefault(itm => itm.Name.Equals(name));
-                if (foo != null)
+                var person = lstStakeholders.Items.OfType<PersonDetails>().SingleOrDefault(itm => itm.Name.Equals(name));
+                if (person != null)
                 {
                     tabControl1.SelectedTab = tpGrouped;
-                    lstStakeholders.SelectedItem = foo;
+                    lstStakeholders.SelectedItem = person;
                 }
             }
         }
