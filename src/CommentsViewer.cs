@@ -53,7 +53,7 @@ namespace FBReader.GUI
             set { m_FBContainer = value; }
         }
 
-        private void PostItemViewer_Load(object sender, EventArgs e)
+        private void CommentsViewer_Load(object sender, EventArgs e)
         {
             if (Post != null)
                 LoadPostInViewer();
@@ -73,8 +73,7 @@ namespace FBReader.GUI
                     return;
                 }
                 tsbtnLoading.Visible = true;
-                string postContent = Post.GetCommentsContentHTML(false);
-                wbPostView.DocumentText = postContent;
+                wbPostView.DocumentText = Post.GetCommentsContentHTML(false);
                 tsbtnComments.Visible = true;
                 tsbtnLikeThis.Visible = true;
                 // Offered only when fetched comments exist that are not yet stored with the post.
@@ -93,7 +92,6 @@ namespace FBReader.GUI
         /// </summary>
         private void LoadInboxItemInViewer(IMailPost post, bool fullPost)
         {
-            tsbtnLoading.Visible = true;
             tsbtnLoading.Visible = true;
             tsbtnFullConvo.Visible = true;
             tsbtnComments.Visible = false;
@@ -159,9 +157,9 @@ namespace FBReader.GUI
                             System.IO.File.WriteAllText(dlg.FileName, wbPostView.Document.Body.Parent.OuterHtml, System.Text.Encoding.GetEncoding(wbPostView.Document.Encoding));
                             MessageShow.ShowMessage(this, "Post Content was saved to file:\n" + dlg.FileName, "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        catch (Exception exp)
+                        catch (Exception ex)
                         {
-                            MessageShow.ShowException(this, exp, false);
+                            MessageShow.ShowException(this, ex, false);
                         }
                     }
             }
@@ -261,34 +259,32 @@ namespace FBReader.GUI
         private void tsbtnHTMLAlignments(object sender, EventArgs e)
         {
             // Left is kept when the sender is none of the three alignment buttons.
-            AlignmentOptions theAlignment = AlignmentOptions.Left;
+            AlignmentOptions alignment = AlignmentOptions.Left;
             if (sender == tsbtnHTMLAlignRight)
-                theAlignment = AlignmentOptions.Right;
+                alignment = AlignmentOptions.Right;
             else if (sender == tsbtnHTMLAlignCenter)
-                theAlignment = AlignmentOptions.Center;
+                alignment = AlignmentOptions.Center;
             else if (sender == tsbtnHTMLAlignLeft)
-                theAlignment = AlignmentOptions.Left;
+                alignment = AlignmentOptions.Left;
             if (Post == null)
                 return;
             // The alignment is stored on the post, then the page is rebuilt from HTMLContent.
-            Post.TextAlignment = theAlignment;
+            Post.TextAlignment = alignment;
             RefreshPostInViewer(Post);
         }
 
-        private void RefreshPostInViewer(IPost thepost)
+        private void RefreshPostInViewer(IPost post)
         {
             wbPostView.Navigating -= wbPostView_Navigating;
-            string content = thepost.HTMLContent;
-            wbPostView.DocumentText = content;
+            wbPostView.DocumentText = post.HTMLContent;
       
         }
 
         private void tsbtnTranslate_Click(object sender, EventArgs e)
         {
-            IPost thePost = Post;
-            if (thePost != null)
+            if (Post != null)
             {
-                PostTranslations translations = new PostTranslations(FBContainer, Settings, thePost);
+                PostTranslations translations = new PostTranslations(FBContainer, Settings, Post);
                 translations.Show();
             }
         }
@@ -560,7 +556,7 @@ namespace FBReader.GUI
             this.Name = "CommentsViewer";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Comments Viewer";
-            this.Load += new EventHandler(this.PostItemViewer_Load);
+            this.Load += new EventHandler(this.CommentsViewer_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);

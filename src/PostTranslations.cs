@@ -28,7 +28,7 @@ namespace FBReader.GUI
         private IMailPost MailPost { get; set; }
         private FacebookStakeholder Holder { get; set; }
 
-        private bool BusyTraslating { get; set; }
+        private bool BusyTranslating { get; set; }
         #endregion
 
         /// <summary>
@@ -60,9 +60,9 @@ namespace FBReader.GUI
             cbdestinationLang.DisplayMember = Reflection.GetPropertyName<LanguagesCodes.DisplayItem<string>, string>(itm => itm.FullName);
 
 
-            var fbantcClose = new Button();
-            fbantcClose.Click += (s, e) => Close();
-            CancelButton = fbantcClose;
+            var closeButton = new Button();
+            closeButton.Click += (s, e) => Close();
+            CancelButton = closeButton;
 
             tsbtnComments.Visible = false;
             tsbtnLikeThis.Visible = false;
@@ -86,22 +86,21 @@ namespace FBReader.GUI
 
             if (!String.IsNullOrEmpty(settings.AppGUISettings.LastSourceLang))
             {
-                var lst = cbSourceLang.DataSource as List<LanguagesCodes.DisplayItem<string>>;
-                if (lst != null)
+                var sourceLanguages = cbSourceLang.DataSource as List<LanguagesCodes.DisplayItem<string>>;
+                if (sourceLanguages != null)
                 {
-                    var itm = lst.SingleOrDefault(itm2 => itm2.Name == settings.AppGUISettings.LastSourceLang);
-                    cbSourceLang.SelectedItem = itm;
+                    cbSourceLang.SelectedItem = sourceLanguages.SingleOrDefault(itm => itm.Name == settings.AppGUISettings.LastSourceLang);
 
                     chkbLangSelection.Checked = true;
                 }
             }
 
-            var lst2 = cbdestinationLang.DataSource as List<LanguagesCodes.DisplayItem<string>>;
-            if (lst2 != null && !String.IsNullOrEmpty(settings.AppGUISettings.LastDestinationLang))
+            var destinationLanguages = cbdestinationLang.DataSource as List<LanguagesCodes.DisplayItem<string>>;
+            if (destinationLanguages != null && !String.IsNullOrEmpty(settings.AppGUISettings.LastDestinationLang))
             {
-                cbdestinationLang.SelectedItem = lst2.SingleOrDefault(itm => itm.Name == settings.AppGUISettings.LastDestinationLang);
+                cbdestinationLang.SelectedItem = destinationLanguages.SingleOrDefault(itm => itm.Name == settings.AppGUISettings.LastDestinationLang);
             }
-            BusyTraslating = false;
+            BusyTranslating = false;
         }
 
         private void PostTranslations_Load(object sender, EventArgs e)
@@ -188,17 +187,17 @@ namespace FBReader.GUI
         {
             if (wbPostView.Document != null && wbPostView.Document.Body != null && wbPostView.Document.Body.Parent != null)
             {
-                SaveFileDialog dlg = new SaveFileDialog();
-                dlg.Filter = "HTML file|*.html";
-                dlg.Title = "Save post to HTML";
-                var outcome = dlg.ShowDialog();
-                if (outcome == System.Windows.Forms.DialogResult.OK)
-                    if (dlg.FileName != "")
+                SaveFileDialog saveDialog = new SaveFileDialog();
+                saveDialog.Filter = "HTML file|*.html";
+                saveDialog.Title = "Save post to HTML";
+                var result = saveDialog.ShowDialog();
+                if (result == System.Windows.Forms.DialogResult.OK)
+                    if (saveDialog.FileName != "")
                     {
                         try
                         {
-                            System.IO.File.WriteAllText(dlg.FileName, wbPostView.Document.Body.Parent.OuterHtml, Encoding.GetEncoding(wbPostView.Document.Encoding));
-                            MessageShow.ShowMessage(this, String.Concat("Post Content was saved to file:\n",dlg.FileName), "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            System.IO.File.WriteAllText(saveDialog.FileName, wbPostView.Document.Body.Parent.OuterHtml, Encoding.GetEncoding(wbPostView.Document.Encoding));
+                            MessageShow.ShowMessage(this, String.Concat("Post Content was saved to file:\n",saveDialog.FileName), "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         catch (Exception ex)
                         {
@@ -217,12 +216,12 @@ namespace FBReader.GUI
             }
             else
             {
-                var likes = String.Format("{0}/likes", FacebookPost.ID);
+                var likePath = String.Format("{0}/likePath", FacebookPost.ID);
 
                 tsbtnLikeThis.Image = Properties.Resources.loading;
-                var db = new FacebookRefresher(FBContainer, Settings);
+                var refresher = new FacebookRefresher(FBContainer, Settings);
                 
-                db.OnsuccessfulPosting += (s, e2) =>
+                refresher.OnsuccessfulPosting += (s, e2) =>
                 {
                     if (this.InvokeRequired)
                     {
@@ -234,7 +233,7 @@ namespace FBReader.GUI
 
                     MessageShow.ShowMessage(this, "Item liked Successfully ", "liking Completed", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 };
-                db.OnPostingFailure += (s, e2) =>
+                refresher.OnPostingFailure += (s, e2) =>
                 {
                     if (this.InvokeRequired)
                     {
@@ -247,67 +246,67 @@ namespace FBReader.GUI
                     MessageShow.ShowMessage(this, "You can not like this post", "Operation aborted", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 };
                 // perform like
-                db.PostTofacebook(likes, null);
+                refresher.PostTofacebook(likePath, null);
             }
         }
 
         private void btnTranslate_Click(object sender, EventArgs e)
         {
-            if (!BusyTraslating)
+            if (!BusyTranslating)
             {
                 try
                 {
-                    var sourcelangName = cbSourceLang.SelectedItem as LanguagesCodes.DisplayItem<string>;
-                    var destlangName = cbdestinationLang.SelectedItem as LanguagesCodes.DisplayItem<string>;
+                    var sourceLanguage = cbSourceLang.SelectedItem as LanguagesCodes.DisplayItem<string>;
+                    var destinationLanguage = cbdestinationLang.SelectedItem as LanguagesCodes.DisplayItem<string>;
 
-                    var sourcelang = string.Empty;
+                    var sourceCode = string.Empty;
                     if (chkbLangSelection.Checked)
                     {
-                        sourcelang = sourcelangName == null ? "" : sourcelangName.Value;
-                        Settings.AppGUISettings.LastSourceLang = sourcelangName == null ? "" : sourcelangName.Name;
+                        sourceCode = sourceLanguage == null ? "" : sourceLanguage.Value;
+                        Settings.AppGUISettings.LastSourceLang = sourceLanguage == null ? "" : sourceLanguage.Name;
                     }
 
-                    var destinationlang = destlangName == null ? "en" : destlangName.Value;
-                    Settings.AppGUISettings.LastDestinationLang = destlangName == null ? "" : destlangName.Name;
+                    var destinationCode = destinationLanguage == null ? "en" : destinationLanguage.Value;
+                    Settings.AppGUISettings.LastDestinationLang = destinationLanguage == null ? "" : destinationLanguage.Name;
 
                     var client = new LanguageServiceClient("BasicHttpBinding_LanguageService");
 
-                    var textoToTraslate = string.Empty;
+                    var textToTranslate = string.Empty;
                     if (wbPostView.Visible && wbPostView.Document != null && wbPostView.Document.Body != null)
                     {
-                        textoToTraslate = wbPostView.Document.Body.InnerText.Substring(0, Math.Min(10239, wbPostView.Document.Body.InnerText.Length));
+                        textToTranslate = wbPostView.Document.Body.InnerText.Substring(0, Math.Min(10239, wbPostView.Document.Body.InnerText.Length));
                     }
                     else if (rtxtbSource.Visible)
                     {
-                        textoToTraslate = rtxtbSource.Text.Substring(0, Math.Min(10239, rtxtbSource.Text.Length));
+                        textToTranslate = rtxtbSource.Text.Substring(0, Math.Min(10239, rtxtbSource.Text.Length));
                     }
 
                     btnTranslate.Image = Properties.Resources.loading;
-                    BusyTraslating = true;
+                    BusyTranslating = true;
 
-                    var t = System.Threading.Tasks.Task<string>.Factory.StartNew(() =>
+                    System.Threading.Tasks.Task<string>.Factory.StartNew(() =>
                     {
-                        var strTranslatedText = string.Empty;
+                        var translatedText = string.Empty;
                         try
                         {
-                            strTranslatedText = client.Translate("YOUR_BING_APP_ID", textoToTraslate, sourcelang, destinationlang, "", "");
+                            translatedText = client.Translate("YOUR_BING_APP_ID", textToTranslate, sourceCode, destinationCode, "", "");
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            strTranslatedText = "Error Occured: " + exc.Message;
+                            translatedText = "Error Occured: " + ex.Message;
                         }
                         finally
                         {
-                            BusyTraslating = false;
+                            BusyTranslating = false;
                             if (!this.IsDisposed)
                                 this.BeginInvoke((MethodInvoker)(() =>
                                     {
                                         btnTranslate.Image = null;
-                                        rtxtbMessage.Text = strTranslatedText;
+                                        rtxtbMessage.Text = translatedText;
                                     }));
 
                         }
-                        return strTranslatedText;
+                        return translatedText;
                     }
                     );
 
