@@ -234,7 +234,7 @@ namespace FBReader.Tests
                 Field<RichTextBox>(form, "rtxtbSource").Text = "good morning";
                 Call(form, "btnTranslate_Click", null, EventArgs.Empty);
                 var watch = Stopwatch.StartNew();
-                while (Prop<bool>(form, "BusyTraslating") && watch.ElapsedMilliseconds < 5000)
+                while (Prop<bool>(form, "BusyTranslating") && watch.ElapsedMilliseconds < 5000)
                     System.Threading.Thread.Sleep(20);
                 Assert.NotNull(button.Image);
                 var result = Field<RichTextBox>(form, "rtxtbMessage");
