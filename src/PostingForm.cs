@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using FBReader.Core;
 using FBReader.Util;
-using MessageShow = FBReader.Util.MessageShow;
-using Utils = FBReader.Util.Utils;
 
 namespace FBReader.GUI
 {
@@ -281,12 +279,10 @@ namespace FBReader.GUI
                     endpoint = Holder.ID + "/feed";
                     break;
                 case PostTypeForm.CommentOnPost:
-                    var id = Post.ID; ;
-                    endpoint = id + "/" + "comments";
+                    endpoint = Post.ID + "/" + "comments";
                     break;
                 case PostTypeForm.LikethisPost:
-                    var postId = Post.ID; ;
-                    endpoint = postId + "/" + "likes";
+                    endpoint = Post.ID + "/" + "likes";
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -339,7 +335,6 @@ namespace FBReader.GUI
             }
             else
             {
-                var htmlContent = Post.HTMLContent;
                 // The save-comments button appears only when fetched comments exist, for example 3
                 // transient comments give a visible button and 0 a hidden one.
                 tsbtnSaveComments.Visible = Post.TransientCommentsCount > 0;
@@ -350,7 +345,8 @@ namespace FBReader.GUI
                 // DocumentText is not treated as a link click and cancelled. DocumentCompleted
                 // hooks it back once the page has loaded.
                 wbPostView.Navigating -= wbPostView_Navigating;
-                wbPostView.DocumentText = htmlContent;
+                wbPostView.DocumentText = Post.HTMLContent;
+
             }
         }
 

@@ -19,7 +19,7 @@ namespace FBReader.GUI
 
         private IContainer components = null;
         private RadioButton rbtnSpecificHolders;
-        private GroupBox fbPosts;
+        private GroupBox grpbPosts;
         private RadioButton rbtnAll;
         private CheckedListBox chklstHolders;
         private Button btnExport;
@@ -135,7 +135,7 @@ namespace FBReader.GUI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            string content = GenerateHTMLConent();
+            string content = GenerateHTMLContent();
             SavePostsToHtml(content);
         }
 
@@ -212,7 +212,7 @@ namespace FBReader.GUI
         /// Groups the checked rows by the holder each post belongs to, in one header row per holder
         /// followed by one row per post. With no checked rows it returns an empty string.
         /// </summary>
-        private string GenerateHTMLConent()
+        private string GenerateHTMLContent()
         {
             // get the checked items
             var checkedItems = olvPosts.CheckedItems;
@@ -250,7 +250,6 @@ namespace FBReader.GUI
                 string profileImgHtml;
                 string profileNameLinkHtml;
                 // use sb to generate the HTML content
-                List<IPost> tmpPosts;
                 // Holder groups come out in Dictionary enumeration order, not sorted by name.
                 foreach (KeyValuePair<FacebookStakeholder, List<IPost>> keyValues in posts)
                 {
@@ -266,9 +265,7 @@ namespace FBReader.GUI
                                             String.Format("User/page:  {0}. Name: {1}.", profileImgHtml, profileNameLinkHtml)));
 
                     // append the posts (if any) to the html content
-                    tmpPosts = keyValues.Value;
-
-                    foreach (IPost post in tmpPosts)
+                    foreach (IPost post in keyValues.Value)
                     {
                         sb.Append(String.Format(" <tr>  <td>{0}</td> </tr>", post.HTMLContent));
                     }
@@ -285,27 +282,27 @@ namespace FBReader.GUI
         /// </summary>
         private void SavePostsToHtml(string content)
         {
-            SaveFileDialog sfd = new SaveFileDialog();
+            SaveFileDialog saveDialog = new SaveFileDialog();
 
-            sfd.Filter = "HTML file|*.html";
-            sfd.Title = "Facebook News Feed Export";
+            saveDialog.Filter = "HTML file|*.html";
+            saveDialog.Title = "Facebook News Feed Export";
 
-            DialogResult diag = sfd.ShowDialog();
+            DialogResult result = saveDialog.ShowDialog();
 
             // If the file name is not an empty string open it for saving. 
-            if (diag == DialogResult.OK)
-                if (sfd.FileName != "")
+            if (result == DialogResult.OK)
+                if (saveDialog.FileName != "")
                 {
                     try
                     {
                         // FileMode.Create replaces any existing file. The content is written as
                         // UTF-8.
-                        using (StreamWriter writer = new StreamWriter(File.Open(sfd.FileName, FileMode.Create), Encoding.UTF8))
+                        using (StreamWriter writer = new StreamWriter(File.Open(saveDialog.FileName, FileMode.Create), Encoding.UTF8))
                         {
                             writer.Write(content);
                         }
 
-                        MessageShow.ShowMessage(this, "The selected Posts have been saved to file:\n" + sfd.FileName, 
+                        MessageShow.ShowMessage(this, "The selected Posts have been saved to file:\n" + saveDialog.FileName, 
                                                 "Operation completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch (Exception exception)
@@ -352,7 +349,7 @@ namespace FBReader.GUI
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(PostsExport));
             this.rbtnSpecificHolders = new RadioButton();
-            this.fbPosts = new GroupBox();
+            this.grpbPosts = new GroupBox();
             this.chklstHolders = new CheckedListBox();
             this.rbtnAll = new RadioButton();
             this.btnExport = new Button();
@@ -367,7 +364,7 @@ namespace FBReader.GUI
             this.olvColumn7 = new OLVColumn();
             this.olvColumn8 = new OLVColumn();
             this.olvColumn9 = new OLVColumn();
-            this.fbPosts.SuspendLayout();
+            this.grpbPosts.SuspendLayout();
             ((ISupportInitialize)(this.olvPosts)).BeginInit();
             this.SuspendLayout();
             // 
@@ -381,18 +378,18 @@ namespace FBReader.GUI
             this.rbtnSpecificHolders.Text = "Posts from:";
             this.rbtnSpecificHolders.UseVisualStyleBackColor = true;
             // 
-            // fbPosts
+            // grpbPosts
             // 
-            this.fbPosts.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.fbPosts.Controls.Add(this.chklstHolders);
-            this.fbPosts.Controls.Add(this.rbtnAll);
-            this.fbPosts.Controls.Add(this.rbtnSpecificHolders);
-            this.fbPosts.Location = new Point(12, 12);
-            this.fbPosts.Name = "fbPosts";
-            this.fbPosts.Size = new Size(1042, 273);
-            this.fbPosts.TabIndex = 33;
-            this.fbPosts.TabStop = false;
-            this.fbPosts.Text = "Posts to export";
+            this.grpbPosts.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.grpbPosts.Controls.Add(this.chklstHolders);
+            this.grpbPosts.Controls.Add(this.rbtnAll);
+            this.grpbPosts.Controls.Add(this.rbtnSpecificHolders);
+            this.grpbPosts.Location = new Point(12, 12);
+            this.grpbPosts.Name = "grpbPosts";
+            this.grpbPosts.Size = new Size(1042, 273);
+            this.grpbPosts.TabIndex = 33;
+            this.grpbPosts.TabStop = false;
+            this.grpbPosts.Text = "Posts to export";
             // 
             // chklstHolders
             // 
@@ -552,15 +549,15 @@ namespace FBReader.GUI
             this.Controls.Add(this.btnSelectAll);
             this.Controls.Add(this.btnUnselectAll);
             this.Controls.Add(this.btnExport);
-            this.Controls.Add(this.fbPosts);
+            this.Controls.Add(this.grpbPosts);
             this.Font = new Font("Times New Roman", 12F);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new Padding(4);
             this.Name = "PostsExport";
             this.Text = "Export  Posts To HTML File";
             this.Load += new EventHandler(this.PostsExport_Load);
-            this.fbPosts.ResumeLayout(false);
-            this.fbPosts.PerformLayout();
+            this.grpbPosts.ResumeLayout(false);
+            this.grpbPosts.PerformLayout();
             ((ISupportInitialize)(this.olvPosts)).EndInit();
             this.ResumeLayout(false);
         }
