@@ -116,10 +116,10 @@ namespace FBReader.GUI
         {
             // When no limit date is checked, the cutoff is the current time, so every post older
             // than now is archived.
-            DateTime dt= DateTime.Now;
+            DateTime cutoff= DateTime.Now;
             if(chkbLimitDates.Checked)
-                dt = this.dtpickerLimit.Value;
-            DatabaseOperations.Archive(this.FaceBookContainer.GetAllHolders(), dt,
+                cutoff = this.dtpickerLimit.Value;
+            DatabaseOperations.Archive(this.FaceBookContainer.GetAllHolders(), cutoff,
                                              this.chkbRemove.Checked, this.ReportProgress, this.FinishedArchivingProgress);
         }
 

@@ -61,7 +61,8 @@ namespace FBReader.GUI
         }
 
         /// <summary>
-        /// Facebooks the login.
+        /// Logs in to Facebook when no token is stored, or always when forced.
+
         /// </summary>
         /// <param name="forceConnection">if set to <c>true</c> [force connection].</param>
         private void FacebookLogin(bool forceConnection = false)

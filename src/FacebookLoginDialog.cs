@@ -30,41 +30,41 @@ namespace FBReader.GUI
         public FacebookOAuthResult FacebookOAuthResult { get; private set; }
 
         /// <summary>
-        /// Facebooks the login.
+        /// Logs in to Facebook when no token is stored, or always when forced.
         /// </summary>
         /// <param name="forceConnection">if set to <c>true</c> [force connection].</param>
-        public static void Login(DatabaseContainer FaceBookContainer, bool forceConnection = false)
+        public static void Login(DatabaseContainer faceBookContainer, bool forceConnection = false)
         {
             var facebookAppId = "YOUR_FACEBOOK_APP_ID";
             var extendedPermissions = new[] { "user_about_me", "offline_access", "read_stream" };
 
             // Only a missing token triggers a new login; Expires is stored below but not checked
             // here.
-            if (forceConnection || FaceBookContainer.FBAutenticationData == null ||
-                string.IsNullOrEmpty(FaceBookContainer.FBAutenticationData.AccessToken))
+            if (forceConnection || faceBookContainer.FBAutenticationData == null ||
+                string.IsNullOrEmpty(faceBookContainer.FBAutenticationData.AccessToken))
             {
                 // The old authentication data is replaced before the dialog opens. A cancelled or
                 // failed login therefore leaves no token, and the next call prompts again.
-                FaceBookContainer.FBAutenticationData = new DatabaseContainer.FacebookAutentication();
-                var fb = new FacebookLoginDialog(facebookAppId, extendedPermissions);
-                fb.ShowDialog();
+                faceBookContainer.FBAutenticationData = new DatabaseContainer.FacebookAutentication();
+                var dialog = new FacebookLoginDialog(facebookAppId, extendedPermissions);
+                dialog.ShowDialog();
 
-                if (fb.FacebookOAuthResult != null && fb.FacebookOAuthResult.IsSuccess)
+                if (dialog.FacebookOAuthResult != null && dialog.FacebookOAuthResult.IsSuccess)
                 {
                     // The client is a process-wide singleton, so the token set here is used by
                     // every caller of MultiPurposeSingleton<FacebookClient>.
                     var client = MultiPurposeSingleton<FacebookClient>.UniqueInstance;
-                    client.AccessToken = fb.FacebookOAuthResult.AccessToken;
-                    FaceBookContainer.FBAutenticationData.AccessToken = client.AccessToken;
-                    FaceBookContainer.FBAutenticationData.Expires = fb.FacebookOAuthResult.Expires;
+                    client.AccessToken = dialog.FacebookOAuthResult.AccessToken;
+                    faceBookContainer.FBAutenticationData.AccessToken = client.AccessToken;
+                    faceBookContainer.FBAutenticationData.Expires = dialog.FacebookOAuthResult.Expires;
                 }
                 else
                 {
                     // The OAuth error text is preferred when a result exists; the generic message
                     // is shown only when the dialog returned none.
                     string errorMessage = string.Empty;
-                    if (fb.FacebookOAuthResult != null)
-                        errorMessage = fb.FacebookOAuthResult.ErrorDescription;
+                    if (dialog.FacebookOAuthResult != null)
+                        errorMessage = dialog.FacebookOAuthResult.ErrorDescription;
                     else
                         errorMessage = "You need to logon to facebook to view your news feed posts";
 
@@ -74,7 +74,7 @@ namespace FBReader.GUI
             else
             {
                 var client = MultiPurposeSingleton<FacebookClient>.UniqueInstance;
-                client.AccessToken = FaceBookContainer.FBAutenticationData.AccessToken;
+                client.AccessToken = faceBookContainer.FBAutenticationData.AccessToken;
             }
         }
 
