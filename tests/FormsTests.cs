@@ -107,7 +107,7 @@ namespace FBReader.Tests
                 Field<RadioButton>(form, "rbtnAll").Checked = true;
                 Assert.Equal(2, list.Items.Count);
                 list.Items.Cast<ListViewItem>().First(i => ((IPost)((OLVListItem)i).RowObject).ID == "2_1").Checked = true;
-                var html = (string)Call(form, "GenerateHTMLConent");
+                var html = (string)Call(form, "GenerateHTMLContent");
                 Assert.Contains("Hello from the mountains", html);
                 Assert.Contains("Ann Friend", html);
                 Assert.DoesNotContain("Second post", html);
