@@ -255,7 +255,7 @@ namespace FBReader.GUI
 
             // Only TopLeft maps to top-left. Every other PopupPosition value maps to bottom-right,
             // so a position added later to the settings enum still lands on the second anchor.
-            Position anchor = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == AppSettings.NotificationWindowsSettings.PopupWindowsPosition.TopLeft ? Position.TopLeft : Position.BottomRight;
+            Position anchor = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == Position.TopLeft ? Position.TopLeft : Position.BottomRight;
             popupNotifier1.SetPosition(anchor);
             popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
             // A click opens the new-items summary when the setting is on. Otherwise it brings the

@@ -44,8 +44,8 @@ namespace FBReader.GUI
                 TitleFont = new System.Drawing.Font("Times New Roman", 16.2F),
                 Size = new Size(500, 150)
             };
-            // BottomRight maps to the pop-up's bottom-right position. Every other PopupPositions value falls to top-left.
-            var position = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.TopLeft;
+            // BottomRight maps to the pop-up's bottom-right position. Every other position falls to top-left.
+            var position = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == NotificationWindow.Position.BottomRight ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.TopLeft;
             popupNotifier1.SetPosition(position);
 
             popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);
@@ -115,7 +115,7 @@ namespace FBReader.GUI
                     };
                     // This uses the same position mapping as ShowWelcomePopUp: BottomRight gives
                     // bottom-right, and any other value gives top-left.
-                    var position = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == PopupPositions.BottomRight ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.TopLeft;
+                    var position = Settings.AppGUISettings.NotificationPopUpSettings.PopupPosition == NotificationWindow.Position.BottomRight ? NotificationWindow.Position.BottomRight : NotificationWindow.Position.TopLeft;
                     popupNotifier1.SetPosition(position);
 
                     popupNotifier1.SetScreen(Settings.AppGUISettings.NotificationPopUpSettings.DisplayScreenIndex);

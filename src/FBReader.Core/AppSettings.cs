@@ -174,12 +174,6 @@ namespace FBReader.Core
 
         public class NotificationWindowsSettings
         {
-            public static class PopupWindowsPosition
-            {
-                public const Position TopLeft = Position.TopLeft;
-                public const Position BottomRight = Position.BottomRight;
-            }
-
             public NotificationWindowsSettings()
             {
                 TitleText = "FB Reader";

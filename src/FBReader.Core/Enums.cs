@@ -1,5 +1,3 @@
-using NotificationWindow;
-
 namespace FBReader.Core
 {
     public enum PostType { NewsFeed, WallFeed, Photo, Like, Status, Note, CommentedOn, TaggedIn, NewFriends, All }
@@ -11,11 +9,4 @@ namespace FBReader.Core
 
     /// <summary>Whether the posts come from the user's own lists or from the news feed.</summary>
     public enum SourceType { FromSpecificStakeHolder, FromNewsFeed }
-
-    /// <summary>The pop-up corners the settings offer; they are the pop-up window's own positions.</summary>
-    public static class PopupPositions
-    {
-        public const Position BottomRight = Position.BottomRight;
-        public const Position TopLeft = Position.TopLeft;
-    }
 }
