@@ -216,7 +216,7 @@ namespace FBReader.GUI
             }
             else
             {
-                var likePath = String.Format("{0}/likePath", FacebookPost.ID);
+                var likePath = String.Format("{0}/likes", FacebookPost.ID);
 
                 tsbtnLikeThis.Image = Properties.Resources.loading;
                 var refresher = new FacebookRefresher(FBContainer, Settings);
